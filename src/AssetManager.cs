@@ -1,0 +1,5 @@
+/// <summary>
+/// extList copies the extension values when the type initializes, so later changes to those fields
+/// don't reach it. It holds both cases of FBX and PNG, and leaves out assetbundle, zip and meta.
+/// </summary>
+public class AssetManager { public AssetManager() { } public static string assetbundle = ".assetbundle"; public static string prefab = ".prefab"; public static string mp3 = ".mp3"; public static string png = ".png"; public static string jpg = ".jpg"; public static string tga = ".tga"; public static string ogg = ".ogg"; public static string mat = ".mat"; public static string anim = ".anim"; public static string FBX = ".FBX"; public static string txt = ".txt"; public static string xml = ".xml"; public static string PNG = ".PNG"; public static string controller = ".controller"; public static string fbx = ".fbx"; public static string shader = ".shader"; public static string psd = ".psd"; public static string zip = ".zip"; public static string meta = ".meta"; public static string[] extList = new string[] { prefab, mp3, png, jpg, tga, ogg, mat, anim, FBX, txt, xml, PNG, controller, fbx, shader, psd }; } 

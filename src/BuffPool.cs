@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+#region Buff池的类
+
+public class BuffPool
+{
+    private List<IBuff> pool = new List<IBuff>();
+    public delegate void PlayerMaxHP(int attrib, int value);
+    public event PlayerMaxHP MaxHPListener;
+
+    /// <summary>
+    /// Replaces a buff with the same caster, skill and attribute; within a group, MAX keeps the
+    /// larger value, NEW keeps the existing one and drops the new one, APPEND replaces.
+    /// </summary>
+    public void addBuff(IBuff bp)
+    {
+        IBuff existBuff = null;
+
+        // Hooked before the group checks, so it is attached even if the buff is rejected.
+        bp.OnFinish += delegate()
+            {
+                removeBuff(bp);
+            };
+        
+        foreach(IBuff buff in pool)
+        {
+			if (buff.caster == bp.caster && buff.skillId == bp.skillId && buff.buffAttribute == bp.buffAttribute)
+			{
+				existBuff = buff;
+			}
+			else if (buff.buffGroup == bp.buffGroup && buff.buffAttribute == bp.buffAttribute)
+            {
+                switch (bp.buffGroupPattern)
+                {
+				case BUFFGROUPPATTERN.BUFFGROUHPATTERN_BEN_MAX:
+                        if (bp.getValue(bp.buffAttribute) > buff.getValue(buff.buffAttribute))
+                            existBuff = buff;
+                        else
+                            return;
+                        break;
+				case BUFFGROUPPATTERN.BUFFGROUHPATTERN_BEN_NEW:
+                        return;
+				case BUFFGROUPPATTERN.BUFFGROUHPATTERN_BEN_APPEND:
+						existBuff = buff;
+                        break;
+                }
+            }
+        }
+
+        if (existBuff != null)
+            forceRemoveBuff(existBuff);
+        
+        pool.Add(bp);
+        
+        if (bp.getValue(bp.buffAttribute) > 0)
+        {
+            string uid = bp.target.getBattleData().heroData.getUID();
+            PlayerGame.getCurrentGame().getEventBus().publish(EventBusEventNmae.UpdateBuff,
+                playerBodyBuff(pool), uid);
+        }
+        if (bp.buffAttribute == (int)AttributeEnum.ATTRIB_MAXHP)
+        {
+            if(MaxHPListener != null)
+                MaxHPListener((int)AttributeEnum.ATTRIB_NOWHP, (int)bp.getValue((int)AttributeEnum.ATTRIB_MAXHP));
+        }
+    }
+
+    /// <summary>
+    /// Icons for the newest buffs first, at most four; buffs without a sprite are skipped.
+    /// </summary>
+    public static List<string> playerBodyBuff(List<IBuff> pool)
+    {
+        int bufficocount = 4;
+
+        List<string> buffico = new List<string>();
+        for (int i = pool.Count - 1; i >= 0; i--)
+        {
+            IBuff buff = pool[i];
+            string buffsprite = UIFunc.getBuffSprite(buff.buffAttribute, buff.value);
+            if (!string.IsNullOrEmpty(buffsprite))
+            {
+                buffico.Add(buffsprite);
+            }
+            if (buffico.Count >= bufficocount)
+                break;
+        }
+        return buffico;
+    }
+
+    /// <summary>
+    /// Finishing may fire OnFinish and remove it already; removeBuff ignores buffs no longer in the
+    /// pool, so the double call is harmless.
+    /// </summary>
+    public void forceRemoveBuff(IBuff buff)
+    {
+        buff.finish();
+        removeBuff(buff);
+    }
+
+    public void removeBuff(IBuff buff)
+    {
+        if (buff == null)
+            return;
+        if (!pool.Contains(buff))
+            return;
+
+        pool.Remove(buff);
+
+        string uid = buff.target.getBattleData().heroData.getUID();
+        PlayerGame.getCurrentGame().getEventBus().publish(EventBusEventNmae.UpdateBuff,
+            playerBodyBuff(pool), uid);
+
+		if(buff.buffAttribute == (int)AttributeEnum.ATTRIB_MAXHP)
+		{
+			if(MaxHPListener != null)
+				MaxHPListener((int)AttributeEnum.ATTRIB_NOWHP, -(int)buff.getValue((int)AttributeEnum.ATTRIB_MAXHP));
+		}
+    }
+    
+    public List<IBuff> IOvertimeList()
+    {
+        return pool;
+    }
+    
+    public void update()
+    {
+    }
+}
+
+
+#endregion

@@ -1,0 +1,7 @@
+/// <summary>
+/// A world boss view that adds hero data.
+/// </summary>
+public interface IBriefWorldBoss : IBriefTarget
+{
+	HeroData getHeroData();
+}

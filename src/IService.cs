@@ -1,0 +1,7 @@
+/// <summary>
+/// Called periodically by the composite it is attached to.
+/// </summary>
+public interface IService
+{
+	void update();
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// None is 0, meaning no bonus.
+/// </summary>
+public enum ItemPropertyPlus
+{
+	None,
+	PhysicalEquipment,
+	MagicEquipment
+}

@@ -1,0 +1,14 @@
+/// <summary>
+/// JOB_MAJOR_COUNT is 7, counting None.
+/// </summary>
+internal enum JOB_MAJOR_ATTRIB
+{
+	None,
+	JOB_MAJOR_DEFP,
+	JOB_MAJOR_DEFM,
+	JOB_MAJOR_ASSASSIN,
+	JOB_MAJOR_ARCHER,
+	JOB_MAJOR_MASTER,
+	JOB_MAJOR_SUPPORT,
+	JOB_MAJOR_COUNT
+}

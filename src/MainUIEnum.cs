@@ -1,0 +1,9 @@
+/// <summary>
+/// defaultUI is 0.
+/// </summary>
+public enum MainUIEnum
+{
+	defaultUI,
+	noLeft,
+	onlyMenu
+}

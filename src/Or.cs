@@ -1,0 +1,42 @@
+using System;
+
+public class Or : BehaviorNode, IBtCondition
+{
+    public Or(params IBtNode[] behaviors)
+    {
+        this.setChildren(behaviors);
+    }
+    public static Or of(params IBtNode[] behaviors)
+    {
+        return new Or(behaviors);
+    }
+
+    /// <summary>
+    /// Only Success stops the scan; Running and throwing children move on to the next. No children
+    /// gives Failure, traced only then.
+    /// </summary>
+    public override BTCode Behave()
+    {
+        IBtNode[] bs = children;
+        int cnt = bs.Length;
+        for (int i = 0; i < cnt; ++i)
+        {
+            IBtNode b = bs[i];
+            try
+            {
+                BTCode result = b.Behave();
+                if (result == BTCode.Success)
+                {
+                    return BTCode.Success;
+                }
+                continue;
+            }
+            catch (Exception e)
+            {
+                Log.error(e);
+            }
+        }
+        traceName();
+        return BTCode.Failure;
+    }
+}

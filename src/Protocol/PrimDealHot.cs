@@ -1,0 +1,67 @@
+using Protocol;
+using ProtoBuf;
+
+namespace Protocol
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PrimDealHot")]
+    public partial class PrimDealHot : global::ProtoBuf.IExtensible
+    {
+        public PrimDealHot() {}
+        
+        private string _caster;
+        /// <summary>
+        /// Tags must stay in step with the other PrimDeal messages.
+        /// </summary>
+        [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"caster", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        public string caster
+        {
+            get { return _caster; }
+            set { _caster = value; }
+        }
+        private string _target;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"target", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        public string target
+        {
+            get { return _target; }
+            set { _target = value; }
+        }
+        private string _skillId;
+        [global::ProtoBuf.ProtoMember(3, IsRequired = true, Name=@"skillId", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        public string skillId
+        {
+            get { return _skillId; }
+            set { _skillId = value; }
+        }
+        private string _actId;
+        [global::ProtoBuf.ProtoMember(4, IsRequired = true, Name=@"actId", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        public string actId
+        {
+            get { return _actId; }
+            set { _actId = value; }
+        }
+        private int _skillColumn;
+        /// <summary>
+        /// Plain varint int; negative values take ten bytes.
+        /// </summary>
+        [global::ProtoBuf.ProtoMember(5, IsRequired = true, Name=@"skillColumn", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        public int skillColumn
+        {
+            get { return _skillColumn; }
+            set { _skillColumn = value; }
+        }
+        private ActConfigProto _actConfig;
+        /// <summary>
+        /// Omitted on the wire when null.
+        /// </summary>
+        [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"actConfig", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public ActConfigProto actConfig
+        {
+            get { return _actConfig; }
+            set { _actConfig = value; }
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// 场景配置
+/// </summary>
+public class SceneConfig
+{
+}

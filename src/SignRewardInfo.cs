@@ -1,0 +1,5 @@
+public class SignRewardInfo
+{
+    public int vip { get; set; }
+    public TaskAward award;
+}

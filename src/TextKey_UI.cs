@@ -1,0 +1,265 @@
+/// <summary>
+/// Shared names for the interface screens, prefabs and effects. Each member is a const string, so
+/// C# copies its value into every caller at compile time, and a changed value only reaches code
+/// that is rebuilt against this class.
+/// </summary>
+public class TextKey_UI
+{
+	/// <summary>
+	/// Each value must match its asset's name character for character, case included. A value can't
+	/// be respelled here without renaming the asset to match. A member can be renamed if every
+	/// caller is updated, because the compiler catches the rest.
+	/// </summary>
+	public const string BossBG = "BossBG";
+	public const string ChatPop = "ChatPop";
+	public const string Effects_UI_Trail_2 = "Effects_UI_Trail_2";
+	public const string Effects_UI_Stagebattle_S = "Effects_UI_Stagebattle_S";
+	public const string Effects_UI_Comitem2 = "Effects_UI_Comitem2";
+	public const string Effects_UI_levelupicon = "Effects_UI_levelupicon";
+	public const string EXPBookItem2 = "EXPBookItem2";
+	public const string Effects_UI_levelup = "Effects_UI_levelup";
+	public const string Announcement = "Announcement";
+	public const string BuyGold = "BuyGold";
+	public const string AtlasUIPanel = "AtlasUIPanel";
+	public const string ShareFight = "ShareFight";
+	public const string chooseequipitem = "chooseequipitem";
+	public const string Effects_UI_Comitem1 = "Effects_UI_Comitem1";
+	public const string FightView = "FightView";
+	public const string AofUI = "AofUI";
+	public const string ListCard = "ListCard";
+	public const string battleUI = "battleUI";
+	public const string FighrtDataPanel = "FighrtDataPanel";
+	public const string ExploreItem = "ExploreItem";
+	public const string Plunder = "Plunder";
+	public const string TextShowItem = "TextShowItem";
+	public const string ItemMergeUI = "ItemMergeUI";
+	public const string CurrentHeroEffect = "CurrentHeroEffect";
+	public const string RecyclUI_Prefab = "RecyclUI_Prefab";
+	public const string Summon_Prefab = "Summon_Prefab";
+	public const string Star_withoutDurable = "Star_withoutDurable";
+	public const string PvpFoe = "PvpFoe";
+	public const string ChooseHero = "ChooseHero";
+	public const string Star_durable3 = "Star_durable3";
+	public const string EquipItem = "EquipItem";
+	public const string fengjieEffect = "fengjieEffect";
+	public const string Pvpreward = "Pvpreward";
+	public const string QuitGuildDialog = "QuitGuildDialog";
+	public const string starupTuoWei = "starupTuoWei";
+	public const string PvpHighRank = "PvpHighRank";
+	/// <summary>
+	/// Level1 to Level5 are separate fixed keys spread through this list. Nothing here builds them
+	/// from a number, so another level needs its own constant.
+	/// </summary>
+	public const string Level4 = "Level4";
+	public const string RequestInfo = "RequestInfo";
+	public const string playerIcon = "playerIcon";
+	public const string GuideDialogue = "GuideDialogue";
+	public const string loadingUI = "loadingUI";
+	public const string sweepresult = "sweepresult";
+	public const string PlunderWinBattle = "PlunderWinBattle";
+	public const string HeroHUDText = "HeroHUDText";
+	public const string Myinfo = "Myinfo";
+	public const string HeroPrefab = "HeroPrefab";
+	public const string jinjieEffect = "jinjieEffect";
+	public const string Rankinginfo = "Rankinginfo";
+	public const string HeroTeam = "HeroTeam";
+	public const string SevenDayReward = "SevenDayReward";
+	public const string RecordPrefab = "RecordPrefab";
+	public const string CreateCharacterNew = "CreateCharacterNew";
+	public const string GuildUI = "GuildUI";
+	public const string Effects_UI_Stagebattle_L = "Effects_UI_Stagebattle_L";
+	public const string Effects_UI_yuanzheng = "Effects_UI_yuanzheng";
+	public const string CardInPackage = "CardInPackage";
+	public const string equiplevel = "equiplevel";
+	public const string bagItemPrefab = "bagItemPrefab";
+	public const string DungeonUI = "DungeonUI";
+	public const string ItemIcon = "ItemIcon";
+	public const string ShowGiftPanel = "ShowGiftPanel";
+	public const string BagUI = "BagUI";
+	public const string heroUIheroItem = "heroUIheroItem";
+	public const string VipRechargeUI = "VipRechargeUI";
+	public const string LastOne = "LastOne";
+	public const string WorldBossReward = "WorldBossReward";
+	public const string AnnexsItem = "AnnexsItem";
+	public const string SignInBase = "SignInBase";
+	public const string ExclusiveEquip = "ExclusiveEquip";
+	public const string Level1 = "Level1";
+	public const string ProtectApplyInfo = "ProtectApplyInfo";
+	public const string SevenDayLogin = "SevenDayLogin";
+	public const string PushActivity = "PushActivity";
+	public const string WelfareUI = "WelfareUI";
+	public const string ExploreEnter = "ExploreEnter";
+	public const string Card_Prefab = "Card_Prefab";
+	public const string InfoTipUI = "InfoTipUI";
+	public const string PlaySettingUI = "PlaySettingUI";
+	public const string potionitem = "potionitem";
+	public const string ChatUI = "ChatUI";
+	public const string ChatMyself = "ChatMyself";
+	public const string ChatOther = "ChatOther";
+	public const string GetPathItem = "GetPathItem";
+	public const string StrengThenChild = "StrengThenChild";
+	public const string star = "star";
+	public const string CommonWaitUI = "CommonWaitUI";
+	public const string ModuleUnlock = "ModuleUnlock";
+	public const string battlemap = "battlemap";
+	public const string BroadcastUI = "BroadcastUI";
+	public const string NormalHeroEffect = "NormalHeroEffect";
+	public const string MainUI = "MainUI";
+	public const string Item = "Item";
+	public const string Ranking = "Ranking";
+	public const string zhaohuanEffect = "zhaohuanEffect";
+	public const string HintPrefab = "HintPrefab";
+	public const string UIAnimationCurveList = "UIAnimationCurveList";
+	public const string HPBarIn2D = "HPBarIn2D";
+	public const string PropertyItem = "PropertyItem";
+	public const string Obtainreward = "Obtainreward";
+	public const string levelupEffect = "levelupEffect";
+	public const string TaskMain = "TaskMain";
+	public const string CombineHeroItem = "CombineHeroItem";
+	public const string ExpItemUseUI = "ExpItemUseUI";
+	/// <summary>
+	/// The value contains a space, which a C# identifier cannot hold, so the member name uses an
+	/// underscore instead. Callers receive "UI Root", not "UI_Root".
+	/// </summary>
+	public const string UI_Root = "UI Root";
+	public const string PvpHeroSkill = "PvpHeroSkill";
+	public const string equipcomposeicon = "equipcomposeicon";
+	public const string BuyCommon = "BuyCommon";
+	public const string SevenDayItem = "SevenDayItem";
+	public const string PushActivityItem = "PushActivityItem";
+	public const string PushActivityItem2 = "PushActivityItem2";
+	public const string dropequip = "dropequip";
+	public const string AnnouncementUI = "AnnouncementUI";
+	public const string DNFWinBattle = "DNFWinBattle";
+	public const string ItemInfoUI = "ItemInfoUI";
+	public const string CommonTipUI = "CommonTipUI";
+	public const string DropedEquip = "DropedEquip";
+	public const string Prop = "Prop";
+	public const string KofUI = "KofUI";
+	public const string RechargeItem = "RechargeItem";
+	public const string Reward = "Reward";
+	public const string StrengthenUI = "StrengthenUI";
+	public const string Hero = "Hero";
+	public const string GetGuildUI = "GetGuildUI";
+	public const string Prologue = "Prologue";
+	public const string NumPrefab = "NumPrefab";
+	public const string CommonBgUI = "CommonBgUI";
+	public const string StrengThenChildItem = "StrengThenChildItem";
+	public const string HeroAdvancedEquip = "HeroAdvancedEquip";
+	public const string Star_durable1 = "Star_durable1";
+	public const string Rewarditem = "Rewarditem";
+	public const string HeroItem2 = "HeroItem2";
+	public const string Level5 = "Level5";
+	public const string StorePrefab = "StorePrefab";
+	public const string ShopPanel = "ShopPanel";
+	public const string ShopItem = "ShopItem";
+	public const string SwitchButton = "SwitchButton";
+	public const string SignIn_Prefab = "SignIn_Prefab";
+	public const string Task = "Task";
+	public const string effect = "effect";
+	public const string EquipDropList = "EquipDropList";
+	public const string HeroListPanel = "HeroListPanel";
+	public const string Star_durable2 = "Star_durable2";
+	public const string WorldBoss = "WorldBoss";
+	public const string OtherPLayerUI = "OtherPLayerUI";
+	public const string EmailItem = "EmailItem";
+	public const string StrengThenParent = "StrengThenParent";
+	public const string ElitetHeroEffect = "ElitetHeroEffect";
+	public const string starupEffect1 = "starupEffect1";
+	public const string UseResultItem = "UseResultItem";
+	public const string ShopPrefab = "ShopPrefab";
+	public const string HeroStar = "HeroStar";
+	public const string DropListItem1 = "DropListItem1";
+	public const string WorldBossRankList = "WorldBossRankList";
+	public const string Area = "Area";
+	public const string PhysicalPower = "PhysicalPower";
+	public const string HeroPanel = "HeroPanel";
+	public const string Effects_UI_Stage1 = "Effects_UI_Stage1";
+	public const string DragonTreasure = "DragonTreasure";
+	public const string qresult = "qresult";
+	public const string GuideFakeBG = "GuideFakeBG";
+	public const string AwardShow = "AwardShow";
+	public const string heroitem = "heroitem";
+	public const string ChooseEquip = "ChooseEquip";
+	public const string FetterInfo = "FetterInfo";
+	public const string AreaDetail = "AreaDetail";
+	public const string MyGuildUI = "MyGuildUI";
+	public const string HeroUI2 = "HeroUI2";
+	public const string LandingUI = "LandingUI";
+	public const string PvpRankList = "PvpRankList";
+	public const string CityTagUI = "CityTagUI";
+	public const string EmailUI = "EmailUI";
+	public const string FirstRecharge = "FirstRecharge";
+	public const string Astral_Special_Prefab = "Astral_Special_Prefab";
+	public const string chooseheroitem = "chooseheroitem";
+	public const string AwardInfo = "AwardInfo";
+	public const string HeroTrialUI = "HeroTrialUI";
+	public const string Effects_UI_Trail_1 = "Effects_UI_Trail_1";
+	public const string CommonShowPanel = "CommonShowPanel";
+	public const string PvpWinBattle = "PvpWinBattle";
+	public const string PlunderFoe = "PlunderFoe";
+	public const string Privilege = "Privilege";
+	public const string HeroExp = "HeroExp";
+	public const string ResourceBar = "ResourceBar";
+	public const string CommonDialogUI = "CommonDialogUI";
+	public const string LookFoeInfo = "LookFoeInfo";
+	public const string GoodsPrefab = "GoodsPrefab";
+	public const string SummonHeroBg = "SummonHeroBg";
+	public const string Item3 = "Item3";
+	public const string rewardinfo = "rewardinfo";
+	public const string TeamUpGrade = "TeamUpGrade";
+	public const string button = "button";
+	public const string Level2 = "Level2";
+	public const string RecordInfo = "RecordInfo";
+	public const string WelfareUITab = "WelfareUITab";
+	public const string PushActivityTab = "PushActivityTab";
+	public const string SevenDayTab = "SevenDayTab";
+	public const string Rankingreward = "Rankingreward";
+	public const string HeroListUIItem2 = "HeroListUIItem2";
+	public const string StrengThenLeft = "StrengThenLeft";
+	public const string PvP_Prefab = "PvP_Prefab";
+	public const string BuyDetaile = "BuyDetaile";
+	public const string starupEffect = "starupEffect";
+	public const string heroinfoitem = "heroinfoitem";
+	public const string WorldBossWinBattle = "WorldBossWinBattle";
+	public const string CardUI = "CardUI";
+	public const string ExploreUI = "ExploreUI";
+	public const string Face = "Face";
+	public const string droplistitem = "droplistitem";
+	public const string VipPrivilegeItem = "VipPrivilegeItem";
+	public const string FriendUI = "FriendUI";
+	public const string HeroAtlasItem = "HeroAtlasItem";
+	public const string StarPrefab = "StarPrefab";
+	public const string UnloadBtn = "UnloadBtn";
+	/// <summary>
+	/// The value ends with a space that the member name lacks. String comparison counts that space
+	/// as part of the name, so dropping it changes which asset name is requested.
+	/// </summary>
+	public const string Effects_UI_dengru_L = "Effects_UI_dengru_L ";
+	public const string gift = "gift";
+	public const string Dialogue = "Dialogue";
+	public const string fightdropequip = "fightdropequip";
+	public const string Level3 = "Level3";
+	public const string Item2 = "Item2";
+	public const string FightUI_Prefab = "FightUI_Prefab";
+	public const string SweepPanel = "SweepPanel";
+	public const string PvpSkillSet = "PvpSkillSet";
+    public const string ResourcesBackUI = "ResourcesBackUI";
+    public const string BackItem = "BackItem";
+    public const string resources = "resources";
+	public const string FlashSaleUI = "FlashSaleUI";
+    public const string FlashSaleItem = "FlashSaleItem";
+    public const string EverydayActivitiesUI = "EverydayActivitiesUI";
+    public const string P_littleLevel ="P_littleLevel";
+    public const string P_bigLevel = "P_bigLevel";
+    public const string p_map = "p_map";
+    public const string P_BattleUI = "P_BattleUI";
+    public const string NewMessageUI = "NewMessageUI";
+    public const string NewMessageItem = "NewMessageItem";
+    public const string CityPlayerTagUI = "CityPlayerTagUI";
+    public const string Gettips = "Gettips";
+    public const string EliteGloryTab = "EliteGloryTab";
+    public const string EliteGloryPrefab="EliteGloryPrefab";
+    public const string DecompressPrefab = "DecompressPrefab";
+    public const string SkillTipsPanel = "SkillTipsPanel";
+}
