@@ -1,0 +1,7 @@
+/// <summary>
+/// How UIManager.setActiveUI shows or hides an object.
+/// </summary>
+public enum SetActiveType
+{
+    setActive,  // GameObject.SetActive
+}
