@@ -84,6 +84,7 @@ public enum BuildingEnum {
 	Pvp,
 	GodsTower,
 	Gate,
+	Market,
 }
 
 public enum CheckState {
@@ -200,4 +201,5 @@ public enum ExploreState {
 	Started,
 	Finish,
 	NotStarted,
+	Ing = Started,
 }

@@ -19,5 +19,7 @@ public enum ItemType
 	Card,
 	CardShard,
 	Start = 1,
-	End = 28
+	End = 28,
+	Tool = Start,
+	SoulStoneCandidate = End
 }

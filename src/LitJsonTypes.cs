@@ -1,3 +1,4 @@
+using LitJson;
 /// <summary>
 /// Where a JSON writer currently is in the document it is producing.
 /// </summary>
