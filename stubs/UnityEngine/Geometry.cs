@@ -1,0 +1,104 @@
+// Stand-in for UnityEngine.Rect, Ray, Plane, Keyframe and AnimationCurve: plain geometry values (Plane.Raycast and
+// Ray.GetPoint compute; AnimationCurve.Evaluate follows the Hermite curve through its keys).
+using System;
+
+namespace UnityEngine
+{
+    public struct Rect
+    {
+        public float x, y, width, height;
+
+        public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
+
+        public float xMin { get { return x; } }
+        public float yMin { get { return y; } }
+        public float xMax { get { return x + width; } }
+        public float yMax { get { return y + height; } }
+        public Vector2 center { get { return new Vector2(x + width / 2f, y + height / 2f); } }
+        public Vector2 size { get { return new Vector2(width, height); } }
+
+        public bool Contains(Vector2 point) { return point.x >= xMin && point.x < xMax && point.y >= yMin && point.y < yMax; }
+
+        public override string ToString() { return string.Format("(x:{0:F2}, y:{1:F2}, width:{2:F2}, height:{3:F2})", x, y, width, height); }
+    }
+
+    public struct Ray
+    {
+        Vector3 o, d;
+
+        public Ray(Vector3 origin, Vector3 direction) { o = origin; d = direction.normalized; }
+
+        public Vector3 origin { get { return o; } set { o = value; } }
+        public Vector3 direction { get { return d; } set { d = value.normalized; } }
+
+        public Vector3 GetPoint(float distance) { return o + d * distance; }
+
+        public override string ToString() { return "Origin: " + o + ", Dir: " + d; }
+    }
+
+    public struct Plane
+    {
+        Vector3 n;
+        float dist;
+
+        public Plane(Vector3 inNormal, float d) { n = inNormal.normalized; dist = d; }
+
+        public Plane(Vector3 inNormal, Vector3 inPoint) { n = inNormal.normalized; dist = -Vector3.Dot(n, inPoint); }
+
+        public Vector3 normal { get { return n; } set { n = value; } }
+        public float distance { get { return dist; } set { dist = value; } }
+
+        public float GetDistanceToPoint(Vector3 point) { return Vector3.Dot(n, point) + dist; }
+
+        public bool GetSide(Vector3 point) { return GetDistanceToPoint(point) > 0f; }
+
+        /// <summary>enter = distance along the ray to the plane; false when parallel or behind.</summary>
+        public bool Raycast(Ray ray, out float enter)
+        {
+            float along = Vector3.Dot(ray.direction, n);
+            float toPlane = -Vector3.Dot(ray.origin, n) - dist;
+            if (Mathf.Approximately(along, 0f)) { enter = 0f; return false; }
+            enter = toPlane / along;
+            return enter > 0f;
+        }
+    }
+
+    public struct Keyframe
+    {
+        public float time, value, inTangent, outTangent;
+
+        public Keyframe(float time, float value) : this(time, value, 0f, 0f) { }
+
+        public Keyframe(float time, float value, float inTangent, float outTangent)
+        {
+            this.time = time; this.value = value; this.inTangent = inTangent; this.outTangent = outTangent;
+        }
+    }
+
+    public class AnimationCurve
+    {
+        public Keyframe[] keys;
+
+        public AnimationCurve(params Keyframe[] keys) { this.keys = keys ?? new Keyframe[0]; }
+
+        public int length { get { return keys.Length; } }
+
+        /// <summary>The curve's value at time (clamped to the first and last keys).</summary>
+        public float Evaluate(float time)
+        {
+            if (keys.Length == 0) return 0f;
+            if (time <= keys[0].time) return keys[0].value;
+            for (int i = 1; i < keys.Length; i++)
+            {
+                Keyframe a = keys[i - 1], b = keys[i];
+                if (time > b.time) continue;
+                float dt = b.time - a.time;
+                if (dt <= 0f) return b.value;
+                float t = (time - a.time) / dt, t2 = t * t, t3 = t2 * t;
+                return (2f * t3 - 3f * t2 + 1f) * a.value + (t3 - 2f * t2 + t) * a.outTangent * dt
+                    + (-2f * t3 + 3f * t2) * b.value + (t3 - t2) * b.inTangent * dt;
+            }
+            return keys[keys.Length - 1].value;
+        }
+    }
+}

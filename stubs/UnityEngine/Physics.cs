@@ -1,0 +1,41 @@
+// Stand-in for Unity's colliders and CharacterController: holders of their values. Nothing collides;
+// CharacterController.Move just moves the transform.
+namespace UnityEngine
+{
+    public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4 }
+
+    public class Collider : Behaviour
+    {
+        public bool isTrigger { get; set; }
+    }
+
+    public class BoxCollider : Collider
+    {
+        public Vector3 center { get; set; }
+        public Vector3 size { get; set; } = Vector3.one;
+    }
+
+    public class Collider2D : Behaviour
+    {
+        public bool isTrigger { get; set; }
+        public Vector2 offset { get; set; }
+    }
+
+    public class BoxCollider2D : Collider2D
+    {
+        public Vector2 size { get; set; } = Vector2.one;
+    }
+
+    public class CharacterController : Collider
+    {
+        public float radius { get; set; } = 0.5f;
+        public float height { get; set; } = 2f;
+        public bool isGrounded { get { return true; } }
+
+        public CollisionFlags Move(Vector3 motion)
+        {
+            transform.position += motion;
+            return CollisionFlags.None;
+        }
+    }
+}

@@ -1,0 +1,222 @@
+// Stand-in for Unity's rendering types: Color, Color32, Renderer, MeshRenderer, SkinnedMeshRenderer, LineRenderer,
+// Material, Shader, Texture, Texture2D, Camera, Light, Gizmos and LayerMask. Nothing is drawn: they hold their values.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public struct Color
+    {
+        public float r, g, b, a;
+
+        public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
+
+        public Color(float r, float g, float b) : this(r, g, b, 1f) { }
+
+        public static Color white { get { return new Color(1f, 1f, 1f); } }
+        public static Color black { get { return new Color(0f, 0f, 0f); } }
+        public static Color red { get { return new Color(1f, 0f, 0f); } }
+        public static Color green { get { return new Color(0f, 1f, 0f); } }
+        public static Color blue { get { return new Color(0f, 0f, 1f); } }
+        public static Color yellow { get { return new Color(1f, 0.921568632f, 0.0156862754f); } }
+        public static Color cyan { get { return new Color(0f, 1f, 1f); } }
+        public static Color magenta { get { return new Color(1f, 0f, 1f); } }
+        public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f); } }
+        public static Color grey { get { return gray; } }
+        public static Color clear { get { return new Color(0f, 0f, 0f, 0f); } }
+
+        public static Color Lerp(Color a, Color b, float t)
+        {
+            t = Mathf.Clamp01(t);
+            return new Color(a.r + (b.r - a.r) * t, a.g + (b.g - a.g) * t, a.b + (b.b - a.b) * t, a.a + (b.a - a.a) * t);
+        }
+
+        public static Color operator *(Color a, float d) { return new Color(a.r * d, a.g * d, a.b * d, a.a * d); }
+        public static Color operator *(Color a, Color b) { return new Color(a.r * b.r, a.g * b.g, a.b * b.b, a.a * b.a); }
+        public static Color operator +(Color a, Color b) { return new Color(a.r + b.r, a.g + b.g, a.b + b.b, a.a + b.a); }
+        public static Color operator -(Color a, Color b) { return new Color(a.r - b.r, a.g - b.g, a.b - b.b, a.a - b.a); }
+        public static bool operator ==(Color l, Color r)
+        {
+            float dr = l.r - r.r, dg = l.g - r.g, db = l.b - r.b, da = l.a - r.a;
+            return dr * dr + dg * dg + db * db + da * da < 9.99999944E-11f;
+        }
+        public static bool operator !=(Color l, Color r) { return !(l == r); }
+
+        public static implicit operator Color(Color32 c) { return new Color(c.r / 255f, c.g / 255f, c.b / 255f, c.a / 255f); }
+
+        public override bool Equals(object other) { return other is Color c && r.Equals(c.r) && g.Equals(c.g) && b.Equals(c.b) && a.Equals(c.a); }
+        public override int GetHashCode() { return r.GetHashCode() ^ (g.GetHashCode() << 2) ^ (b.GetHashCode() >> 2) ^ (a.GetHashCode() >> 1); }
+        public override string ToString() { return string.Format("RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a); }
+    }
+
+    public struct Color32
+    {
+        public byte r, g, b, a;
+
+        public Color32(byte r, byte g, byte b, byte a) { this.r = r; this.g = g; this.b = b; this.a = a; }
+
+        public static implicit operator Color32(Color c)
+        {
+            return new Color32(To(c.r), To(c.g), To(c.b), To(c.a));
+        }
+
+        static byte To(float v) { return (byte)Mathf.RoundToInt(Mathf.Clamp01(v) * 255f); }
+
+        public override string ToString() { return string.Format("RGBA({0}, {1}, {2}, {3})", r, g, b, a); }
+    }
+
+    public class Texture : Object
+    {
+        public virtual int width { get; set; }
+        public virtual int height { get; set; }
+    }
+
+    public class Texture2D : Texture
+    {
+        public Texture2D(int width, int height) { this.width = width; this.height = height; }
+    }
+
+    public class Shader : Object
+    {
+        static readonly Dictionary<string, Shader> shaders = new Dictionary<string, Shader>();
+
+        /// <summary>A shader of that name (every name is known here).</summary>
+        public static Shader Find(string name)
+        {
+            if (!shaders.TryGetValue(name, out Shader s)) shaders[name] = s = new Shader { name = name };
+            return s;
+        }
+    }
+
+    public class Material : Object
+    {
+        readonly Dictionary<string, object> properties = new Dictionary<string, object>();
+
+        Material() { }
+
+        public Material(Shader shader) { this.shader = shader; name = shader == null ? "" : shader.name; }
+
+        public Material(Material source) : this(source.shader)
+        {
+            foreach (KeyValuePair<string, object> p in source.properties) properties[p.Key] = p.Value;
+        }
+
+        public Shader shader { get; set; }
+        public int renderQueue { get; set; }
+        public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
+        public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
+
+        /// <summary>True once the property has been set on this material.</summary>
+        public bool HasProperty(string propertyName) { return properties.ContainsKey(propertyName); }
+
+        T Get<T>(string key) { return properties.TryGetValue(key, out object v) && v is T t ? t : default(T); }
+
+        public void SetFloat(string propertyName, float value) { properties[propertyName] = value; }
+        public float GetFloat(string propertyName) { return Get<float>(propertyName); }
+        public void SetInt(string propertyName, int value) { properties[propertyName] = value; }
+        public int GetInt(string propertyName) { return Get<int>(propertyName); }
+        public void SetColor(string propertyName, Color value) { properties[propertyName] = value; }
+        public Color GetColor(string propertyName) { return Get<Color>(propertyName); }
+        public void SetTexture(string propertyName, Texture value) { properties[propertyName] = value; }
+        public Texture GetTexture(string propertyName) { return Get<Texture>(propertyName); }
+    }
+
+    public class Renderer : Behaviour
+    {
+        Material[] mats = new Material[0];
+
+        public Material[] materials { get { return mats; } set { mats = value ?? new Material[0]; } }
+        public Material[] sharedMaterials { get { return mats; } set { materials = value; } }
+        public Material material { get { return mats.Length > 0 ? mats[0] : null; } set { mats = new[] { value }; } }
+        public Material sharedMaterial { get { return material; } set { material = value; } }
+        public int sortingOrder { get; set; }
+        public string sortingLayerName { get; set; } = "Default";
+    }
+
+    public class MeshRenderer : Renderer { }
+
+    public class SkinnedMeshRenderer : Renderer { }
+
+    public class LineRenderer : Renderer
+    {
+        Vector3[] points = new Vector3[0];
+
+        public float startWidth { get; set; } = 1f;
+        public float endWidth { get; set; } = 1f;
+        public bool useWorldSpace { get; set; } = true;
+        public int positionCount { get { return points.Length; } set { System.Array.Resize(ref points, value); } }
+
+        public void SetVertexCount(int count) { positionCount = count; }
+        public void SetWidth(float start, float end) { startWidth = start; endWidth = end; }
+        public void SetPosition(int index, Vector3 position) { points[index] = position; }
+        public Vector3 GetPosition(int index) { return points[index]; }
+    }
+
+    public class Camera : Behaviour
+    {
+        static Camera mainCamera;
+
+        /// <summary>Never null: a "Main Camera" object is made when there is none.</summary>
+        public static Camera main
+        {
+            get
+            {
+                if (mainCamera == null) mainCamera = new GameObject("Main Camera").AddComponent<Camera>();
+                return mainCamera;
+            }
+        }
+
+        public float fieldOfView { get; set; } = 60f;
+        public float fov { get { return fieldOfView; } set { fieldOfView = value; } }
+        public bool orthographic { get; set; }
+        public float orthographicSize { get; set; } = 5f;
+        public float nearClipPlane { get; set; } = 0.3f;
+        public float farClipPlane { get; set; } = 1000f;
+        public float depth { get; set; }
+        public int cullingMask { get; set; } = -1;
+        public Color backgroundColor { get; set; }
+    }
+
+    public class Light : Behaviour
+    {
+        public Color color { get; set; } = Color.white;
+        public float intensity { get; set; } = 1f;
+        public float range { get; set; } = 10f;
+    }
+
+    public static class Gizmos
+    {
+        public static Color color { get; set; }
+        public static void DrawSphere(Vector3 center, float radius) { }
+        public static void DrawWireSphere(Vector3 center, float radius) { }
+        public static void DrawLine(Vector3 from, Vector3 to) { }
+    }
+
+    public struct LayerMask
+    {
+        static readonly List<string> names = new List<string> { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "", "" };
+
+        public int value;
+
+        public static implicit operator int(LayerMask mask) { return mask.value; }
+        public static implicit operator LayerMask(int intVal) { return new LayerMask { value = intVal }; }
+
+        /// <summary>Unity's built-in layers keep their numbers; any other name gets the next free user layer.</summary>
+        public static int NameToLayer(string layerName)
+        {
+            int i = names.IndexOf(layerName);
+            if (i >= 0 && layerName.Length > 0) return i;
+            if (names.Count >= 32) return -1;
+            names.Add(layerName);
+            return names.Count - 1;
+        }
+
+        public static string LayerToName(int layer) { return layer >= 0 && layer < names.Count ? names[layer] : ""; }
+
+        public static int GetMask(params string[] layerNames)
+        {
+            int mask = 0;
+            foreach (string n in layerNames) { int l = NameToLayer(n); if (l >= 0) mask |= 1 << l; }
+            return mask;
+        }
+    }
+}
