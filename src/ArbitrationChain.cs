@@ -1,0 +1,72 @@
+using System.Collections;
+using System.Collections.Generic;
+
+/// <summary>
+/// One outcome of an arbitration and its arguments in the order the arbiter added them, e.g.
+/// (PhysicalDamage: caster, target, damage, element, health left), (AddRage: who, rage, rage now),
+/// (Dead: target).
+/// </summary>
+public class Arbitration
+{
+	public ArbitrateResult result;
+	public object[] args;
+
+	public T get<T>(int index)
+	{
+		return (T)args[index];
+	}
+
+	public ITarget getTarget(int index)
+	{
+		return args[index] as ITarget;
+	}
+}
+
+/// <summary>
+/// The outcomes of one arbitration, in the order they happened; the acts read them to show and
+/// apply each one.
+/// </summary>
+public class ArbitrationChain : IEnumerable<Arbitration>
+{
+	private List<Arbitration> arbitrations = new List<Arbitration>();
+
+	public static ArbitrationChain createNew()
+	{
+		return new ArbitrationChain();
+	}
+
+	public ArbitrationChain add(ArbitrateResult result, params object[] args)
+	{
+		Arbitration arbitration = new Arbitration();
+		arbitration.result = result;
+		arbitration.args = args;
+		arbitrations.Add(arbitration);
+		return this;
+	}
+
+	public int Count
+	{
+		get { return arbitrations.Count; }
+	}
+
+	public Arbitration this[int index]
+	{
+		get { return arbitrations[index]; }
+	}
+
+	/// <summary>The first outcome of that kind, or null.</summary>
+	public Arbitration find(ArbitrateResult result)
+	{
+		return arbitrations.Find(a => a.result == result);
+	}
+
+	public IEnumerator<Arbitration> GetEnumerator()
+	{
+		return arbitrations.GetEnumerator();
+	}
+
+	IEnumerator IEnumerable.GetEnumerator()
+	{
+		return GetEnumerator();
+	}
+}

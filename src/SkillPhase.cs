@@ -1,0 +1,7 @@
+/// <summary>Where a SkillPerform is in its cast.</summary>
+public enum SkillPhase
+{
+	Init,
+	Chant,
+	Perform,
+}
