@@ -207,18 +207,18 @@ public class BattleData
 	{
 		get
 		{
-			return (int)this[(int)AttributeEnum.ATTRIB_MAXHP];
+			return (int)this[(int)AttributeEnum.ATTRIB_HPMAX];
 		}
 	}
 	public int nowHealth
 	{
 		get
 		{
-			return (int)this[(int)AttributeEnum.ATTRIB_NOWHP];
+			return (int)this[(int)AttributeEnum.ATTRIB_HP];
 		}
 		set
 		{
-			this[(int)AttributeEnum.ATTRIB_NOWHP] = value;
+			this[(int)AttributeEnum.ATTRIB_HP] = value;
 		}
 	}
 	/// <summary>
@@ -246,11 +246,11 @@ public class BattleData
 	{
 		get
 		{
-			return (int)this[(int)AttributeEnum.ATTRIB_NOWRAGE];
+			return (int)this[(int)AttributeEnum.ATTRIB_RAGE];
 		}
 		set
 		{
-			this[(int)AttributeEnum.ATTRIB_NOWRAGE] = value;
+			this[(int)AttributeEnum.ATTRIB_RAGE] = value;
 		}
 	}
 	public void changeRage(int rage)

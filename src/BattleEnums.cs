@@ -49,7 +49,6 @@ public enum ActEnum {
 	Aura,
 	Shake,
 	NONE,
-	AttackPhysics = AttackPhysical,
 }
 
 public enum ActTriggerMode {
@@ -144,9 +143,6 @@ public enum AttributeEnum {
 	ATTRIB_BASE_COUNT = 0,
 	ATTRIB_NORMAL_COUNT = 24,
 	ATTRIB_ONELEVE_COUNT = 5,
-	ATTRIB_MAXHP = ATTRIB_HPMAX,
-	ATTRIB_NOWHP = ATTRIB_HP,
-	ATTRIB_NOWRAGE = ATTRIB_RAGE,
 }
 
 public enum AutoMoveType {

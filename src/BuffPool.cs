@@ -60,10 +60,10 @@ public class BuffPool
             PlayerGame.getCurrentGame().getEventBus().publish(EventBusEventNmae.UpdateBuff,
                 playerBodyBuff(pool), uid);
         }
-        if (bp.buffAttribute == (int)AttributeEnum.ATTRIB_MAXHP)
+        if (bp.buffAttribute == (int)AttributeEnum.ATTRIB_HPMAX)
         {
             if(MaxHPListener != null)
-                MaxHPListener((int)AttributeEnum.ATTRIB_NOWHP, (int)bp.getValue((int)AttributeEnum.ATTRIB_MAXHP));
+                MaxHPListener((int)AttributeEnum.ATTRIB_HP, (int)bp.getValue((int)AttributeEnum.ATTRIB_HPMAX));
         }
     }
 
@@ -112,10 +112,10 @@ public class BuffPool
         PlayerGame.getCurrentGame().getEventBus().publish(EventBusEventNmae.UpdateBuff,
             playerBodyBuff(pool), uid);
 
-		if(buff.buffAttribute == (int)AttributeEnum.ATTRIB_MAXHP)
+		if(buff.buffAttribute == (int)AttributeEnum.ATTRIB_HPMAX)
 		{
 			if(MaxHPListener != null)
-				MaxHPListener((int)AttributeEnum.ATTRIB_NOWHP, -(int)buff.getValue((int)AttributeEnum.ATTRIB_MAXHP));
+				MaxHPListener((int)AttributeEnum.ATTRIB_HP, -(int)buff.getValue((int)AttributeEnum.ATTRIB_HPMAX));
 		}
     }
     

@@ -55,9 +55,7 @@ class CombatParams
 	
     public static CombatAttribs getCombatAttribParam(int mobType, int attribType)
     {
-        // attribType < 0 || attribType >= 0 is true for every int, so this method always returns
-        // null.
-        if (mobType < 0 || mobType > 2 || attribType < 0 || attribType >= 0)
+        if (mobType < 0 || mobType > 2 || attribType < 0 || attribType >= (int)AttributeEnum.ATTRIB_COUNT)
         {
             return null;
         }

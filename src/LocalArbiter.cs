@@ -105,7 +105,7 @@ public class LocalArbiter : IArbiterPrimitive
 		{
 			return ArbitrationChain.createNew().add(ArbitrateResult.Invincible, target);
 		}
-		else if (act.ActType == ActEnum.AttackPhysics && targetBd.hasAttribute((int)HeroAttribute.ImmPhysic))
+		else if (act.ActType == ActEnum.AttackPhysical && targetBd.hasAttribute((int)HeroAttribute.ImmPhysic))
 		{
 			return ArbitrationChain.createNew().add(ArbitrateResult.ImmPhysic, target);
 		}
@@ -297,7 +297,7 @@ public class LocalArbiter : IArbiterPrimitive
 			{
 				abChain.add(ArbitrateResult.Invincible, caster);
 			}
-			if (act.ActType == ActEnum.AttackPhysics && casterBd.hasAttribute((int)HeroAttribute.ImmPhysic))
+			if (act.ActType == ActEnum.AttackPhysical && casterBd.hasAttribute((int)HeroAttribute.ImmPhysic))
 			{
 				abChain.add(ArbitrateResult.ImmPhysic, caster);
 			}

@@ -162,8 +162,7 @@ public class SceneUnits
     public List<ITarget> getAllBuilding()
     {
         List<ITarget> result = new List<ITarget>();
-        // The loop casts every value to ITower, so a barrier stored here makes the cast throw.
-        foreach (ITower tower in buildings.Values)
+        foreach (ITarget tower in buildings.Values)
         {
             result.Add(tower);
 

@@ -1,0 +1,26 @@
+using System.Collections.Generic;
+using Xunit;
+
+/// <summary>The battle's bookkeeping that runs without units.</summary>
+public class BattleTests
+{
+    [Fact]
+    public void APassiveRemovedWhileTheEventFiresFinishesAtOnceAndTheRestStillFire()
+    {
+        PassiveTriggerPool pool = new PassiveTriggerPool();
+        List<string> fired = new List<string>();
+        PassiveTrigger shield = null;
+        shield = new PassiveTrigger(PassiveTriggerEvent.Hurt, _ => { fired.Add("shield"); pool.removeTrigger(shield); });
+        bool shieldFinished = false;
+        shield.OnFinish += () => shieldFinished = true;
+        pool.addTrigger(shield);
+        pool.addTrigger(new PassiveTrigger(PassiveTriggerEvent.Hurt, _ => fired.Add("thorns")));
+        pool.addTrigger(new PassiveTrigger(PassiveTriggerEvent.Kill, _ => fired.Add("bloodlust")));
+
+        pool.trigger(PassiveTriggerEvent.Hurt);
+        Assert.True(shieldFinished);
+        pool.trigger(PassiveTriggerEvent.Hurt);
+
+        Assert.Equal(new[] { "shield", "thorns", "thorns" }, fired);
+    }
+}
