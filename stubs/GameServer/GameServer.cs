@@ -1,0 +1,222 @@
+// Stands in for the game server: listens on 127.0.0.1, reads the client's frames, answers each
+// request from the player's state and can push messages to the client.
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Protocol;
+
+namespace GameServerStub
+{
+    public class Reply
+    {
+        public object body;
+        public int errCode;
+
+        public Reply(object body, int errCode = Errors.OK)
+        {
+            this.body = body;
+            this.errCode = errCode;
+        }
+    }
+
+    public class GameServer
+    {
+        public delegate Reply Handler(PlayerState player, object request, Connection connection);
+
+        class Command
+        {
+            public Type requestType;
+            public Handler handler;
+        }
+
+        readonly string worldText;
+        readonly Dictionary<string, PlayerState> players = new Dictionary<string, PlayerState>();
+        readonly Dictionary<int, Command> commands = new Dictionary<int, Command>();
+        readonly List<Connection> connections = new List<Connection>();
+        TcpListener listener;
+
+        public GameServer(string worldText)
+        {
+            this.worldText = worldText;
+            on(MessageCommand.LoginCommand, typeof(LoginReq), login);
+            Handlers.register(this);
+        }
+
+        public void on(int command, Type requestType, Handler handler)
+        {
+            Command c = new Command();
+            c.requestType = requestType;
+            c.handler = handler;
+            commands[command] = c;
+        }
+
+        /// <summary>
+        /// Listens on 127.0.0.1 (port 0 picks a free one) and returns the port.
+        /// </summary>
+        public int start(int port)
+        {
+            listener = new TcpListener(IPAddress.Loopback, port);
+            listener.Start();
+            Thread accept = new Thread(acceptLoop);
+            accept.IsBackground = true;
+            accept.Start();
+            return ((IPEndPoint)listener.LocalEndpoint).Port;
+        }
+
+        public void stop()
+        {
+            listener.Stop();
+            lock (connections)
+            {
+                foreach (Connection c in connections)
+                {
+                    c.close();
+                }
+                connections.Clear();
+            }
+        }
+
+        void acceptLoop()
+        {
+            try
+            {
+                while (true)
+                {
+                    Connection c = new Connection(this, listener.AcceptSocket());
+                    lock (connections)
+                    {
+                        connections.Add(c);
+                    }
+                    Thread reader = new Thread(c.readLoop);
+                    reader.IsBackground = true;
+                    reader.Start();
+                }
+            }
+            catch (SocketException)
+            {
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+        }
+
+        // One request: an unknown command gets an error code and an empty body, and so does any
+        // command but login before the connection has logged in.
+        internal void handle(Connection connection, Frame frame)
+        {
+            Reply reply;
+            Command command;
+            lock (this)
+            {
+                if (!commands.TryGetValue(frame.command, out command))
+                {
+                    reply = new Reply(null, Errors.UnknownCommand);
+                }
+                else if (connection.player == null && frame.command != MessageCommand.LoginCommand)
+                {
+                    reply = new Reply(null, Errors.Refused);
+                }
+                else
+                {
+                    reply = command.handler(connection.player, frame.decode(command.requestType), connection);
+                }
+            }
+            connection.send(frame.command, frame.requestId, reply);
+        }
+
+        Reply login(PlayerState unused, object request, Connection connection)
+        {
+            string platformId = ((LoginReq)request).platformId;
+            PlayerState player;
+            if (!players.TryGetValue(platformId, out player))
+            {
+                player = PlayerState.create(worldText, platformId);
+                if (player == null)
+                {
+                    return new Reply(null, Errors.Refused);
+                }
+                players[platformId] = player;
+            }
+            connection.player = player;
+            PlayerData p = player.data;
+            LoginResp resp = new LoginResp();
+            resp.userId = p.userId;
+            resp.name = p.name;
+            resp.lv = p.level;
+            resp.diamond = player.diamond;
+            resp.gold = p.gold;
+            resp.staminaPoint = p.stamina;
+            resp.friendPoint = player.friendNumMax;
+            resp.guildId = p.guildId;
+            resp.vipLevel = p.vipLevel;
+            return new Reply(resp);
+        }
+    }
+
+    public class Connection
+    {
+        readonly GameServer server;
+        readonly Socket socket;
+        public PlayerState player;
+
+        public Connection(GameServer server, Socket socket)
+        {
+            this.server = server;
+            this.socket = socket;
+        }
+
+        internal void readLoop()
+        {
+            Frame.Reader reader = new Frame.Reader();
+            byte[] chunk = new byte[4096];
+            try
+            {
+                int count;
+                while ((count = socket.Receive(chunk)) > 0)
+                {
+                    reader.append(chunk, count);
+                    foreach (Frame frame in reader.frames())
+                    {
+                        server.handle(this, frame);
+                    }
+                }
+            }
+            catch (SocketException)
+            {
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+            close();
+        }
+
+        public void send(int command, int requestId, Reply reply)
+        {
+            try
+            {
+                lock (socket)
+                {
+                    socket.Send(Frame.pack(command, requestId, reply.errCode, reply.body));
+                }
+            }
+            catch (SocketException)
+            {
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+        }
+
+        public void push(int command, object message)
+        {
+            send(command, 0, new Reply(message));
+        }
+
+        public void close()
+        {
+            socket.Dispose();
+        }
+    }
+}

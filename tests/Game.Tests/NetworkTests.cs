@@ -1,0 +1,141 @@
+using System;
+using System.IO;
+using System.Threading;
+using GameServerStub;
+using Protocol;
+using xclient;
+using Xunit;
+
+public class NetworkTests : IDisposable
+{
+    readonly GameServer server;
+    readonly int port;
+    readonly NetworkSession session = new NetworkSession();
+
+    public NetworkTests()
+    {
+        server = new GameServer(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "world.json")));
+        port = server.start(0);
+        NetworkSession.instance = session;
+    }
+
+    public void Dispose()
+    {
+        session.close();
+        server.stop();
+        NetworkSession.instance = new NetworkSession();
+    }
+
+    // Runs the session's frames until the condition holds (at most five seconds).
+    void pump(Func<bool> done)
+    {
+        DateTime end = DateTime.Now.AddSeconds(5);
+        while (!done() && DateTime.Now < end)
+        {
+            session.update();
+            Thread.Sleep(1);
+        }
+        Assert.True(done());
+    }
+
+    void login(string platformId = "guest")
+    {
+        Assert.True(session.connect("127.0.0.1", port));
+        LoginResp resp = null;
+        NetworkMsg.login(platformId, (object r, int errCode) => resp = (LoginResp)r);
+        pump(() => resp != null);
+    }
+
+    [Fact]
+    public void RepliesReachTheirOwnHandlersByRequestId()
+    {
+        login();
+        object friends = null, sign = null, search = null;
+        Request first = NetworkMsg.getFriendData((object r, int errCode) => friends = r);
+        Request second = NetworkMsg.signInFo((object r, int errCode) => sign = r);
+        NetworkMsg.getSearchPlayer("Ivo", (object r, int errCode) => search = r);
+        Assert.NotEqual(first.requestId, second.requestId);
+        // One request in flight: the second waits until the first is answered.
+        session.update();
+        Assert.Equal(1, session.queue.waitRespCount());
+        Assert.Equal(2, session.queue.queueCount());
+        pump(() => search != null);
+
+        GetFriendDateResp f = Assert.IsType<GetFriendDateResp>(friends);
+        Assert.Equal(new[] { "Corin", "Dara", "Evan", "Fiora", "Gunnar" }, f.friendData.ConvertAll(d => d.name));
+        Assert.Equal(20, f.friendNumMax);
+        GetDailyInfoResp s = Assert.IsType<GetDailyInfoResp>(sign);
+        Assert.Equal(3, s.count);
+        Assert.True(s.canSign);
+        Assert.Equal((int)FriendStatusEnum.Stranger, Assert.IsType<SeachPlayerResp>(search).friendData.status);
+    }
+
+    [Fact]
+    public void ErrorCodesReachTheHandler()
+    {
+        login();
+        int searchErr = -99, unknownErr = -99, signErr = -99;
+        object searchResp = "unset", unknownResp = "unset";
+        NetworkMsg.getSearchPlayer("Nobody", (object r, int errCode) => { searchResp = r; searchErr = errCode; });
+        session.send(MessageCommand.PressureTestCommand, null, typeof(GetFriendDateResp), (object r, int errCode) => { unknownResp = r; unknownErr = errCode; });
+        NetworkMsg.signIn((object r, int errCode) => { });
+        DailySignResp again = null;
+        NetworkMsg.signIn((object r, int errCode) => { again = (DailySignResp)r; signErr = errCode; });
+        pump(() => again != null);
+
+        Assert.Equal(Errors.PlayerNotFound, searchErr);
+        Assert.Null(searchResp);
+        Assert.Equal(Errors.UnknownCommand, unknownErr);
+        Assert.Null(unknownResp);
+        // A refusal inside the body: the second sign-in of the day.
+        Assert.Equal(Errors.OK, signErr);
+        Assert.Equal(Errors.AlreadySigned, again.result);
+    }
+
+    [Fact]
+    public void PushHandlersAddUpAndFire()
+    {
+        login();
+        FriendDataProto first = null, second = null;
+        NetworkMsg.registerServerInformHandler(MessageCommand.BecomeFriendsCommand, (packet) => first = ((BecomeFriendResp)packet).friendData);
+        NetworkMsg.registerServerInformHandler(MessageCommand.BecomeFriendsCommand, (packet) => second = ((BecomeFriendResp)packet).friendData);
+        MultiInviteFriendResp invited = null;
+        NetworkMsg.multiInviteFriend(new System.Collections.Generic.List<int> { 2006, 2007 }, (object r, int errCode) => invited = (MultiInviteFriendResp)r);
+        pump(() => invited != null && second != null);
+
+        Assert.Equal(new[] { 2006, 2007 }, invited.idList);
+        Assert.Equal("Hilde", first.name);
+        Assert.Equal((int)FriendStatusEnum.IsFriend, second.status);
+    }
+
+    [Fact]
+    public void DroppedConnectionFailsTheWaitingRequestAfterTheRetries()
+    {
+        login();
+        server.stop();
+        int err = 0;
+        Request request = NetworkMsg.getFriendData((object r, int errCode) => err = errCode);
+        pump(() => err != 0);
+
+        Assert.Equal(Errors.NetworkFailed, err);
+        Assert.Equal(PendingQueue.MaxRetryCount + 1, request.retryCount);
+        Assert.Equal(0, session.queue.queueCount() + session.queue.waitRespCount());
+    }
+
+    [Fact]
+    public void OfflineFriendDataFollowsTheGiftRules()
+    {
+        int firstErr = -1;
+        ReceiveFriendPhysicalResp first = null, second = null;
+        TestData.receiveFriendPhysical(1002, (object r, int errCode) => { first = (ReceiveFriendPhysicalResp)r; firstErr = errCode; });
+        TestData.receiveFriendPhysical(1002, (object r, int errCode) => second = (ReceiveFriendPhysicalResp)r);
+
+        Assert.Equal(Errors.OK, firstErr);
+        Assert.Equal(Errors.OK, first.result);
+        Assert.Equal(1, first.receiveGiftTimes);
+        // A gift is collected once; nothing went over the network.
+        Assert.Equal(Errors.Refused, second.result);
+        Assert.Same(session, NetworkSession.instance);
+        Assert.Equal(0, session.queue.queueCount());
+    }
+}
