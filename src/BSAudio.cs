@@ -1,30 +1,14 @@
-using UnityEngine;
-
 /// <summary>
-/// The game's sound player: UI sounds by the names Text.getAudioName gives.
+/// The game's sound player. The engine here has no audio output, so a UI sound is only logged by
+/// the name Text.getAudioName gives.
 /// </summary>
 public static class BSAudio
 {
-    static AudioSource uiSource;
-
-    /// <summary>
-    /// Plays the UI sound once; a name with no sound shipped plays nothing.
-    /// </summary>
     public static void playUI(string audioName)
     {
-        if (string.IsNullOrEmpty(audioName))
+        if (!string.IsNullOrEmpty(audioName))
         {
-            return;
+            Log.trace("audio", "ui sound " + audioName);
         }
-        AudioClip clip = Resources.Load<AudioClip>("sound/ui/" + audioName);
-        if (clip == null)
-        {
-            return;
-        }
-        if (uiSource == null)
-        {
-            uiSource = new GameObject("UIAudio").AddComponent<AudioSource>();
-        }
-        uiSource.PlayOneShot(clip);
     }
 }

@@ -70,14 +70,13 @@ public class UIManager : MonoBehaviour
 
     /// <summary>
     /// Whether a screen point falls on a shown widget that takes touches (has a collider). The UI
-    /// root is pixel-perfect: one unit a pixel, its origin at the centre of the screen.
+    /// root maps a screen pixel to a unit, its origin at the lower left of the screen.
     /// </summary>
     public static bool isOverUI(Vector2 screenPos)
     {
-        Vector3 uiPos = new Vector3(screenPos.x - Screen.width / 2f, screenPos.y - Screen.height / 2f, 0);
         foreach (BoxCollider2D box in inst.GetComponentsInChildren<BoxCollider2D>())
         {
-            Vector3 local = box.transform.InverseTransformPoint(uiPos);
+            Vector2 local = (Vector2)box.transform.InverseTransformPoint(screenPos) - box.offset;
             if (box.enabled && Mathf.Abs(local.x) <= box.size.x / 2 && Mathf.Abs(local.y) <= box.size.y / 2)
             {
                 return true;
@@ -126,20 +125,21 @@ public class UIManager : MonoBehaviour
             window = createView<T>();
         }
         UIViewBase view = window.viewData;
+        showWindow(window, true);
+        windowStack.push(window);
         if (view.deafultOpenType == WindowOpenType.hideOther)
         {
-            for (int i = 0; i < windowStack.Count; i++)
+            // Only what lies below: a loading view on top stays shown.
+            for (int i = 0; windowStack[i] != window; i++)
             {
                 Window below = windowStack[i];
-                if (below != window && below.windowObj.activeSelf)
+                if (below.windowObj.activeSelf)
                 {
                     showWindow(below, false);
                     window.hiddenWindows.Add(below);
                 }
             }
         }
-        showWindow(window, true);
-        windowStack.push(window);
         Log.trace("UI", "open view " + window.viewName);
         view.StartCoroutine(view.OnViewOpen(paramList));
         return (T)view;

@@ -72,6 +72,9 @@ public class UIManagerTests
         PlainView view = UIManager.inst.openView<PlainView>();
         Assert.True(view.transform.localPosition.z > loading.transform.localPosition.z);
         Assert.True(view.GetComponent<UIPanel>().depth < loading.GetComponent<UIPanel>().depth);
+        UIManager.inst.openView<CoverView>();
+        Assert.True(loading.activeSelf);
+        Assert.False(view.gameObject.activeSelf);
         Assert.False(UIManager.inst.isMainUITop());
     }
 
@@ -162,5 +165,20 @@ public class UIManagerTests
         Assert.True(UIManager.inst.isMainUITop());
         EngineLoop.Run(40);
         Assert.False(tip.activeSelf);
+    }
+
+    [Fact]
+    public void ATouchIsOverUIOnlyOnAShownWidgetWithACollider()
+    {
+        startMain();
+        PlainView view = UIManager.inst.openView<PlainView>();
+        GameObject button = view.transform.Find("Button").gameObject;
+        button.transform.position = new Vector3(100, 100, 0);
+        button.AddComponent<BoxCollider2D>().size = new Vector2(50, 50);
+
+        Assert.True(UIManager.isOverUI(new Vector2(120, 80)));
+        Assert.False(UIManager.isOverUI(new Vector2(130, 100)));
+        UIManager.inst.openView<CoverView>();
+        Assert.False(UIManager.isOverUI(new Vector2(120, 80)));
     }
 }
