@@ -1,0 +1,45 @@
+// Stand-in for NGUI's UIEventListener and UIButton. NGUI's camera sends "OnClick" and "OnPress"
+// messages to the object under the touch; these components turn them into callbacks.
+using System.Collections.Generic;
+using UnityEngine;
+
+public class UIEventListener : MonoBehaviour
+{
+    public delegate void VoidDelegate(GameObject go);
+    public delegate void BoolDelegate(GameObject go, bool state);
+
+    public VoidDelegate onClick;
+    public BoolDelegate onPress;
+
+    void OnClick()
+    {
+        if (onClick != null)
+            onClick(gameObject);
+    }
+
+    void OnPress(bool isPressed)
+    {
+        if (onPress != null)
+            onPress(gameObject, isPressed);
+    }
+
+    /// <summary>The object's listener, added on first use.</summary>
+    public static UIEventListener Get(GameObject go)
+    {
+        UIEventListener listener = go.GetComponent<UIEventListener>();
+        if (listener == null)
+            listener = go.AddComponent<UIEventListener>();
+        return listener;
+    }
+}
+
+public class UIButton : MonoBehaviour
+{
+    public List<EventDelegate> onClick = new List<EventDelegate>();
+
+    void OnClick()
+    {
+        if (enabled)
+            EventDelegate.Execute(onClick);
+    }
+}
