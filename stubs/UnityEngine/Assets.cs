@@ -1,8 +1,8 @@
 // Stand-in for UnityEngine.TextAsset, Resources, AssetBundle and AssetBundleManifest, reading plain folders:
 // - Resources.Load("a/b") reads <EngineLoop.dataPath>/Resources/a/b with the first of: no extension, .xml, .txt,
 //   .bytes, .json (case-insensitive if no exact match) as a TextAsset. A path with no such file loads as a blank
-//   placeholder GameObject (a prefab that isn't shipped) named after its last part; other asset types load as an
-//   empty instance of the type. Loads are cached per path and type.
+//   placeholder GameObject (a prefab that isn't shipped) named after its last part; a missing TextAsset is null;
+//   other asset types (Texture, Material...) load as an empty instance of the type. Loads are cached per path and type.
 // - AssetBundle.LoadFromFile(dir) opens a folder as a bundle. LoadAsset(name) finds the file by relative path (same
 //   extensions) or else by file name anywhere in the folder, and gives a TextAsset, or a placeholder GameObject.
 // - The manifest: LoadAsset("AssetBundleManifest", typeof(AssetBundleManifest)) reads the text file
@@ -61,14 +61,15 @@ namespace UnityEngine
         internal static void Clear() { loaded.Clear(); }
 
         /// <summary>A TextAsset of the file when the type allows it, else a placeholder prefab, else an empty asset
-        /// of the type (null for types that can't be made).</summary>
+        /// of the type (null for a missing TextAsset and for types that can't be made).</summary>
         internal static Object AssetFor(string file, string path, Type type)
         {
             string name = Path.GetFileNameWithoutExtension(path.TrimEnd('/'));
             if (file != null && type.IsAssignableFrom(typeof(TextAsset)))
                 return new TextAsset(File.ReadAllBytes(file)) { name = Path.GetFileNameWithoutExtension(file) };
             if (type.IsAssignableFrom(typeof(GameObject))) return EngineLoop.Placeholder(name);
-            if (!typeof(Object).IsAssignableFrom(type) || type.IsAbstract || typeof(Component).IsAssignableFrom(type)) return null;
+            if (!typeof(Object).IsAssignableFrom(type) || type.IsAbstract || type == typeof(TextAsset) || typeof(Component).IsAssignableFrom(type))
+                return null;
             try
             {
                 var asset = (Object)Activator.CreateInstance(type, true);

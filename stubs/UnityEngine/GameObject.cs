@@ -70,7 +70,7 @@ namespace UnityEngine
             return c;
         }
 
-        internal void Detach(Component c) { components.Remove(c); }
+        internal void Detach(Component c) { components.RemoveAll(x => ReferenceEquals(x, c)); }
 
         public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
 

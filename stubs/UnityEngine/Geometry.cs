@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine.Rect, Ray, Plane, Keyframe and AnimationCurve: plain geometry values (Plane.Raycast and
 // Ray.GetPoint compute; AnimationCurve.Evaluate follows the Hermite curve through its keys).
 using System;
+using System.Globalization;
 
 namespace UnityEngine
 {
@@ -19,7 +20,7 @@ namespace UnityEngine
 
         public bool Contains(Vector2 point) { return point.x >= xMin && point.x < xMax && point.y >= yMin && point.y < yMax; }
 
-        public override string ToString() { return string.Format("(x:{0:F2}, y:{1:F2}, width:{2:F2}, height:{3:F2})", x, y, width, height); }
+        public override string ToString() { return string.Format(CultureInfo.InvariantCulture, "(x:{0:F2}, y:{1:F2}, width:{2:F2}, height:{3:F2})", x, y, width, height); }
     }
 
     public struct Ray

@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine.Quaternion: rotations as Unity computes them. Euler angles are degrees applied Z, then X,
 // then Y (q = Y * X * Z); eulerAngles come back in 0..360; lhs * rhs applies rhs first.
 using System;
+using System.Globalization;
 
 namespace UnityEngine
 {
@@ -198,6 +199,6 @@ namespace UnityEngine
         public override bool Equals(object other) { return other is Quaternion q && Equals(q); }
         public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2) ^ (w.GetHashCode() >> 1); }
 
-        public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1}, {3:F1})", x, y, z, w); }
+        public override string ToString() { return string.Format(CultureInfo.InvariantCulture, "({0:F1}, {1:F1}, {2:F1}, {3:F1})", x, y, z, w); }
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for Unity's rendering types: Color, Color32, Renderer, MeshRenderer, SkinnedMeshRenderer, LineRenderer,
 // Material, Shader, Texture, Texture2D, Camera, Light, Gizmos and LayerMask. Nothing is drawn: they hold their values.
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace UnityEngine
 {
@@ -45,7 +46,7 @@ namespace UnityEngine
 
         public override bool Equals(object other) { return other is Color c && r.Equals(c.r) && g.Equals(c.g) && b.Equals(c.b) && a.Equals(c.a); }
         public override int GetHashCode() { return r.GetHashCode() ^ (g.GetHashCode() << 2) ^ (b.GetHashCode() >> 2) ^ (a.GetHashCode() >> 1); }
-        public override string ToString() { return string.Format("RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a); }
+        public override string ToString() { return string.Format(CultureInfo.InvariantCulture, "RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a); }
     }
 
     public struct Color32
@@ -61,7 +62,7 @@ namespace UnityEngine
 
         static byte To(float v) { return (byte)Mathf.RoundToInt(Mathf.Clamp01(v) * 255f); }
 
-        public override string ToString() { return string.Format("RGBA({0}, {1}, {2}, {3})", r, g, b, a); }
+        public override string ToString() { return string.Format(CultureInfo.InvariantCulture, "RGBA({0}, {1}, {2}, {3})", r, g, b, a); }
     }
 
     public class Texture : Object

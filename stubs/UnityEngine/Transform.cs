@@ -39,9 +39,9 @@ namespace UnityEngine
 
         internal void Link(Transform p)
         {
-            if (parentTr != null) parentTr.children.Remove(this);
+            if (parentTr is object) parentTr.children.RemoveAt(parentTr.GetIndex(this));
             parentTr = p;
-            if (p != null) p.children.Add(this);
+            if (p is object) p.children.Add(this);
         }
 
         static float Div(float a, float b) { return b == 0f ? 0f : a / b; }
@@ -127,12 +127,14 @@ namespace UnityEngine
 
         public Transform GetChild(int index) { return children[index]; }
 
-        public int GetSiblingIndex() { return parentTr == null ? 0 : parentTr.children.IndexOf(this); }
+        int GetIndex(Transform child) { return children.FindIndex(c => ReferenceEquals(c, child)); }
+
+        public int GetSiblingIndex() { return parentTr is null ? 0 : parentTr.GetIndex(this); }
 
         public void SetSiblingIndex(int index)
         {
             if (parentTr == null) return;
-            parentTr.children.Remove(this);
+            parentTr.children.RemoveAt(parentTr.GetIndex(this));
             parentTr.children.Insert(Mathf.Clamp(index, 0, parentTr.children.Count), this);
         }
 

@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine.Vector2, Vector3 and Vector4: Unity's value vectors (left-handed, Y up, Z forward).
 // normalized is zero below magnitude 1e-5; == is approximate, as Unity's.
 using System;
+using System.Globalization;
 
 namespace UnityEngine
 {
@@ -104,9 +105,13 @@ namespace UnityEngine
         public override bool Equals(object other) { return other is Vector3 v && Equals(v); }
         public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2); }
 
-        public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1})", x, y, z); }
+        public override string ToString() { return string.Format(CultureInfo.InvariantCulture, "({0:F1}, {1:F1}, {2:F1})", x, y, z); }
 
-        public string ToString(string format) { return "(" + x.ToString(format) + ", " + y.ToString(format) + ", " + z.ToString(format) + ")"; }
+        public string ToString(string format)
+        {
+            CultureInfo c = CultureInfo.InvariantCulture;
+            return "(" + x.ToString(format, c) + ", " + y.ToString(format, c) + ", " + z.ToString(format, c) + ")";
+        }
     }
 
     public struct Vector2 : IEquatable<Vector2>
@@ -155,7 +160,7 @@ namespace UnityEngine
         public override bool Equals(object other) { return other is Vector2 v && Equals(v); }
         public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2); }
 
-        public override string ToString() { return string.Format("({0:F1}, {1:F1})", x, y); }
+        public override string ToString() { return string.Format(CultureInfo.InvariantCulture, "({0:F1}, {1:F1})", x, y); }
     }
 
     public struct Vector4 : IEquatable<Vector4>
@@ -178,6 +183,6 @@ namespace UnityEngine
         public override bool Equals(object other) { return other is Vector4 v && Equals(v); }
         public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2) ^ (w.GetHashCode() >> 1); }
 
-        public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1}, {3:F1})", x, y, z, w); }
+        public override string ToString() { return string.Format(CultureInfo.InvariantCulture, "({0:F1}, {1:F1}, {2:F1}, {3:F1})", x, y, z, w); }
     }
 }
