@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using BehaviorLibrary.Components.Decorators;
+using UnityEngine;
 using Xunit;
 
 public class BehaviorTreeTests
@@ -53,5 +55,61 @@ public class BehaviorTreeTests
         Assert.Equal(1, fallbacks);
         // A condition over Not and And: a running child counts as failure in And.
         Assert.Equal(BTCode.Success, Not.of(And.of(Conditional.of(() => true), StateAction.of(() => BTCode.Running))).Behave());
+    }
+}
+
+public class AssetBundlePathTests : IDisposable
+{
+    readonly string savedDataPath = EngineLoop.dataPath;
+    readonly string root = Path.Combine(Path.GetTempPath(), "bundles-" + Guid.NewGuid().ToString("N"));
+
+    public AssetBundlePathTests()
+    {
+        EngineLoop.dataPath = root;
+        Directory.CreateDirectory(Application.persistentDataPath);
+    }
+
+    public void Dispose()
+    {
+        AssetBundleLoaderMgr.cleanAllBundle();
+        write(AssetUtility.getPersistentManifestPath(), "{}");
+        ABManifest.load();
+        EngineLoop.dataPath = savedDataPath;
+        Directory.Delete(root, true);
+    }
+
+    static void write(string file, string text)
+    {
+        Directory.CreateDirectory(Path.GetDirectoryName(file));
+        File.WriteAllText(file, text);
+    }
+
+    [Fact]
+    public void LevelLoadsFromItsBundleAfterTheBundleItDependsOn()
+    {
+        write(AssetUtility.getPersistentManifestPath(), "{\"config_normallevel\":[\"config_common\"],\"config_common\":[]}");
+        write(Path.Combine(AssetUtility.getABPath("config_common"), "battle.xml"), "<root/>");
+        write(Path.Combine(AssetUtility.getABPath("config_normallevel"), "10001.xml"), "<root id=\"10001\"/>");
+        ABManifest.load();
+
+        AssetInfo info = AssetInfo.getAssetInfoByPath("config/Normallevel/10001");
+        Assert.Equal("config_normallevel", info.assetbundleName);
+        Assert.Equal("10001", info.assetName);
+        Assert.Equal("ui_mainui", AssetInfo.getAssetInfoByPath("UI/MainUI/Prefabs/MainView").assetbundleName);
+        LoadedBundle level = AssetBundleLoaderMgr.getAssetbundleByName(info.assetbundleName);
+        TextAsset text = level.LoadAsset<TextAsset>(info.assetName);
+        Assert.Equal("<root id=\"10001\"/>", text.text);
+        Assert.Same(text, AssetBundleLoaderMgr.checkAssetCache("Config_Normallevel", "10001"));
+
+        // The dependency was opened with the level: it stays open though its folder is gone now.
+        Directory.Delete(AssetUtility.getABPath("config_common"), true);
+        LoadedBundle common = AssetBundleLoaderMgr.getAssetbundleByName("config_common");
+        Assert.False(common.isNull());
+        // Leaving a scene closes the common tables and keeps the level data; cleaning all closes both.
+        AssetBundleLoaderMgr.cleanSceneLevelBundle();
+        Assert.True(common.isNull());
+        Assert.False(level.isNull());
+        AssetBundleLoaderMgr.cleanAllBundle();
+        Assert.True(level.isNull());
     }
 }
