@@ -1,6 +1,6 @@
 /// <summary>
-/// A monster placed by a level: the LevelMob row gives its job, level, evolve, skill level, tag
-/// and any stats that replace the mob table's.
+/// A monster placed by a level: the LevelMob row gives its job, level, evolve, skill level and
+/// tag.
 /// </summary>
 public class LevelHeroData : HeroData
 {
@@ -54,30 +54,5 @@ public class LevelHeroData : HeroData
 	public override string getTag()
 	{
 		return levelMob.tag;
-	}
-
-	public override float[] getBattleAttributes()
-	{
-		float[] attribs = base.getBattleAttributes();
-		replace(attribs, AttributeEnum.ATTRIB_HPMAX, levelMob.hp);
-		replace(attribs, AttributeEnum.ATTRIB_HP, levelMob.hp);
-		replace(attribs, AttributeEnum.ATTRIB_RAGE, levelMob.rage);
-		replace(attribs, AttributeEnum.ATTRIB_ATKP, levelMob.atkp);
-		replace(attribs, AttributeEnum.ATTRIB_ATKM, levelMob.atkm);
-		replace(attribs, AttributeEnum.ATTRIB_CRIT, levelMob.crit);
-		replace(attribs, AttributeEnum.ATTRIB_DEFP, levelMob.defp);
-		replace(attribs, AttributeEnum.ATTRIB_DEFM, levelMob.defm);
-		replace(attribs, AttributeEnum.ATTRIB_PENETRATIONP, levelMob.penp);
-		replace(attribs, AttributeEnum.ATTRIB_PENETRATIONM, levelMob.penm);
-		replace(attribs, AttributeEnum.ATTRIB_IGNORE_DEFP, levelMob.ignp);
-		replace(attribs, AttributeEnum.ATTRIB_IGNORE_DEFM, levelMob.ignm);
-		return attribs;
-	}
-
-	/// <summary>A stat the level gives (not 0) replaces the table's.</summary>
-	private static void replace(float[] attribs, AttributeEnum attrib, float value)
-	{
-		if (value != 0)
-			attribs[(int)attrib] = value;
 	}
 }

@@ -1,0 +1,377 @@
+using System;
+using System.Collections.Generic;
+using System.Xml;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// The battle's rules as a fight uses them: LocalArbiter settles hits, heals and effects between
+/// units built from the shipped mob and skill rows, BattleData and its pools hold the result.
+/// </summary>
+public class BattleRulesTests : IDisposable
+{
+    // The unit classes are not part of the battle rules; this one is BaseObject with the view left out.
+    class Unit : BaseObject, IAttacker
+    {
+        public Transform getDefaultHitTransform() { return null; }
+        public void hitRecover(HitRecoverType type) { }
+        public void floatingText(Color color, string text) { }
+        public void floatingBigText(Color color, string text) { }
+        public void destroy() { }
+        public float getBodyWidth() { return 1; }
+        public override float getAlertRadius() { return 1; }
+        public void attackTarget(ITarget target) { }
+        public ITarget getTarget() { return battleData.target; }
+        public void faceTarget() { }
+        public void attackAnimation(SkillColumn skillColumn, float maxAnimationLength) { }
+        public Transform getDefaultMissilePosition() { return null; }
+        public int getRage() { return battleData.nowRage; }
+        public float getRageNormalized() { return getRage() / (float)battleData.maxRage; }
+        public void addRage(int rage) { battleData.changeRage(rage); }
+    }
+
+    // The act of an ActPerform, as far as the arbiter reads it: its kind and its perform.
+    class Act : ISkillAct
+    {
+        public event Action onFinish;
+        public event Action<ITarget> onTrigger;
+        public Act(ActPerform ap) { actPerform = ap; }
+        public string actId { get { return actPerform.actRandId; } }
+        public ActEnum ActType { get { return actPerform.ActType; } }
+        public Vector3? position { get; set; }
+        public ActPerform actPerform { get; set; }
+        public SkillPerform skillPerform { get { return actPerform.skillPerform; } }
+        public void perform() { }
+        public void delete() { }
+        public void onFeedTargets(List<ITarget> targets) { }
+        public void onFeedPosition(Vector3 position) { }
+        public void onFeedTargetStep(ITarget target) { }
+        public void onFeedFinish() { }
+        public void onFeedArbitration(ArbitrationChain arbit) { }
+    }
+
+    // Jobs and skills of the shipped tables: the knight (no element) and the mage (fire) hit with
+    // skills 100 and 200, the archer is wind; skills 500 to 507 heal, buff, hurt and heal over
+    // time, and raise an aura.
+    const int Knight = 1, Mage = 2, Archer = 3;
+    readonly LocalArbiter arbiter = new LocalArbiter();
+
+    public BattleRulesTests()
+    {
+        TableLoader.loadAll();
+        BSRandom.seed(7);
+        BattleChain.clear();
+        AuraPool.clear();
+    }
+
+    public void Dispose()
+    {
+        BuffDriver.Instance.clear();
+        EngineLoop.Reset();
+    }
+
+    static Unit unit(int jobId, CampEnum camp, int level = 5)
+    {
+        XmlDocument row = new XmlDocument();
+        row.LoadXml("<m job=\"" + jobId + "\" level=\"" + level + "\" sl=\"1\"/>");
+        LevelMob mob = LevelMob.readXml(row.DocumentElement);
+        Unit u = new GameObject("unit").AddComponent<Unit>();
+        u.camp = camp;
+        u.Alive = true;
+        u.setBattleData(new HeroBattleData(LevelHeroData.createLevelHeroData(mob, null)));
+        return u;
+    }
+
+    // The first act of the skill, as the caster's cast of it creates it (the cast still chanting).
+    ActPerform act(Unit caster, int skillId, SkillColumn column = SkillColumn.NormalAttack)
+    {
+        SkillPerform cast = new GameObject("cast").AddComponent<SkillPerform>();
+        cast.setPrimitive(null, arbiter);
+        SkillConfig skill = SkillTable.getSkill(skillId);
+        cast.initSkill(caster, skill, column, new SkillInput(), 60);
+        ActPerform ap = new ActPerform(cast, null, skill.actList[0], null);
+        ap.action = new Act(ap);
+        return ap;
+    }
+
+    static float attr(Unit u, HeroAttribute a) { return u.getBattleData()[(int)a]; }
+    static void set(Unit u, HeroAttribute a, float v) { u.getBattleData()[(int)a] = v; }
+
+    // Crit chance equal to the target's resistance: no crit roll.
+    static void noCrit(Unit caster, Unit target)
+    {
+        set(caster, HeroAttribute.CriticalDamageChance, attr(target, HeroAttribute.CriticalDamageReduceChance));
+    }
+
+    [Theory]
+    // Knight level 5: attack 90 + 4×6 = 114 on the mage's defence 25 + 4×1 = 29: 114 / 1.29 = 88,
+    // + 5 for skill level 1 = 93, luck −5%..+4%; ignoring all defence (rate 1): 114 + 5 = 119.
+    [InlineData(Knight, Mage, 100, HeroAttribute.PenetrateRate, 1f, ArbitrateResult.PhysicalDamage, 88, 96, 113, 123)]
+    // Mage level 5: 110 + 4×8 = 142 on the knight's magic defence 30 + 4×1 = 34: 142 / 1.34 =
+    // 105, + 5 = 110; 34 flat penetration cancels the defence: 147.
+    [InlineData(Mage, Knight, 200, HeroAttribute.MagicPenetrate, 34f, ArbitrateResult.MagicDamage, 104, 114, 139, 152)]
+    public void HitIsCutByDefenceAndRaisedByPenetration(int casterJob, int targetJob, int skill, HeroAttribute penetration, float value,
+        ArbitrateResult kind, int min, int max, int penMin, int penMax)
+    {
+        Unit caster = unit(casterJob, CampEnum.CampBlue), target = unit(targetJob, CampEnum.CampRed);
+        noCrit(caster, target);
+        int health = target.getHealth();
+
+        Arbitration hit = arbiter.calcDamage(caster, target, act(caster, skill), SkillColumn.NormalAttack).find(kind);
+        int damage = hit.get<int>(2);
+        Assert.InRange(damage, min, max);
+        Assert.Equal(health - damage, target.getHealth());
+        Assert.Equal(target.getHealth(), hit.get<int>(4));
+
+        set(caster, penetration, value);
+        damage = arbiter.calcDamage(caster, target, act(caster, skill), SkillColumn.NormalAttack).find(kind).get<int>(2);
+        Assert.InRange(damage, penMin, penMax);
+    }
+
+    [Fact]
+    public void AHitMissesATargetFarAboveTheSkillLevel()
+    {
+        Unit caster = unit(Knight, CampEnum.CampBlue), target = unit(Mage, CampEnum.CampRed, level: 500);
+        int health = target.getHealth();
+
+        ArbitrationChain chain = arbiter.calcDamage(caster, target, act(caster, 100), SkillColumn.NormalAttack);
+
+        Assert.Equal(ArbitrateResult.Missing, chain[0].result);
+        Assert.Equal(1, chain.Count);
+        Assert.Equal(health, target.getHealth());
+    }
+
+    [Fact]
+    public void ACaptureHitIsDodgedByDodgeChance()
+    {
+        Unit caster = unit(Knight, CampEnum.CampBlue), target = unit(Mage, CampEnum.CampRed);
+        set(target, HeroAttribute.Dodge, 0.999f);
+
+        ArbitrationChain chain = arbiter.calcDamage(caster, target, act(caster, 100, SkillColumn.capture), SkillColumn.capture);
+
+        Assert.Equal(ArbitrateResult.Dodge, chain[0].result);
+        Assert.Same(target, chain[0].getTarget(0));
+    }
+
+    [Theory]
+    [InlineData(HeroAttribute.Invincible, 100, ArbitrateResult.Invincible)]
+    [InlineData(HeroAttribute.ImmPhysic, 100, ArbitrateResult.ImmPhysic)]
+    [InlineData(HeroAttribute.ImmMagic, 200, ArbitrateResult.ImmMagic)]
+    public void AnImmunityStopsItsKindOfHit(HeroAttribute immunity, int skill, ArbitrateResult result)
+    {
+        Unit caster = unit(skill == 200 ? Mage : Knight, CampEnum.CampBlue), target = unit(Knight, CampEnum.CampRed);
+        set(target, immunity, 1);
+        int health = target.getHealth();
+
+        ArbitrationChain chain = arbiter.calcDamage(caster, target, act(caster, skill), SkillColumn.NormalAttack);
+
+        Assert.Equal(result, chain[0].result);
+        Assert.Equal(1, chain.Count);
+        Assert.Equal(health, target.getHealth());
+    }
+
+    [Fact]
+    public void ACritRaisesTheHitByNetChanceTimesRatio()
+    {
+        Unit caster = unit(Knight, CampEnum.CampBlue), target = unit(Mage, CampEnum.CampRed);
+        set(caster, HeroAttribute.CriticalDamageChance, 1);
+        set(target, HeroAttribute.CriticalDamageReduceChance, 0);
+
+        Arbitration crit = arbiter.calcDamage(caster, target, act(caster, 100), SkillColumn.NormalAttack).find(ArbitrateResult.CriticalDamage);
+
+        // 93 × (1 + 1 × (1.5 − 1)) = 139.5, luck −5%..+4%.
+        Assert.InRange(crit.get<int>(2), 132, 145);
+    }
+
+    [Fact]
+    public void AShieldAbsorbsAWholeHitAndIsDrainedByIt()
+    {
+        Unit caster = unit(Knight, CampEnum.CampBlue), target = unit(Mage, CampEnum.CampRed);
+        noCrit(caster, target);
+        set(target, HeroAttribute.DamageShield, 500);
+        int health = target.getHealth();
+
+        ArbitrationChain chain = arbiter.calcDamage(caster, target, act(caster, 100), SkillColumn.NormalAttack);
+
+        Assert.Equal(ArbitrateResult.Absorb, chain[0].result);
+        Assert.Equal(1, chain.Count);
+        Assert.Equal(health, target.getHealth());
+        Assert.Equal(500 - chain[0].get<int>(1), attr(target, HeroAttribute.DamageShield));
+    }
+
+    [Fact]
+    public void LeechHealsTheCasterAndReflectHurtsIt()
+    {
+        Unit caster = unit(Knight, CampEnum.CampBlue), target = unit(Mage, CampEnum.CampRed);
+        noCrit(caster, target);
+        set(caster, HeroAttribute.AttackReduceCureRatio, 0.5f);
+        set(target, HeroAttribute.DamageReflectRate, 20);
+        caster.getBattleData().changeHealth(-300);
+        int health = caster.getHealth();
+
+        ArbitrationChain chain = arbiter.calcDamage(caster, target, act(caster, 100), SkillColumn.NormalAttack);
+
+        int damage = chain.find(ArbitrateResult.PhysicalDamage).get<int>(2);
+        Arbitration leech = chain.find(ArbitrateResult.LeechHp);
+        Arbitration reflect = chain.find(ArbitrateResult.DamageReflect);
+        Assert.Equal(damage / 2, leech.get<int>(1));
+        Assert.Same(caster, reflect.getTarget(1));
+        Assert.Equal(damage * 20 / 100, reflect.get<int>(2));
+        Assert.Equal(health + damage / 2 - damage * 20 / 100, caster.getHealth());
+    }
+
+    [Fact]
+    public void FireRestrainsWindByTheRestraintBonus()
+    {
+        Unit caster = unit(Mage, CampEnum.CampBlue), target = unit(Archer, CampEnum.CampRed);
+        noCrit(caster, target);
+
+        Arbitration hit = arbiter.calcDamage(caster, target, act(caster, 200), SkillColumn.NormalAttack).find(ArbitrateResult.MagicDamage);
+
+        // 142 on magic defence 30 + 4×2 = 38: 142 / 1.38 = 102, + 5 = 107, × 1.25, luck −5%..+4%.
+        Assert.Equal(ElementType.Fire, hit.get<ElementType>(3));
+        Assert.InRange(hit.get<int>(2), 127, 139);
+    }
+
+    [Fact]
+    public void AKillingHitYieldsDeadAndKillRage()
+    {
+        Unit caster = unit(Knight, CampEnum.CampBlue), target = unit(Mage, CampEnum.CampRed);
+        target.getBattleData().nowHealth = 10;
+
+        ArbitrationChain chain = arbiter.calcDamage(caster, target, act(caster, 100), SkillColumn.NormalAttack);
+
+        Assert.Same(target, chain.find(ArbitrateResult.Dead).getTarget(0));
+        Assert.False(target.Alive);
+        Assert.Equal(0, target.getHealth());
+        Assert.Equal(50, chain.find(ArbitrateResult.Kill).get<int>(2));
+        Assert.Equal(50, caster.getRage());
+    }
+
+    [Fact]
+    public void AHealStopsAtMaxHealth()
+    {
+        Unit healer = unit(Mage, CampEnum.CampBlue), target = unit(Knight, CampEnum.CampBlue);
+        target.getBattleData().changeHealth(-30);
+
+        Arbitration heal = arbiter.calcHeal(healer, target, act(healer, 500), SkillColumn.NormalAttack).find(ArbitrateResult.Heal);
+
+        Assert.Equal(100, heal.get<int>(2));
+        Assert.Equal(target.getMaxHealth(), target.getHealth());
+        Assert.Equal(target.getMaxHealth(), heal.get<int>(3));
+    }
+
+    void give(Unit caster, Unit target, int skill)
+    {
+        ActPerform ap = act(caster, skill);
+        ArbitrationChain chain = ap.getConfig().actFunc == ActEnum.Aura
+            ? arbiter.calcBuff(caster, caster, ap.action, SkillColumn.NormalAttack)
+            : arbiter.calcBuff(caster, target, ap.action, SkillColumn.NormalAttack);
+        BuffDriver.Instance.addOvertimes(arbiter, caster, ap.action, SkillColumn.NormalAttack, chain);
+    }
+
+    [Fact]
+    public void ABuffChangesItsAttributeAndStacksByItsGroupPattern()
+    {
+        Unit caster = unit(Mage, CampEnum.CampBlue), target = unit(Knight, CampEnum.CampBlue);
+        float attack = attr(target, HeroAttribute.PhysicalAttackPower);
+
+        give(caster, target, 501);
+        Assert.Equal(attack + 20, attr(target, HeroAttribute.PhysicalAttackPower));
+        // Group 1, keep the larger: +30 replaces +20.
+        give(caster, target, 502);
+        Assert.Equal(attack + 30, attr(target, HeroAttribute.PhysicalAttackPower));
+        // Keep the old one: +10 is dropped.
+        give(caster, target, 503);
+        Assert.Equal(attack + 30, attr(target, HeroAttribute.PhysicalAttackPower));
+        // The new one replaces: +10 takes the place of +30.
+        give(caster, target, 504);
+        Assert.Equal(attack + 10, attr(target, HeroAttribute.PhysicalAttackPower));
+    }
+
+    [Fact]
+    public void AnAuraCountsForEveryUnitOfTheCasterCampOnly()
+    {
+        Unit caster = unit(Mage, CampEnum.CampBlue), friend = unit(Knight, CampEnum.CampBlue), enemy = unit(Knight, CampEnum.CampRed);
+        float defence = attr(friend, HeroAttribute.PhysicalDefense);
+
+        give(caster, null, 507);
+
+        Assert.Equal(defence + 15, attr(friend, HeroAttribute.PhysicalDefense));
+        Assert.Equal(defence, attr(enemy, HeroAttribute.PhysicalDefense));
+    }
+
+    static List<int> healthEachSecond(Unit target, int seconds)
+    {
+        List<int> health = new List<int>();
+        for (int s = 0; s < seconds; s++)
+        {
+            for (int f = 0; f < 30; f++)
+                EngineLoop.Frame();
+            health.Add(target.getHealth());
+        }
+        return health;
+    }
+
+    [Fact]
+    public void ADotTicksEachSecondThroughBuffDriverUntilItExpires()
+    {
+        Unit caster = unit(Mage, CampEnum.CampBlue), target = unit(Knight, CampEnum.CampRed);
+        int health = target.getHealth();
+        ActPerform ap = act(caster, 505);
+        int hurt = 0;
+        target.DamageListener += (attacker, column, damage) => hurt += damage;
+
+        BuffDriver.Instance.addOvertimes(arbiter, caster, ap.action, SkillColumn.NormalAttack,
+            arbiter.calcDot(caster, target, ap.action, SkillColumn.NormalAttack));
+
+        // 40 a second for 3 seconds; the last whole frame of a second may carry a tick over.
+        List<int> seen = healthEachSecond(target, 5);
+        Assert.Equal(health - 120, seen[4]);
+        Assert.Equal(health - 120, seen[3]);
+        Assert.True(seen[0] >= health - 40 && seen[1] <= health - 40);
+        Assert.Equal(120, hurt);
+    }
+
+    [Fact]
+    public void AHotWaitsItsDelayThenHealsEachSecondUntilItExpires()
+    {
+        Unit caster = unit(Mage, CampEnum.CampBlue), target = unit(Knight, CampEnum.CampBlue);
+        target.getBattleData().changeHealth(-500);
+        int health = target.getHealth();
+        ActPerform ap = act(caster, 506);
+
+        BuffDriver.Instance.addOvertimes(arbiter, caster, ap.action, SkillColumn.NormalAttack,
+            arbiter.calcHot(caster, target, ap.action, SkillColumn.NormalAttack));
+
+        // 1 second delay, then 40 a second for 3 seconds.
+        List<int> seen = healthEachSecond(target, 6);
+        Assert.True(seen[0] == health);
+        Assert.Equal(health + 120, seen[5]);
+        Assert.Equal(health + 120, seen[4]);
+    }
+
+    [Fact]
+    public void SkillCooldownsRunOnlyWhileBothCampsFight()
+    {
+        Unit blue = unit(Knight, CampEnum.CampBlue), red = unit(Mage, CampEnum.CampRed);
+        HeroBattleData data = blue.getBattleData();
+        data.recordCastSkill((int)SkillColumn.SkillB);
+
+        for (int f = 0; f < 150; f++)
+        {
+            EngineLoop.Frame();
+            data.drive();
+        }
+        Assert.False(data.getBattleSkills().isSkillReady((int)SkillColumn.SkillB));
+
+        BattleChain.addTarget(blue);
+        BattleChain.addTarget(red);
+        for (int f = 0; f < 150; f++)
+        {
+            EngineLoop.Frame();
+            data.drive();
+        }
+        Assert.True(data.getBattleSkills().isSkillReady((int)SkillColumn.SkillB));
+    }
+}
