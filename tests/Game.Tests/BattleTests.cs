@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using UnityEngine;
 using Xunit;
 
 /// <summary>The battle's bookkeeping that runs without units.</summary>
@@ -22,5 +23,26 @@ public class BattleTests
         pool.trigger(PassiveTriggerEvent.Hurt);
 
         Assert.Equal(new[] { "shield", "thorns", "thorns" }, fired);
+    }
+
+    [Fact]
+    public void AStunHoldsAUnitFrameByFrameUntilItsTimeRunsOut()
+    {
+        EffectState state = new EffectState();
+        state.stun.start(1f);
+
+        for (int f = 0; f < 29; f++)
+        {
+            EngineLoop.Frame();
+            state.elapse();
+        }
+        Assert.False(state.isMyGrilFree());
+        for (int f = 0; f < 2; f++)
+        {
+            EngineLoop.Frame();
+            state.elapse();
+        }
+        Assert.True(state.isMyGrilFree());
+        Assert.False(state.stun.Valid);
     }
 }
