@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Threading;
 using Protocol;
 
 namespace xclient
@@ -131,6 +132,25 @@ namespace xclient
             {
                 requeueWaiting();
             }
+        }
+
+        /// <summary>
+        /// Runs the session until the request has been answered or has failed, or the time is up.
+        /// The start waits for the login this way before it goes on.
+        /// </summary>
+        public bool waitFor(Request request, int timeoutMs)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
+            while (queue.pendingMsg.Contains(request) || queue.peekWaitingMsg(request.requestId) != null)
+            {
+                if (DateTime.Now > end)
+                {
+                    return false;
+                }
+                update();
+                Thread.Sleep(1);
+            }
+            return true;
         }
 
         void dispatch(Frame frame)

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Threading;
 using GameServerStub;
 using Protocol;
 using xclient;
@@ -26,24 +25,15 @@ public class NetworkTests : IDisposable
         NetworkSession.instance = new NetworkSession();
     }
 
-    // Runs the session's frames until the condition holds (at most five seconds).
-    void pump(Func<bool> done)
+    void wait(Request request)
     {
-        DateTime end = DateTime.Now.AddSeconds(5);
-        while (!done() && DateTime.Now < end)
-        {
-            session.update();
-            Thread.Sleep(1);
-        }
-        Assert.True(done());
+        Assert.True(session.waitFor(request, 5000));
     }
 
     void login(string platformId = "guest")
     {
         Assert.True(session.connect("127.0.0.1", port));
-        LoginResp resp = null;
-        NetworkMsg.login(platformId, (object r, int errCode) => resp = (LoginResp)r);
-        pump(() => resp != null);
+        wait(NetworkMsg.login(platformId, (object r, int errCode) => Assert.Equal(Errors.OK, errCode)));
     }
 
     [Fact]
@@ -53,13 +43,13 @@ public class NetworkTests : IDisposable
         object friends = null, sign = null, search = null;
         Request first = NetworkMsg.getFriendData((object r, int errCode) => friends = r);
         Request second = NetworkMsg.signInFo((object r, int errCode) => sign = r);
-        NetworkMsg.getSearchPlayer("Ivo", (object r, int errCode) => search = r);
+        Request third = NetworkMsg.getSearchPlayer("Ivo", (object r, int errCode) => search = r);
         Assert.NotEqual(first.requestId, second.requestId);
         // One request in flight: the second waits until the first is answered.
         session.update();
         Assert.Equal(1, session.queue.waitRespCount());
         Assert.Equal(2, session.queue.queueCount());
-        pump(() => search != null);
+        wait(third);
 
         GetFriendDateResp f = Assert.IsType<GetFriendDateResp>(friends);
         Assert.Equal(new[] { "Corin", "Dara", "Evan", "Fiora", "Gunnar" }, f.friendData.ConvertAll(d => d.name));
@@ -80,8 +70,7 @@ public class NetworkTests : IDisposable
         session.send(MessageCommand.PressureTestCommand, null, typeof(GetFriendDateResp), (object r, int errCode) => { unknownResp = r; unknownErr = errCode; });
         NetworkMsg.signIn((object r, int errCode) => { });
         DailySignResp again = null;
-        NetworkMsg.signIn((object r, int errCode) => { again = (DailySignResp)r; signErr = errCode; });
-        pump(() => again != null);
+        wait(NetworkMsg.signIn((object r, int errCode) => { again = (DailySignResp)r; signErr = errCode; }));
 
         Assert.Equal(Errors.PlayerNotFound, searchErr);
         Assert.Null(searchResp);
@@ -100,8 +89,7 @@ public class NetworkTests : IDisposable
         NetworkMsg.registerServerInformHandler(MessageCommand.BecomeFriendsCommand, (packet) => first = ((BecomeFriendResp)packet).friendData);
         NetworkMsg.registerServerInformHandler(MessageCommand.BecomeFriendsCommand, (packet) => second = ((BecomeFriendResp)packet).friendData);
         MultiInviteFriendResp invited = null;
-        NetworkMsg.multiInviteFriend(new System.Collections.Generic.List<int> { 2006, 2007 }, (object r, int errCode) => invited = (MultiInviteFriendResp)r);
-        pump(() => invited != null && second != null);
+        wait(NetworkMsg.multiInviteFriend(new System.Collections.Generic.List<int> { 2006, 2007 }, (object r, int errCode) => invited = (MultiInviteFriendResp)r));
 
         Assert.Equal(new[] { 2006, 2007 }, invited.idList);
         Assert.Equal("Hilde", first.name);
@@ -115,7 +103,7 @@ public class NetworkTests : IDisposable
         server.stop();
         int err = 0;
         Request request = NetworkMsg.getFriendData((object r, int errCode) => err = errCode);
-        pump(() => err != 0);
+        wait(request);
 
         Assert.Equal(Errors.NetworkFailed, err);
         Assert.Equal(PendingQueue.MaxRetryCount + 1, request.retryCount);
