@@ -1,7 +1,6 @@
 // The example that does the engine's part: it puts the start object (GameMain) in a scene and runs the frame loop
 // with a fixed Time.deltaTime, for --frames N frames or until the program quits. The log goes to standard output.
 //   dotnet run --project host -- [--frames N] [--data DIR]
-using System;
 using UnityEngine;
 
 public static class Program
@@ -14,13 +13,7 @@ public static class Program
             if (args[i] == "--frames") frames = int.Parse(args[++i]);
             else if (args[i] == "--data") EngineLoop.dataPath = args[++i];
         }
-        Type start = typeof(Log).Assembly.GetType("GameMain");
-        if (start == null)
-        {
-            Debug.LogError("no GameMain in the Game assembly");
-            return 1;
-        }
-        new GameObject("GameMain").AddComponent(start);
+        new GameObject("GameMain").AddComponent<GameMain>();
         if (frames >= 0) EngineLoop.Run(frames);
         else while (!EngineLoop.quit) EngineLoop.Frame();
         return 0;
