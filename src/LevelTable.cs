@@ -1,0 +1,65 @@
+using System.Collections.Generic;
+using System.Xml;
+using UnityEngine;
+
+/// <summary>
+/// The campaign levels, from config/Common/level: rows id level type cover pos way, where type is
+/// a LevelTypeEnum number, cover the MobTable id shown on the map and pos/way the map positions
+/// "x,y,z". Level ids follow PVELevelId: 1mmii normal, 2mmii elite (map mm, index ii).
+/// </summary>
+public static class LevelTable
+{
+    static SortedDictionary<int, LevelConfig> levelTable = new SortedDictionary<int, LevelConfig>();
+
+    public static void load()
+    {
+        XmlDocument doc = XmlLoad.resourceXmlLoad("config/Common/level");
+        foreach (XmlNode node in doc.GetElementsByTagName("root")[0])
+        {
+            XmlElement ele = node as XmlElement;
+            if (ele == null)
+                continue;
+            LevelConfig config = new LevelConfig();
+            config.id = XmlLoad.convertID(ele.GetAttribute("id"));
+            config.level = XmlLoad.convertInt(ele.GetAttribute("level"));
+            config.levelType = (LevelTypeEnum)XmlLoad.convertInt(ele.GetAttribute("type"));
+            config.coverMob0 = XmlLoad.convertInt(ele.GetAttribute("cover"));
+            config.position = XmlLoad.converVector(ele.GetAttribute("pos"));
+            config.wayposition = XmlLoad.converVector(ele.GetAttribute("way"));
+            levelTable.Add(config.id, config);
+        }
+    }
+
+    /// <summary>Null for an unknown id.</summary>
+    public static LevelConfig getLevelConfig(int levelId)
+    {
+        LevelConfig config;
+        levelTable.TryGetValue(levelId, out config);
+        return config;
+    }
+
+    /// <summary>
+    /// The first level after levelId of the same kind (same id / 10000), e.g. 10100 gives 10101;
+    /// levelId itself when none follows.
+    /// </summary>
+    public static int getNextIZoneLevelId(int levelId)
+    {
+        foreach (int id in levelTable.Keys)
+        {
+            if (id > levelId && id / 10000 == levelId / 10000)
+                return id;
+        }
+        return levelId;
+    }
+}
+
+public class LevelConfig
+{
+    public int id;
+    /// <summary>The player level the level needs.</summary>
+    public int level;
+    public LevelTypeEnum levelType;
+    public int coverMob0;
+    public Vector3 position;
+    public Vector3 wayposition;
+}
