@@ -45,7 +45,7 @@ public class AdvancedEquipRefineTable
         // the earlier row because of the linear search.
         foreach(KeyValuePair<int, AdvancedEquipRefineConfig> pair in AdvancedEquipRefineTable.equipRefineTable)
         {
-            if(pair.Value.advancedEquipId == equipRefine.id && pair.Value.refineLv == equipRefine.refineLv) { Log.error("AdvancedEquipRefineTable, addEquipRefine(), combine.id is exist!" + equipRefine.id); }
+            if(pair.Value.advancedEquipId == equipRefine.advancedEquipId && pair.Value.refineLv == equipRefine.refineLv) { Log.error("AdvancedEquipRefineTable, addEquipRefine(), combine.id is exist!" + equipRefine.id); }
 		}
         AdvancedEquipRefineTable.equipRefineTable.Add(index, equipRefine);
 	}

@@ -30,10 +30,9 @@ public class PVPRewardConfig
             PVPReward reward = new PVPReward();
 
             reward.rank0 = XmlLoad.convertInt(elem.GetAttribute("rank0"));
-            // Returning here ends the whole load, so no row after the first one with rank0 above
-            // 5000 is read.
+            // Rows with rank0 above 5000 are skipped; the rows after them are still read.
             if (reward.rank0 > 5000)				// 5000以上的排名不从这边获取数据
-                return;
+                continue;
             reward.rank1 = XmlLoad.convertInt(elem.GetAttribute("rank1"));
 
 

@@ -12,12 +12,12 @@ public static class XmlLoad
 {
     /// <summary>
     /// path is a resource path without extension, e.g. "config/Common/mob". Returns null when no
-    /// such resource ships; some callers test for that.
+    /// such resource ships (or it is empty); some callers test for that.
     /// </summary>
     public static XmlDocument resourceXmlLoad(string path)
     {
         TextAsset asset = LoadMgr.load<TextAsset>(path);
-        if (asset == null)
+        if (asset == null || string.IsNullOrEmpty(asset.text))
         {
             Log.trace("xml", "no resource " + path);
             return null;
