@@ -1,17 +1,6 @@
 using System.Collections.Generic;
 
-// Rows of the guild, explore and occupy tables.
-
-/// <summary>One guild building level (GuildBuildTable).</summary>
-public class GuildBuildConfig
-{
-    public int buildType;
-    public int buildLv;
-    public int needExp;
-    public int memberCount;
-    public int inventory;
-    public List<ItemAddFuncAttrib> itemAttributes = new List<ItemAddFuncAttrib>();
-}
+// Rows of the explore and occupy tables.
 
 /// <summary>One adventure map (ExploreConfig).</summary>
 public class ExploreInfo

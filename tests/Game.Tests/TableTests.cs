@@ -1,0 +1,156 @@
+using System;
+using System.IO;
+using System.Xml;
+using UnityEngine;
+using Xunit;
+
+public class TableTests
+{
+    [Fact]
+    public void StartLoadsEveryShippedTable()
+    {
+        TableLoader.loadAll();
+
+        Assert.Equal("All", Text.getText("bagAll"));
+        Assert.Equal("noSuchKey", Text.getText("noSuchKey"));
+        Assert.Equal("sound/ui/operate_click", Text.getAudioName("operate_click"));
+        Assert.Equal("Fireball", Description.getSkillName(201));
+        Assert.Equal(1.5f, FormulaTable.g_f_attrib_crit_rate);
+        Assert.Equal(new float[] { 50, 1 }, FormulaTable.g_fPetSkillGenRage);
+        Assert.Equal("93", BattleConfig.GateJobId);
+        Assert.Equal(12, BattleConfig.MaxNameLength);
+        Assert.Equal("1.0.0", SysConfig.Version);
+
+        Assert.Equal("hero_mage", HeroResource.getHeroIconName(2));
+        Assert.Equal(ElementType.Fire, JobTable.getJobById(2).element);
+        Assert.Equal(ItemType.Card, ItemTable.getItemById(2701).itemType);
+        Assert.Equal(2, ItemTable.getItemConfigOfType(ItemType.Equipment).Count);
+        Assert.Equal(4000, SkillTable.getSkill(101).cdMillisecond);
+        Assert.Equal(LevelTypeEnum.IZonesLevelElite, LevelTable.getLevelConfig(20106).levelType);
+        // The next level of the same kind: from before the first, between, and past the last.
+        Assert.Equal(10101, LevelTable.getNextIZoneLevelId(10100));
+        Assert.Equal(20106, LevelTable.getNextIZoneLevelId(20103));
+        Assert.Equal(10106, LevelTable.getNextIZoneLevelId(10106));
+
+        // The generated "all" tab covers every item type; a file tab only its own.
+        Assert.True(PackagetabsTable.isItemTypeInTab(PackagetabsTable.allTabId, ItemType.CardShard));
+        Assert.False(PackagetabsTable.isItemTypeInTab(5, ItemType.Equipment));
+        Assert.Equal(25, GuildBuildTable.getGuildMemberMax(2));
+        Assert.Equal(5, HeroLevelUpExpTable.getMaxLevel());
+        Assert.NotNull(ShakeTable.getShakeParam(2));
+        Assert.NotNull(StoryConfigTable.getStoryByLevelId(10101));
+        Assert.Equal(1, SummonGroupTable.firstSummonItem);
+        Assert.Equal(2, SummonTable.getFetterIDByKeyId(1));
+
+        // A second start loads nothing again (every table would find its keys taken).
+        TableLoader.loadAll();
+    }
+
+    [Fact]
+    public void LevelDetailReadsEveryElementKind()
+    {
+        TableLoader.loadAll();
+        LevelDetailConfig level = LevelDetailConfig.loadDetail(10101);
+
+        Assert.Equal(GameType.Normal, level.gameType);
+        Assert.Equal(GameStarEnum.PassTimeLimite, level.star2.starType);
+        Assert.Equal(new[] { "120" }, level.star2.param);
+        Assert.Null(level.pass);
+        Assert.Equal("birth", level.birth);
+        Assert.Equal(3, level.stageList.Count);
+        Assert.Equal("Hold the line!", level.getStageConfig("s2").helperConfig.chat);
+        Assert.True(level.isBigBossLevel());
+        LevelMob boss = level.getStageConfig("s3").stageMobs[0];
+        Assert.Equal(1.5f, boss.bossScale);
+        Assert.Equal(1, boss.skillTriggers[0].skillColumn);
+        // Towers and gates take the fixed job of their kind from the battle table.
+        TowerConfig arrow = level.getTowerConfig("t1");
+        Assert.Equal(BuildingType.ArrowTower, arrow.towerType);
+        Assert.Equal(90, arrow.mobData.jobId);
+        Assert.Single(arrow.guardMob);
+        Assert.Equal(91, level.getTowerConfig("t2").mobData.jobId);
+        GateConfig gate = level.getGateConfig("g1");
+        Assert.Equal(93, gate.mobData.jobId);
+        Assert.Equal(2, gate.carryMob.Count);
+        Assert.Equal(BoxDrop.Gold, level.getBoxConfig("b1").boxDrop);
+        Assert.Equal(BoxDrop.HP, level.getBoxConfig("b2").boxDrop);
+        Assert.Equal(3, level.getCageConfig("c1").cageMob.jobId);
+        Assert.NotNull(level.getAirwallConfig("w1"));
+        Assert.Equal(2, level.chatPops.Count);
+        Assert.Equal("normal", level.cameraDefault.tag);
+        Assert.Equal(2, level.cameraSettings.Count);
+
+        LevelDetailConfig boss30001 = LevelDetailConfig.loadDetail(30001);
+        Assert.Equal(GameType.WorldBoss, boss30001.gameType);
+        Assert.Equal(WorldBossPart.BODY, boss30001.getWorldBossConfig("wb_body").part);
+        Assert.Equal(BattleHeroEnum.BigBoss, boss30001.getWorldBossConfig("wb_body").mobData.bossFlag);
+        Assert.True(boss30001.worldBossNPCConfigList[0].actionIdle);
+        Assert.Equal(3, boss30001.worldBossTargetTeamConfig.jobMax);
+        Assert.True(boss30001.testFighting);
+        Assert.Equal(2, boss30001.testMobs.Count);
+        // Flush waves run by their id, whatever the file order.
+        Assert.Equal(new[] { 1, 2 }, boss30001.flushList.ConvertAll(f => f.index));
+
+        Assert.Null(LevelDetailConfig.loadDetail(10199));
+    }
+
+    [Fact]
+    public void XmlConvertersReadEmptyAndMissingValuesAsZero()
+    {
+        XmlDocument doc = new XmlDocument();
+        doc.LoadXml("<r a=\" 0.05 \" list=\"3,x,5\" v=\"1,2\" flag=\"true\" n=\"2\"/>");
+        XmlElement e = doc.DocumentElement;
+
+        Assert.Equal(0, XmlLoad.convertInt(e.GetAttribute("missing")));
+        Assert.Equal(0, XmlLoad.convertInt(null));
+        Assert.Equal(0f, XmlLoad.convertFloat(null));
+        Assert.Equal(0.05f, XmlLoad.convertFloat(e.GetAttribute("a")));
+        Assert.Empty(XmlLoad.convertIntArray(e.GetAttribute("missing")));
+        Assert.Equal(new[] { 3, 0, 5 }, XmlLoad.convertIntArray(e.GetAttribute("list")));
+        Assert.Empty(XmlLoad.convertStringArray(""));
+        Assert.False(XmlLoad.convertBool(e.GetAttribute("missing")));
+        Assert.True(XmlLoad.convertBool(e.GetAttribute("flag")));
+        Assert.True(XmlLoad.convertBool(e.GetAttribute("n")));
+        Assert.Equal(new Vector3(1, 2, 0), XmlLoad.converVector(e.GetAttribute("v")));
+        Assert.Equal(0, StringUtil.integer(null));
+        Assert.Null(XmlLoad.resourceXmlLoad("config/Common/noSuchTable"));
+    }
+
+    [Fact]
+    public void LoadMgrTakesAnAssetFromItsBundleWhenTheManifestNamesIt()
+    {
+        string saved = EngineLoop.dataPath;
+        string root = Path.Combine(Path.GetTempPath(), "tables-" + Guid.NewGuid().ToString("N"));
+        try
+        {
+            EngineLoop.dataPath = root;
+            Write(root, "Resources/config/Common/probe.xml", "<root from=\"resources\"/>");
+            Write(root, "Resources/config/localization/probe.xml", "<root from=\"resources\"/>");
+            Write(root, "persistent/config_localization/probe.xml", "<root from=\"bundle\"/>");
+            Write(root, "persistent/manifest.json", "{\"config_localization\": []}");
+            ABManifest.load();
+
+            Assert.Equal("bundle", From("config/localization/probe"));
+            Assert.Equal("resources", From("config/Common/probe"));
+        }
+        finally
+        {
+            Write(root, "persistent/manifest.json", "{}");
+            ABManifest.load();
+            EngineLoop.dataPath = saved;
+            Directory.Delete(root, true);
+        }
+    }
+
+    static string From(string path)
+    {
+        return XmlLoad.resourceXmlLoad(path).DocumentElement.GetAttribute("from");
+    }
+
+    static void Write(string root, string file, string text)
+    {
+        string path = Path.Combine(root, file);
+        Directory.CreateDirectory(Path.GetDirectoryName(path));
+        File.WriteAllText(path, text);
+    }
+}
