@@ -17,7 +17,6 @@ public static class TableLoader
         Text.load();
         Description.load();
         FormulaTable.load();
-        BattleConfig.load();
         SysConfig.load();
 
         IconTable.load();
@@ -26,13 +25,8 @@ public static class TableLoader
         LevelTable.load();
         HeroResource.load();
         SkillConfigLoad.load();
-        MobTable.load();
-        JobDescriptionTable.load();
-        ModuleUnlockTable.load();
-        NewbieGuideTable.load();
         StoryConfigTable.load();
         ShakeTable.load();
-        LoadingTipConfig.load();
 
         HeroLevelUpExpTable.load();
         PlayerLevelUpExpTable.load();
@@ -40,7 +34,6 @@ public static class TableLoader
         AdvancedEquipCostTable.load();
         AdvancedEquipRefineCostTable.load();
         AdvancedEquipRefineTable.load();
-        CardConsumeTable.load();
         CardPropertyTable.load();
         PackagetabsTable.load();
         PlouderConfig.load();
@@ -48,12 +41,6 @@ public static class TableLoader
         SummonTable.load();
         SummonGroupTable.load();
         FilterChatTabel.load();
-        ExploreConfig.load();
-        ForeshowConfig.load();
-        OccupyAward.load();
-        PVPRewardConfig.load();
-        RankRewardConfig.load();
-        TaskGiftConfig.load();
         GuildBuildTable.load();
         GuildConfig.load();
         GuildLeagueLevelTable.load();
