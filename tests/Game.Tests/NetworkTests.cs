@@ -111,6 +111,23 @@ public class NetworkTests : IDisposable
     }
 
     [Fact]
+    public void AfterReconnectingTheSessionLogsInAgainAndResendsTheWaitingRequest()
+    {
+        login();
+        server.stop();
+        Assert.Equal(port, server.start(port));
+        int err = -99;
+        object resp = null;
+        Request request = NetworkMsg.getFriendData((object r, int errCode) => { resp = r; err = errCode; });
+        wait(request);
+
+        // Without the login on the new connection the server would refuse the request.
+        Assert.Equal(Errors.OK, err);
+        Assert.Equal(5, Assert.IsType<GetFriendDateResp>(resp).friendData.Count);
+        Assert.InRange(request.retryCount, 0, 1);
+    }
+
+    [Fact]
     public void OfflineFriendDataFollowsTheGiftRules()
     {
         int firstErr = -1;
