@@ -1,5 +1,8 @@
+using System;
 using System.IO;
+using Protocol;
 using UnityEngine;
+using xclient;
 
 /// <summary>
 /// The start: the component the engine calls. Each step sets one part of the game going, in the
@@ -16,8 +19,42 @@ public class GameMain : MonoBehaviour
         }
         // 1. tables
         // 2. server address, connect, log in
+        login();
         // 3. player and its managers
         // 4. UI
         Log.trace("main", "game started");
+    }
+
+    void Update()
+    {
+        NetworkSession.instance.update();
+    }
+
+    // --- 2. Network: the server from the setting, connect, log in (waits for the reply) ---
+    public const int LoginTimeoutMs = 5000;
+    // The player's base data from the login reply; null while offline.
+    public LoginResp loginData;
+
+    void login()
+    {
+        ServerList.load();
+        Uri address = new Uri(NetAddress.urlTransfer(ServerList.selectServer.hostAddress));
+        if (!NetworkSession.instance.connect(address.Host, address.Port))
+        {
+            Log.yellow("net", "no server reachable at " + address.Authority + ": running offline");
+            return;
+        }
+        ServerList.selectplatform = LocalStorage.lastLoginplatformId != "" ? LocalStorage.lastLoginplatformId : "guest";
+        Request request = NetworkMsg.login(ServerList.selectplatform, (object resp, int errCode) =>
+        {
+            if (errCode != Errors.OK)
+            {
+                Log.error("net", "login as " + ServerList.selectplatform + " failed, errCode " + errCode);
+                return;
+            }
+            loginData = (LoginResp)resp;
+            Log.trace("net", "logged in to " + ServerList.selectServer.serverName + " as " + loginData.name + ", level " + loginData.lv);
+        });
+        NetworkSession.instance.waitFor(request, LoginTimeoutMs);
     }
 }

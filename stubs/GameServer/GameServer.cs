@@ -57,9 +57,10 @@ namespace GameServerStub
         /// </summary>
         public int start(int port)
         {
-            listener = new TcpListener(IPAddress.Loopback, port);
+            TcpListener listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
-            Thread accept = new Thread(acceptLoop);
+            this.listener = listener;
+            Thread accept = new Thread(() => acceptLoop(listener));
             accept.IsBackground = true;
             accept.Start();
             return ((IPEndPoint)listener.LocalEndpoint).Port;
@@ -78,7 +79,7 @@ namespace GameServerStub
             }
         }
 
-        void acceptLoop()
+        void acceptLoop(TcpListener listener)
         {
             try
             {
@@ -97,7 +98,7 @@ namespace GameServerStub
             catch (SocketException)
             {
             }
-            catch (ObjectDisposedException)
+            catch (InvalidOperationException)
             {
             }
         }

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using GameServerStub;
 using Protocol;
+using UnityEngine;
 using xclient;
 using Xunit;
 
@@ -34,6 +35,39 @@ public class NetworkTests : IDisposable
     {
         Assert.True(session.connect("127.0.0.1", port));
         wait(NetworkMsg.login(platformId, (object r, int errCode) => Assert.Equal(Errors.OK, errCode)));
+    }
+
+    [Fact]
+    public void TheStartConnectsAndLogsInAsThePlayerOfTheServersData()
+    {
+        // The shipped data, with the server setting pointing at this test's server.
+        string data = Path.Combine(Path.GetTempPath(), "net-" + Guid.NewGuid().ToString("N"));
+        foreach (string file in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "Resources"), "*", SearchOption.AllDirectories))
+        {
+            string to = Path.Combine(data, Path.GetRelativePath(AppContext.BaseDirectory, file));
+            Directory.CreateDirectory(Path.GetDirectoryName(to));
+            File.Copy(file, to);
+        }
+        string setting = Path.Combine(data, "Resources", "serverlist.xml");
+        File.WriteAllText(setting, File.ReadAllText(setting).Replace("127.0.0.1:7100", "127.0.0.1:" + port));
+        string dataPath = EngineLoop.dataPath;
+        EngineLoop.dataPath = data;
+        try
+        {
+            GameMain main = new GameObject("GameMain").AddComponent<GameMain>();
+            EngineLoop.Frame();
+
+            PlayerData guest = WorldData.parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "world.json"))).players.Find(p => p.platformId == "guest");
+            Assert.Equal(guest.name, main.loginData.name);
+            Assert.Equal(guest.level, main.loginData.lv);
+            Assert.True(NetworkSession.instance.connected);
+        }
+        finally
+        {
+            EngineLoop.dataPath = dataPath;
+            EngineLoop.Reset();
+            Directory.Delete(data, true);
+        }
     }
 
     [Fact]
