@@ -45,4 +45,15 @@ public class BattleTests
         Assert.True(state.isMyGrilFree());
         Assert.False(state.stun.Valid);
     }
+
+    [Fact]
+    public void CombatRowsAreFoundByMobTypeAndAttributeTypeWithinTheirBounds()
+    {
+        CombatParams.load();
+
+        Assert.Equal(1f, CombatParams.getCombatAttribParam(0, 1)[4]);
+        Assert.Null(CombatParams.getCombatAttribParam(0, (int)AttributeEnum.ATTRIB_COUNT));
+        Assert.Null(CombatParams.getCombatAttribParam(3, 1));
+        Assert.Equal(100f, CombatParams.getFightParamByFightFlag(FIGHTPARDATA_FLAG.FIGHTPARDATA_FLAG_BATTLETYPE)[0]);
+    }
 }
