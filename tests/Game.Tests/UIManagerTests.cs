@@ -181,4 +181,25 @@ public class UIManagerTests
         UIManager.inst.openView<CoverView>();
         Assert.False(UIManager.isOverUI(new Vector2(120, 80)));
     }
+
+    [Fact]
+    public void TheBossBannerShowsTheJobsNameSpriteAtItsAspect()
+    {
+        TableLoader.loadAll();
+        startMain();
+        GameObject banner = (GameObject)Object.Instantiate(LoadMgr.getUiResourceByUiEnemAndUiName(ASSETBUNDLE_UI.FightUI, TextKey_UI.BossBG));
+        UISprite nameSprite = banner.transform.Find("BossName").GetComponent<UISprite>();
+        UIAtlas atlas = banner.AddComponent<UIAtlas>();
+        atlas.spriteList.Add(new UISpriteData { name = "name_ogre", width = 200, height = 50, paddingLeft = 3 });
+        nameSprite.atlas = atlas;
+        nameSprite.width = 200;
+        nameSprite.height = 40;
+        TweenPosition tween = nameSprite.gameObject.AddComponent<TweenPosition>();
+
+        banner.AddComponent<BossBGUI>().setBoss(12);
+        Assert.Equal("name_ogre", nameSprite.spriteName);
+        Assert.Equal(160, nameSprite.width);
+        Assert.Equal(-20f, tween.to.x);
+        Assert.Equal(0, atlas.spriteList[0].paddingLeft);
+    }
 }
