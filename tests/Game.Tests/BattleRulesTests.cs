@@ -287,6 +287,10 @@ public class BattleRulesTests : IDisposable
         // The new one replaces: +10 takes the place of +30.
         give(caster, target, 504);
         Assert.Equal(attack + 10, attr(target, HeroAttribute.PhysicalAttackPower));
+        // It lasts its 5 seconds.
+        for (int f = 0; f < 155; f++)
+            EngineLoop.Frame();
+        Assert.Equal(attack, attr(target, HeroAttribute.PhysicalAttackPower));
     }
 
     [Fact]
