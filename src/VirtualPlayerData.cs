@@ -1,0 +1,6 @@
+/// <summary>
+/// One of the other players shown walking in the city (CityManagerData.virtualPlayerDataList).
+/// </summary>
+public class VirtualPlayerData
+{
+}
