@@ -17,6 +17,7 @@ public static class TableLoader
         Text.load();
         Description.load();
         FormulaTable.load();
+        BattleConfig.load();
         SysConfig.load();
 
         IconTable.load();
@@ -27,6 +28,7 @@ public static class TableLoader
         SkillConfigLoad.load();
         StoryConfigTable.load();
         ShakeTable.load();
+        LoadingTipConfig.load();
 
         HeroLevelUpExpTable.load();
         PlayerLevelUpExpTable.load();

@@ -17,6 +17,8 @@ public class TableTests
         Assert.Equal("Fireball", Description.getSkillName(201));
         Assert.Equal(1.5f, FormulaTable.g_f_attrib_crit_rate);
         Assert.Equal(new float[] { 50, 1 }, FormulaTable.g_fPetSkillGenRage);
+        Assert.Equal("93", BattleConfig.GateJobId);
+        Assert.Equal(12, BattleConfig.MaxNameLength);
         Assert.Equal("1.0.0", SysConfig.Version);
 
         Assert.Equal("hero_mage", HeroResource.getHeroIconName(2));
@@ -41,6 +43,54 @@ public class TableTests
 
         // A second start loads nothing again (every table would find its keys taken).
         TableLoader.loadAll();
+    }
+
+    [Fact]
+    public void LevelDetailReadsEveryElementKind()
+    {
+        TableLoader.loadAll();
+        LevelDetailConfig level = LevelDetailConfig.loadDetail(10101);
+
+        Assert.Equal(GameType.Normal, level.gameType);
+        Assert.Equal(GameStarEnum.PassTimeLimite, level.star2.starType);
+        Assert.Equal(new[] { "120" }, level.star2.param);
+        Assert.Null(level.pass);
+        Assert.Equal("birth", level.birth);
+        Assert.Equal(3, level.stageList.Count);
+        Assert.Equal("Hold the line!", level.getStageConfig("s2").helperConfig.chat);
+        Assert.True(level.isBigBossLevel());
+        LevelMob boss = level.getStageConfig("s3").stageMobs[0];
+        Assert.Equal(1.5f, boss.bossScale);
+        Assert.Equal(1, boss.skillTriggers[0].skillColumn);
+        // Towers and gates take the fixed job of their kind from the battle table.
+        TowerConfig arrow = level.getTowerConfig("t1");
+        Assert.Equal(BuildingType.ArrowTower, arrow.towerType);
+        Assert.Equal(90, arrow.mobData.jobId);
+        Assert.Single(arrow.guardMob);
+        Assert.Equal(91, level.getTowerConfig("t2").mobData.jobId);
+        GateConfig gate = level.getGateConfig("g1");
+        Assert.Equal(93, gate.mobData.jobId);
+        Assert.Equal(2, gate.carryMob.Count);
+        Assert.Equal(BoxDrop.Gold, level.getBoxConfig("b1").boxDrop);
+        Assert.Equal(BoxDrop.HP, level.getBoxConfig("b2").boxDrop);
+        Assert.Equal(3, level.getCageConfig("c1").cageMob.jobId);
+        Assert.NotNull(level.getAirwallConfig("w1"));
+        Assert.Equal(2, level.chatPops.Count);
+        Assert.Equal("normal", level.cameraDefault.tag);
+        Assert.Equal(2, level.cameraSettings.Count);
+
+        LevelDetailConfig boss30001 = LevelDetailConfig.loadDetail(30001);
+        Assert.Equal(GameType.WorldBoss, boss30001.gameType);
+        Assert.Equal(WorldBossPart.BODY, boss30001.getWorldBossConfig("wb_body").part);
+        Assert.Equal(BattleHeroEnum.BigBoss, boss30001.getWorldBossConfig("wb_body").mobData.bossFlag);
+        Assert.True(boss30001.worldBossNPCConfigList[0].actionIdle);
+        Assert.Equal(3, boss30001.worldBossTargetTeamConfig.jobMax);
+        Assert.True(boss30001.testFighting);
+        Assert.Equal(2, boss30001.testMobs.Count);
+        // Flush waves run by their id, whatever the file order.
+        Assert.Equal(new[] { 1, 2 }, boss30001.flushList.ConvertAll(f => f.index));
+
+        Assert.Null(LevelDetailConfig.loadDetail(10199));
     }
 
     [Fact]
