@@ -18,6 +18,7 @@ public static class TableLoader
         Description.load();
         FormulaTable.load();
         BattleConfig.load();
+        CombatParams.load();
         SysConfig.load();
 
         IconTable.load();

@@ -49,7 +49,7 @@ public class BattleTests
     [Fact]
     public void CombatRowsAreFoundByMobTypeAndAttributeTypeWithinTheirBounds()
     {
-        CombatParams.load();
+        TableLoader.loadAll();
 
         Assert.Equal(1f, CombatParams.getCombatAttribParam(0, 1)[4]);
         Assert.Null(CombatParams.getCombatAttribParam(0, (int)AttributeEnum.ATTRIB_COUNT));
