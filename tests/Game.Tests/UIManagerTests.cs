@@ -168,6 +168,53 @@ public class UIManagerTests
     }
 
     [Fact]
+    public void TheWaitPanelStaysUpUntilItsConditionHolds()
+    {
+        startMain();
+        bool done = false;
+        UIManager.inst.getView<CommonWaitView>().manualOpenWaitPanel(() => done, "collecting");
+        GameObject panel = UIManager.inst.getView<CommonWaitView>().transform.Find("WaitPanel").gameObject;
+        Assert.Equal("collecting", panel.transform.Find("Label").GetComponent<UILabel>().text);
+        EngineLoop.Run(3);
+        Assert.True(panel.activeSelf);
+        done = true;
+        EngineLoop.Frame();
+        Assert.False(panel.activeSelf);
+    }
+
+    [Fact]
+    public void AnInfoTipShowsAtAnItemWhileItIsPressed()
+    {
+        startMain();
+        GameObject item = new GameObject("item");
+        item.transform.position = new Vector3(30, 40, 0);
+        InfoTipView.showInfoTip(item, true, Vector3.one);
+        Transform tip = UIManager.inst.getView<InfoTipView>().transform.Find("TipPanel");
+        Assert.True(tip.gameObject.activeSelf);
+        Assert.Equal(new Vector3(31, 41, 1), tip.position);
+        InfoTipView.showInfoTip(item, false, Vector3.one);
+        Assert.False(tip.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void AUIEffectSortsJustInFrontOfItsWidgetsPanel()
+    {
+        startMain();
+        GameObject item = new GameObject("item");
+        item.AddComponent<UIPanel>().sortingOrder = 10;
+        new GameObject("icon").AddComponent<UISprite>().transform.parent = item.transform;
+        GameObject effect = new GameObject("effect");
+        Renderer renderer = effect.AddComponent<MeshRenderer>();
+
+        UIManager.inst.processUIEffectOrder(effect, item, true);
+        EngineLoop.Frame();
+        Assert.Equal(11, renderer.sortingOrder);
+        UIManager.inst.processUIEffectOrder(effect, item, false);
+        EngineLoop.Frame();
+        Assert.Equal(9, renderer.sortingOrder);
+    }
+
+    [Fact]
     public void ATouchIsOverUIOnlyOnAShownWidgetWithACollider()
     {
         startMain();
