@@ -17,6 +17,8 @@ public static class TableLoader
         Text.load();
         Description.load();
         FormulaTable.load();
+        BattleConfig.load();
+        CombatParams.load();
         SysConfig.load();
 
         IconTable.load();
@@ -27,6 +29,7 @@ public static class TableLoader
         SkillConfigLoad.load();
         StoryConfigTable.load();
         ShakeTable.load();
+        LoadingTipConfig.load();
 
         HeroLevelUpExpTable.load();
         PlayerLevelUpExpTable.load();
