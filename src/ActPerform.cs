@@ -53,20 +53,12 @@ public class ActPerform
 		};
 	}
 
-	/// <summary>
-	/// Runs the act set in action; when there is none the act has nothing to do. Sub-acts start
-	/// each time the act triggers on a target.
-	/// </summary>
+	/// <summary>Runs the act; sub-acts start each time it triggers on a target.</summary>
 	private void start()
 	{
 		Started = true;
 		if (action == null)
-		{
-			actDone = true;
-			tryFinish();
-			return;
-		}
-		action.actPerform = this;
+			action = new SkillAct(this);
 		action.onTrigger += target => skillPerform.performActList(config.subActs, this, target);
 		action.onFinish += delegate()
 		{

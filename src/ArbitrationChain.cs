@@ -60,6 +60,37 @@ public class ArbitrationChain : IEnumerable<Arbitration>
 		return arbitrations.Find(a => a.result == result);
 	}
 
+	/// <summary>
+	/// Tells the units what was settled (the arbiter has changed health already): damage to the
+	/// hurt unit's listeners and the dealer's count, healing, death.
+	/// </summary>
+	public void apply(SkillColumn column)
+	{
+		foreach (Arbitration arbit in arbitrations)
+		{
+			switch (arbit.result)
+			{
+				case ArbitrateResult.PhysicalDamage:
+				case ArbitrateResult.MagicDamage:
+				case ArbitrateResult.CriticalDamage:
+				case ArbitrateResult.DamageReflect:
+				case ArbitrateResult.DotDamage:
+					IAttacker attacker = arbit.args[0] as IAttacker;
+					arbit.getTarget(1).onDamage(attacker, column, arbit.get<int>(2));
+					if (attacker != null)
+						attacker.onBringDamage(arbit.get<int>(2));
+					break;
+				case ArbitrateResult.Heal:
+				case ArbitrateResult.HotHeal:
+					arbit.getTarget(1).onHealed(arbit.get<int>(2));
+					break;
+				case ArbitrateResult.Dead:
+					arbit.getTarget(0).dead();
+					break;
+			}
+		}
+	}
+
 	public IEnumerator<Arbitration> GetEnumerator()
 	{
 		return arbitrations.GetEnumerator();

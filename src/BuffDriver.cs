@@ -5,7 +5,7 @@ using UnityEngine;
 /// <summary>
 /// Keeps every running buff, dot and hot: makes them from an arbitration's AddBuff, AddDot and
 /// AddHot outcomes, runs their clocks by each frame's time, and applies what a dot or hot tick
-/// settles (damage, healing, death) before passing it on to its listeners.
+/// settles before passing it on to its listeners.
 /// </summary>
 public class BuffDriver : MonoBehaviour
 {
@@ -76,29 +76,11 @@ public class BuffDriver : MonoBehaviour
 			overtime.timeElapse(Time.deltaTime);
 	}
 
-	/// <summary>
-	/// The arbiter has already changed health; this tells the units: damage to the target's
-	/// listeners, healing, and death.
-	/// </summary>
+	/// <summary>Applies a settled tick to the units and passes it on.</summary>
 	public void publishOverTimeFeedback(ArbitrationChain chain, int otid)
 	{
 		IOvertime overtime = overtimes.Find(o => o.OTID == otid);
-		SkillColumn column = overtime != null ? overtime.skillColumn : SkillColumn.NormalAttack;
-		foreach (Arbitration arbit in chain)
-		{
-			switch (arbit.result)
-			{
-				case ArbitrateResult.DotDamage:
-					arbit.getTarget(1).onDamage(arbit.args[0] as IAttacker, column, arbit.get<int>(2));
-					break;
-				case ArbitrateResult.HotHeal:
-					arbit.getTarget(1).onHealed(arbit.get<int>(2));
-					break;
-				case ArbitrateResult.Dead:
-					arbit.getTarget(0).dead();
-					break;
-			}
-		}
+		chain.apply(overtime != null ? overtime.skillColumn : SkillColumn.NormalAttack);
 		if (OverTimeFeedbackListener != null)
 			OverTimeFeedbackListener(chain, otid);
 	}

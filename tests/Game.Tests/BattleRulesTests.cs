@@ -129,6 +129,28 @@ public class BattleRulesTests : IDisposable
     }
 
     [Fact]
+    public void ACastHurtsItsTargetThroughItsActAndTheArbiterThenEnds()
+    {
+        Unit caster = unit(Knight, CampEnum.CampBlue), target = unit(Mage, CampEnum.CampRed);
+        int health = target.getHealth(), hurt = 0;
+        target.DamageListener += (attacker, column, damage) => hurt += damage;
+        SkillInput input = new SkillInput();
+        input.inputTarget = target;
+        bool ended = false;
+
+        SkillPerform cast = new LocalSkillActor(caster).SpawnSkillPerform(SkillTable.getSkill(100), SkillColumn.NormalAttack, input, 0);
+        cast.OnFinish += () => ended = true;
+        // Its one act starts 300 ms into the cast.
+        for (int f = 0; f < 12; f++)
+            EngineLoop.Frame();
+
+        Assert.True(ended);
+        Assert.InRange(hurt, 88, 110);
+        Assert.Equal(health - hurt, target.getHealth());
+        Assert.Equal(hurt, caster.getDamageCount());
+    }
+
+    [Fact]
     public void AHitMissesATargetFarAboveTheSkillLevel()
     {
         Unit caster = unit(Knight, CampEnum.CampBlue), target = unit(Mage, CampEnum.CampRed, level: 500);
