@@ -17,12 +17,17 @@ public class GameMain : MonoBehaviour
         {
             ABManifest.load();
         }
+        // UI: the window system under the UI root; the loading view stays on top while the start loads.
+        UIManager.create();
+
         // 1. tables
         TableLoader.loadAll();
         // 2. server address, connect, log in
         login();
         // 3. player and its managers
-        // 4. UI
+        // 4. UI: the main view, then the loading view closes.
+        UIManager.inst.openMainView();
+
         Log.trace("main", "game started");
     }
 
