@@ -40,6 +40,13 @@ public class TableTests
         Assert.NotNull(StoryConfigTable.getStoryByLevelId(10101));
         Assert.Equal(1, SummonGroupTable.firstSummonItem);
         Assert.Equal(2, SummonTable.getFetterIDByKeyId(1));
+        Assert.Equal(1101, PlouderConfig.getAdEquipByShard(2101).id);
+        Assert.NotNull(AdvancedEquipRefineTable.getAdvancedEquipRefineConfig(1101, 2));
+        Assert.Equal("Silver", GuildLeagueLevelTable.getLeagueNameByLevel(2));
+        // The guild values: a fixed-length array keeps its slots, an open condition reads "vipN".
+        Assert.Equal(100, GuildConfig.getSacrificeCurrencyCount(3));
+        Assert.True(GuildConfig.openSacrificeOrNot(2, 1, 2));
+        Assert.Contains("cheat", FilterChatTabel.contentList);
 
         // A second start loads nothing again (every table would find its keys taken).
         TableLoader.loadAll();
