@@ -17,7 +17,6 @@ public class ActPerform
 	public List<ActPerform> subActPerforms = new List<ActPerform>();
 	public ITarget triggerTarget;
 
-	private ActPerform father;
 	private ActConfig config;
 	private bool actDone;
 	private bool finished;
@@ -25,7 +24,6 @@ public class ActPerform
 	public ActPerform(SkillPerform skillPerform, ActPerform father, ActConfig config, ITarget triggerTarget)
 	{
 		this.skillPerform = skillPerform;
-		this.father = father;
 		this.config = config;
 		this.triggerTarget = triggerTarget;
 		skillConfig = skillPerform.skillConfig;

@@ -50,9 +50,4 @@ public class BSTimerSortList
 	{
 		timers.Clear();
 	}
-
-	public int Count
-	{
-		get { return timers.Count; }
-	}
 }
