@@ -13,4 +13,15 @@ public static class UIFunc
             return null;
         return text.Replace("\\r\\n", "\r\n").Replace("\\n", "\n");
     }
+
+    /// <summary>
+    /// The icon of a buff on a unit's bar: the attribute's up or down arrow by the sign of the
+    /// value; none (empty) for a buff that changes nothing.
+    /// </summary>
+    public static string getBuffSprite(int attribute, float value)
+    {
+        if (value == 0)
+            return string.Empty;
+        return "buff_" + attribute + (value > 0 ? "_up" : "_down");
+    }
 }

@@ -10,46 +10,6 @@ using Xunit;
 /// </summary>
 public class BattleRulesTests : IDisposable
 {
-    // The unit classes are not part of the battle rules; this one is BaseObject with the view left out.
-    class Unit : BaseObject, IAttacker
-    {
-        public Transform getDefaultHitTransform() { return null; }
-        public void hitRecover(HitRecoverType type) { }
-        public void floatingText(Color color, string text) { }
-        public void floatingBigText(Color color, string text) { }
-        public void destroy() { }
-        public float getBodyWidth() { return 1; }
-        public override float getAlertRadius() { return 1; }
-        public void attackTarget(ITarget target) { }
-        public ITarget getTarget() { return battleData.target; }
-        public void faceTarget() { }
-        public void attackAnimation(SkillColumn skillColumn, float maxAnimationLength) { }
-        public Transform getDefaultMissilePosition() { return null; }
-        public int getRage() { return battleData.nowRage; }
-        public float getRageNormalized() { return getRage() / (float)battleData.maxRage; }
-        public void addRage(int rage) { battleData.changeRage(rage); }
-    }
-
-    // The act of an ActPerform, as far as the arbiter reads it: its kind and its perform.
-    class Act : ISkillAct
-    {
-        public event Action onFinish;
-        public event Action<ITarget> onTrigger;
-        public Act(ActPerform ap) { actPerform = ap; }
-        public string actId { get { return actPerform.actRandId; } }
-        public ActEnum ActType { get { return actPerform.ActType; } }
-        public Vector3? position { get; set; }
-        public ActPerform actPerform { get; set; }
-        public SkillPerform skillPerform { get { return actPerform.skillPerform; } }
-        public void perform() { }
-        public void delete() { }
-        public void onFeedTargets(List<ITarget> targets) { }
-        public void onFeedPosition(Vector3 position) { }
-        public void onFeedTargetStep(ITarget target) { }
-        public void onFeedFinish() { }
-        public void onFeedArbitration(ArbitrationChain arbit) { }
-    }
-
     // Jobs and skills of the shipped tables: the knight (no element) and the mage (fire) hit with
     // skills 100 and 200, the archer is wind; skills 500 to 507 heal, buff, hurt and heal over
     // time, and raise an aura.
@@ -60,8 +20,9 @@ public class BattleRulesTests : IDisposable
     {
         TableLoader.loadAll();
         BSRandom.seed(7);
-        BattleChain.clear();
+        UnitSpawner.init();
         AuraPool.clear();
+        PlayerGame.setCurrentGame(new MOBAControl(new Team(), null, 0), null);
     }
 
     public void Dispose()
@@ -70,35 +31,34 @@ public class BattleRulesTests : IDisposable
         EngineLoop.Reset();
     }
 
-    static Unit unit(int jobId, CampEnum camp, int level = 5)
+    static LogicCharacter unit(int jobId, CampEnum camp, int level = 5)
     {
         XmlDocument row = new XmlDocument();
         row.LoadXml("<m job=\"" + jobId + "\" level=\"" + level + "\" sl=\"1\"/>");
         LevelMob mob = LevelMob.readXml(row.DocumentElement);
-        Unit u = new GameObject("unit").AddComponent<Unit>();
+        LogicCharacter u = new GameObject("unit").AddComponent<LogicCharacter>();
         u.camp = camp;
-        u.Alive = true;
         u.setBattleData(new HeroBattleData(LevelHeroData.createLevelHeroData(mob, null)));
         return u;
     }
 
     // The first act of the skill, as the caster's cast of it creates it (the cast still chanting).
-    ActPerform act(Unit caster, int skillId, SkillColumn column = SkillColumn.NormalAttack)
+    ActPerform act(LogicCharacter caster, int skillId, SkillColumn column = SkillColumn.NormalAttack)
     {
         SkillPerform cast = new GameObject("cast").AddComponent<SkillPerform>();
         cast.setPrimitive(null, arbiter);
         SkillConfig skill = SkillTable.getSkill(skillId);
         cast.initSkill(caster, skill, column, new SkillInput(), 60);
         ActPerform ap = new ActPerform(cast, null, skill.actList[0], null);
-        ap.action = new Act(ap);
+        ap.action = new SkillAct(ap);
         return ap;
     }
 
-    static float attr(Unit u, HeroAttribute a) { return u.getBattleData()[(int)a]; }
-    static void set(Unit u, HeroAttribute a, float v) { u.getBattleData()[(int)a] = v; }
+    static float attr(LogicCharacter u, HeroAttribute a) { return u.getBattleData()[(int)a]; }
+    static void set(LogicCharacter u, HeroAttribute a, float v) { u.getBattleData()[(int)a] = v; }
 
     // Crit chance equal to the target's resistance: no crit roll.
-    static void noCrit(Unit caster, Unit target)
+    static void noCrit(LogicCharacter caster, LogicCharacter target)
     {
         set(caster, HeroAttribute.CriticalDamageChance, attr(target, HeroAttribute.CriticalDamageReduceChance));
     }
@@ -113,7 +73,7 @@ public class BattleRulesTests : IDisposable
     public void HitIsCutByDefenceAndRaisedByPenetration(int casterJob, int targetJob, int skill, HeroAttribute penetration, float value,
         ArbitrateResult kind, int min, int max, int penMin, int penMax)
     {
-        Unit caster = unit(casterJob, CampEnum.CampBlue), target = unit(targetJob, CampEnum.CampRed);
+        LogicCharacter caster = unit(casterJob, CampEnum.CampBlue), target = unit(targetJob, CampEnum.CampRed);
         noCrit(caster, target);
         int health = target.getHealth();
 
@@ -131,7 +91,7 @@ public class BattleRulesTests : IDisposable
     [Fact]
     public void ACastHurtsItsTargetThroughItsActAndTheArbiterThenEnds()
     {
-        Unit caster = unit(Knight, CampEnum.CampBlue), target = unit(Mage, CampEnum.CampRed);
+        LogicCharacter caster = unit(Knight, CampEnum.CampBlue), target = unit(Mage, CampEnum.CampRed);
         int health = target.getHealth(), hurt = 0;
         target.DamageListener += (attacker, column, damage) => hurt += damage;
         SkillInput input = new SkillInput();
@@ -153,7 +113,7 @@ public class BattleRulesTests : IDisposable
     [Fact]
     public void AHitMissesATargetFarAboveTheSkillLevel()
     {
-        Unit caster = unit(Knight, CampEnum.CampBlue), target = unit(Mage, CampEnum.CampRed, level: 500);
+        LogicCharacter caster = unit(Knight, CampEnum.CampBlue), target = unit(Mage, CampEnum.CampRed, level: 500);
         int health = target.getHealth();
 
         ArbitrationChain chain = arbiter.calcDamage(caster, target, act(caster, 100), SkillColumn.NormalAttack);
@@ -166,7 +126,7 @@ public class BattleRulesTests : IDisposable
     [Fact]
     public void ACaptureHitIsDodgedByDodgeChance()
     {
-        Unit caster = unit(Knight, CampEnum.CampBlue), target = unit(Mage, CampEnum.CampRed);
+        LogicCharacter caster = unit(Knight, CampEnum.CampBlue), target = unit(Mage, CampEnum.CampRed);
         set(target, HeroAttribute.Dodge, 0.999f);
 
         ArbitrationChain chain = arbiter.calcDamage(caster, target, act(caster, 100, SkillColumn.capture), SkillColumn.capture);
@@ -181,7 +141,7 @@ public class BattleRulesTests : IDisposable
     [InlineData(HeroAttribute.ImmMagic, 200, ArbitrateResult.ImmMagic)]
     public void AnImmunityStopsItsKindOfHit(HeroAttribute immunity, int skill, ArbitrateResult result)
     {
-        Unit caster = unit(skill == 200 ? Mage : Knight, CampEnum.CampBlue), target = unit(Knight, CampEnum.CampRed);
+        LogicCharacter caster = unit(skill == 200 ? Mage : Knight, CampEnum.CampBlue), target = unit(Knight, CampEnum.CampRed);
         set(target, immunity, 1);
         int health = target.getHealth();
 
@@ -195,7 +155,7 @@ public class BattleRulesTests : IDisposable
     [Fact]
     public void ACritRaisesTheHitByNetChanceTimesRatio()
     {
-        Unit caster = unit(Knight, CampEnum.CampBlue), target = unit(Mage, CampEnum.CampRed);
+        LogicCharacter caster = unit(Knight, CampEnum.CampBlue), target = unit(Mage, CampEnum.CampRed);
         set(caster, HeroAttribute.CriticalDamageChance, 1);
         set(target, HeroAttribute.CriticalDamageReduceChance, 0);
 
@@ -208,7 +168,7 @@ public class BattleRulesTests : IDisposable
     [Fact]
     public void AShieldAbsorbsAWholeHitAndIsDrainedByIt()
     {
-        Unit caster = unit(Knight, CampEnum.CampBlue), target = unit(Mage, CampEnum.CampRed);
+        LogicCharacter caster = unit(Knight, CampEnum.CampBlue), target = unit(Mage, CampEnum.CampRed);
         noCrit(caster, target);
         set(target, HeroAttribute.DamageShield, 500);
         int health = target.getHealth();
@@ -224,7 +184,7 @@ public class BattleRulesTests : IDisposable
     [Fact]
     public void LeechHealsTheCasterAndReflectHurtsIt()
     {
-        Unit caster = unit(Knight, CampEnum.CampBlue), target = unit(Mage, CampEnum.CampRed);
+        LogicCharacter caster = unit(Knight, CampEnum.CampBlue), target = unit(Mage, CampEnum.CampRed);
         noCrit(caster, target);
         set(caster, HeroAttribute.AttackReduceCureRatio, 0.5f);
         set(target, HeroAttribute.DamageReflectRate, 20);
@@ -245,7 +205,7 @@ public class BattleRulesTests : IDisposable
     [Fact]
     public void FireRestrainsWindByTheRestraintBonus()
     {
-        Unit caster = unit(Mage, CampEnum.CampBlue), target = unit(Archer, CampEnum.CampRed);
+        LogicCharacter caster = unit(Mage, CampEnum.CampBlue), target = unit(Archer, CampEnum.CampRed);
         noCrit(caster, target);
 
         Arbitration hit = arbiter.calcDamage(caster, target, act(caster, 200), SkillColumn.NormalAttack).find(ArbitrateResult.MagicDamage);
@@ -258,7 +218,7 @@ public class BattleRulesTests : IDisposable
     [Fact]
     public void AKillingHitYieldsDeadAndKillRage()
     {
-        Unit caster = unit(Knight, CampEnum.CampBlue), target = unit(Mage, CampEnum.CampRed);
+        LogicCharacter caster = unit(Knight, CampEnum.CampBlue), target = unit(Mage, CampEnum.CampRed);
         target.getBattleData().nowHealth = 10;
 
         ArbitrationChain chain = arbiter.calcDamage(caster, target, act(caster, 100), SkillColumn.NormalAttack);
@@ -273,7 +233,7 @@ public class BattleRulesTests : IDisposable
     [Fact]
     public void AHealStopsAtMaxHealth()
     {
-        Unit healer = unit(Mage, CampEnum.CampBlue), target = unit(Knight, CampEnum.CampBlue);
+        LogicCharacter healer = unit(Mage, CampEnum.CampBlue), target = unit(Knight, CampEnum.CampBlue);
         target.getBattleData().changeHealth(-30);
 
         Arbitration heal = arbiter.calcHeal(healer, target, act(healer, 500), SkillColumn.NormalAttack).find(ArbitrateResult.Heal);
@@ -283,7 +243,7 @@ public class BattleRulesTests : IDisposable
         Assert.Equal(target.getMaxHealth(), heal.get<int>(3));
     }
 
-    void give(Unit caster, Unit target, int skill)
+    void give(LogicCharacter caster, LogicCharacter target, int skill)
     {
         ActPerform ap = act(caster, skill);
         ArbitrationChain chain = ap.getConfig().actFunc == ActEnum.Aura
@@ -295,7 +255,7 @@ public class BattleRulesTests : IDisposable
     [Fact]
     public void ABuffChangesItsAttributeAndStacksByItsGroupPattern()
     {
-        Unit caster = unit(Mage, CampEnum.CampBlue), target = unit(Knight, CampEnum.CampBlue);
+        LogicCharacter caster = unit(Mage, CampEnum.CampBlue), target = unit(Knight, CampEnum.CampBlue);
         float attack = attr(target, HeroAttribute.PhysicalAttackPower);
 
         give(caster, target, 501);
@@ -318,7 +278,7 @@ public class BattleRulesTests : IDisposable
     [Fact]
     public void AnAuraCountsForEveryUnitOfTheCasterCampOnly()
     {
-        Unit caster = unit(Mage, CampEnum.CampBlue), friend = unit(Knight, CampEnum.CampBlue), enemy = unit(Knight, CampEnum.CampRed);
+        LogicCharacter caster = unit(Mage, CampEnum.CampBlue), friend = unit(Knight, CampEnum.CampBlue), enemy = unit(Knight, CampEnum.CampRed);
         float defence = attr(friend, HeroAttribute.PhysicalDefense);
 
         give(caster, null, 507);
@@ -327,7 +287,7 @@ public class BattleRulesTests : IDisposable
         Assert.Equal(defence, attr(enemy, HeroAttribute.PhysicalDefense));
     }
 
-    static List<int> healthEachSecond(Unit target, int seconds)
+    static List<int> healthEachSecond(LogicCharacter target, int seconds)
     {
         List<int> health = new List<int>();
         for (int s = 0; s < seconds; s++)
@@ -342,7 +302,7 @@ public class BattleRulesTests : IDisposable
     [Fact]
     public void ADotTicksEachSecondThroughBuffDriverUntilItExpires()
     {
-        Unit caster = unit(Mage, CampEnum.CampBlue), target = unit(Knight, CampEnum.CampRed);
+        LogicCharacter caster = unit(Mage, CampEnum.CampBlue), target = unit(Knight, CampEnum.CampRed);
         int health = target.getHealth();
         ActPerform ap = act(caster, 505);
         int hurt = 0;
@@ -362,7 +322,7 @@ public class BattleRulesTests : IDisposable
     [Fact]
     public void AHotWaitsItsDelayThenHealsEachSecondUntilItExpires()
     {
-        Unit caster = unit(Mage, CampEnum.CampBlue), target = unit(Knight, CampEnum.CampBlue);
+        LogicCharacter caster = unit(Mage, CampEnum.CampBlue), target = unit(Knight, CampEnum.CampBlue);
         target.getBattleData().changeHealth(-500);
         int health = target.getHealth();
         ActPerform ap = act(caster, 506);
@@ -380,24 +340,18 @@ public class BattleRulesTests : IDisposable
     [Fact]
     public void SkillCooldownsRunOnlyWhileBothCampsFight()
     {
-        Unit blue = unit(Knight, CampEnum.CampBlue), red = unit(Mage, CampEnum.CampRed);
+        LogicCharacter blue = unit(Knight, CampEnum.CampBlue), red = unit(Mage, CampEnum.CampRed);
         HeroBattleData data = blue.getBattleData();
         data.recordCastSkill((int)SkillColumn.SkillB);
 
         for (int f = 0; f < 150; f++)
-        {
             EngineLoop.Frame();
-            data.drive();
-        }
         Assert.False(data.getBattleSkills().isSkillReady((int)SkillColumn.SkillB));
 
         BattleChain.addTarget(blue);
         BattleChain.addTarget(red);
         for (int f = 0; f < 150; f++)
-        {
             EngineLoop.Frame();
-            data.drive();
-        }
         Assert.True(data.getBattleSkills().isSkillReady((int)SkillColumn.SkillB));
     }
 }

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// A part of today's world boss as the server gives it: its attributes by AttributeEnum index
+/// (empty for the mob table's own).
+/// </summary>
+public class WorldBossPartInfo
+{
+	public WorldBossPart part;
+	public List<float> attribs = new List<float>();
+}
