@@ -68,7 +68,7 @@ public class JobConfig
     public float PositionCorrection;
     public HeroRowEnum row;
     public ElementType element;
-    /// <summary>Skill id per skill column; shorter than the columns when the last ones are empty.</summary>
+    /// <summary>Skill id per skill column (SkillColumn order); shorter when the last ones are empty.</summary>
     public int[] skills;
 
     /// <summary>The skill id of a column, 0 when the column is empty.</summary>
