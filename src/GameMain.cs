@@ -24,7 +24,10 @@ public class GameMain : MonoBehaviour
         TableLoader.loadAll();
         // 2. server address, connect, log in
         login();
-        // 3. player and its managers
+        // 3. player and its managers: base data from the login reply, then the campaign progress
+        Player.create(loginData);
+        if (loginData != null)
+            Player.getPVEManager().tryGetPVEData();
         // 4. UI: the main view, then the loading view closes.
         UIManager.inst.openMainView();
 

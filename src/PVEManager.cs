@@ -158,7 +158,7 @@ public class PVEManager
             if (level == null)
             {
                 level = new LevelInfo();
-                map.levelInfo[levelId.indexInMap - 1] = level;
+                map.levelInfo[levelId.indexInMap / 3 - 1] = level;
             }
             level.levelId = lip.levelId;
             level.star = lip.star;
@@ -439,7 +439,7 @@ public class PVEManager
             // helpers.
             helperList.Clear();
 
-            GetPVEHelperResp helperResp = (GetPVEHelperResp)resp;
+            Protocol.GetPVEHelperResp helperResp = (Protocol.GetPVEHelperResp)resp;
             for (int i = 0; i < helperResp.helpers.Count; i++)
             {
                 HelperInfo info = new HelperInfo();

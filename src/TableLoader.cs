@@ -26,6 +26,10 @@ public static class TableLoader
         JobTable.load();
         LevelTable.load();
         HeroResource.load();
+        MobTable.load();
+        JobDescriptionTable.load();
+        ModuleUnlockTable.load();
+        NewbieGuideTable.load();
         SkillConfigLoad.load();
         StoryConfigTable.load();
         ShakeTable.load();
@@ -47,5 +51,12 @@ public static class TableLoader
         GuildBuildTable.load();
         GuildConfig.load();
         GuildLeagueLevelTable.load();
+        ForeshowConfig.load();
+        CardConsumeTable.load();
+        ExploreConfig.load();
+        OccupyAward.load();
+        PVPRewardConfig.load();
+        RankRewardConfig.load();
+        TaskGiftConfig.load();
     }
 }

@@ -1,32 +1,9 @@
 using Protocol;
 
 /// <summary>An opponent's hero in a versus fight, as the server describes it.</summary>
-public class TargetHeroData : HeroData
+public class TargetHeroData : ServerHeroData
 {
-	private HeroDataProto hero;
-
-	public TargetHeroData(HeroDataProto hero)
+	public TargetHeroData(HeroDataProto hero) : base(hero)
 	{
-		this.hero = hero;
-	}
-
-	public override string getUID()
-	{
-		return hero.UID;
-	}
-
-	public override int getJobId()
-	{
-		return hero.jobId;
-	}
-
-	public override int getLevel()
-	{
-		return hero.level;
-	}
-
-	public override int getEvolve()
-	{
-		return hero.evolve;
 	}
 }

@@ -1,8 +1,13 @@
+using System.Text;
+
 /// <summary>
 /// Helpers shared by the screens and the tables that feed them.
 /// </summary>
 public static class UIFunc
 {
+    // NGUI colour tags of the rarities, White to Orange.
+    private static readonly string[] rareColors = { "[FFFFFF]", "[3CDC3C]", "[3C9BFF]", "[C35AFF]", "[FF9B1E]" };
+
     /// <summary>
     /// Config text marks line breaks with a literal \r\n or \n; this turns them into real ones
     /// (\r\n first, so no stray \r is left).
@@ -12,5 +17,77 @@ public static class UIFunc
         if (text == null)
             return null;
         return text.Replace("\\r\\n", "\r\n").Replace("\\n", "\n");
+    }
+
+    /// <summary>A reward written "type,itemId,count".</summary>
+    public static TaskAward getTaskAward(string text)
+    {
+        int[] parts = XmlLoad.convertIntArray(text);
+        TaskAward award = new TaskAward();
+        award.type = parts[0];
+        award.itemId = parts[1];
+        award.count = parts[2];
+        return award;
+    }
+
+    /// <summary>The frame sprite of an item icon by rarity.</summary>
+    public static string getRareFrameName(int rare)
+    {
+        return "Common_Frame" + (EquipmentRare)rare;
+    }
+
+    /// <summary>The frame sprite of a small card by rarity.</summary>
+    public static string getRareSmallCardFrameName(int rare)
+    {
+        return "Common_CardFrame" + (EquipmentRare)rare;
+    }
+
+    /// <summary>The background sprite of a hero portrait by rarity.</summary>
+    public static string getQualityBGIconName(EquipmentRare rare)
+    {
+        return "Common_QualityBG" + rare;
+    }
+
+    /// <summary>The colour tag that goes before a name of that rarity.</summary>
+    public static string getItemRareColor(EquipmentRare rare)
+    {
+        return rareColors[(int)rare];
+    }
+
+    public static string getItemIconName(ItemConfig item)
+    {
+        return IconTable.getIcon(item.iconID);
+    }
+
+    /// <summary>The description of a job, or "" when the description table has none.</summary>
+    public static string getHeroDescription(int jobId)
+    {
+        JobDescriptionConfig desc = JobDescriptionTable.getDescriptionById(jobId);
+        return desc != null ? desc.description : "";
+    }
+
+    /// <summary>The name of an attribute, from the strings.</summary>
+    public static string getEquipPropertyString(AttributeEnum attribute)
+    {
+        return Text.getText(attribute.ToString());
+    }
+
+    /// <summary>
+    /// An item's bonuses, one line each: "name +20", or "name +5%" for the percentage ones.
+    /// </summary>
+    public static string getItemEffectStr(ItemConfig item)
+    {
+        StringBuilder text = new StringBuilder();
+        foreach (ItemAddFuncAttrib attrib in item.itemAttributes)
+        {
+            if (text.Length > 0)
+                text.Append('\n');
+            text.Append(getEquipPropertyString(attrib.atrribution)).Append(" +");
+            if (attrib.func == SkillFunc.attribution)
+                text.Append(attrib.value);
+            else
+                text.Append(attrib.value * 100).Append('%');
+        }
+        return text.ToString();
     }
 }

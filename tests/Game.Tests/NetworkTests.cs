@@ -61,6 +61,18 @@ public class NetworkTests : IDisposable
             Assert.Equal(guest.name, main.loginData.name);
             Assert.Equal(guest.level, main.loginData.lv);
             Assert.True(NetworkSession.instance.connected);
+
+            // The player: base data from the login reply, then the campaign progress it asks for.
+            Assert.Equal(guest.userId, Player.getPlayBaseInfo().userId);
+            Assert.Equal(guest.stamina, Player.getPlayBaseInfo().staminaPoint);
+            for (int i = 0; i < 1000 && !Player.getPVEManager().bGetInitData; i++)
+            {
+                EngineLoop.Frame();
+                System.Threading.Thread.Sleep(1);
+            }
+            Assert.Equal(2, Player.getPVEManager().getLevelInfo(10103).star);
+            Assert.True(Player.getPVEManager().islLevelOpen(10104));
+            Assert.False(Player.getPVEManager().islLevelOpen(10105));
         }
         finally
         {

@@ -50,6 +50,21 @@ public class TableTests
         Assert.Equal(100, GuildConfig.getSacrificeCurrencyCount(3));
         Assert.True(GuildConfig.openSacrificeOrNot(2, 1, 2));
         Assert.Contains("cheat", FilterChatTabel.contentList);
+        Assert.Equal(101, MobTable.getMobJobIdAndEvolve(1, 1).id);
+        Assert.Equal("A sturdy fighter.\nTakes the hits for the team.", UIFunc.getHeroDescription(1));
+        Assert.Equal(101, NewbieGuideTable.getGuideConfig(101).id);
+        // A module named at a player level opens only once the campaign has reached its level.
+        Player.create(null);
+        Assert.Equal("", ModuleUnlockTable.getUnlockFunction(8));
+        Player.getPVEManager().finalNormalLevel = 10103;
+        Assert.Equal("Quests open at level 8", ModuleUnlockTable.getUnlockFunction(8));
+        Assert.Equal(10, ForeshowConfig.getForeshowInfo().level);
+        Assert.Equal(1000, CardConsumeTable.getItemByIdAndLevel(2701, 2).cost);
+        Assert.Equal(1901, ExploreConfig.getDropPercentList(ExploreConfig.getExploreInfo(1), 60)[1].award.itemId);
+        Assert.Equal(5, OccupyAward.getOccupyAwardItem(10106).timeTaskAwardList[1].TaskAward2.count);
+        Assert.Equal(3, PVPRewardConfig.PVPRewardList.Count);
+        Assert.Equal(2301, RankRewardConfig.pveLevelRankList[0].awardList[1].itemId);
+        Assert.Equal(60, TaskGiftConfig.TaskGiftList[1].score);
 
         // A second start loads nothing again (every table would find its keys taken).
         TableLoader.loadAll();

@@ -1,0 +1,131 @@
+using System.Collections.Generic;
+using Protocol;
+
+/// <summary>
+/// The player: base data from the login reply, the heroes, the bag and the managers the game
+/// reaches through it, one set per login. The *Proto methods take the server's changes (drops,
+/// bag operations, costs, level-ups) into that data.
+/// </summary>
+public static class Player
+{
+    private static PlayerBaseInfo baseInfo = new PlayerBaseInfo();
+    private static PlayerHeroTable heroTable = new PlayerHeroTable();
+    // The bag by item UID.
+    private static Dictionary<string, ItemDataProto> bag = new Dictionary<string, ItemDataProto>();
+    private static PVEManager pveManager;
+    private static PlunderManager plunderManager;
+    private static SevenDayManager sevenDayManager;
+
+    /// <summary>
+    /// Starts a fresh player with its managers; its base data comes from the login reply, or
+    /// stays at the defaults while offline (login null).
+    /// </summary>
+    public static void create(LoginResp login)
+    {
+        baseInfo = new PlayerBaseInfo();
+        if (login != null)
+        {
+            baseInfo.userId = login.userId;
+            baseInfo.name = login.name;
+            baseInfo.lv = login.lv;
+            baseInfo.diamond = login.diamond;
+            baseInfo.gold = login.gold;
+            baseInfo.staminaPoint = login.staminaPoint;
+            baseInfo.friendPoint = login.friendPoint;
+            baseInfo.guildId = login.guildId;
+            baseInfo.vipLevel = login.vipLevel;
+        }
+        heroTable = new PlayerHeroTable();
+        bag.Clear();
+        pveManager = new PVEManager();
+        plunderManager = new PlunderManager();
+        sevenDayManager = new SevenDayManager();
+    }
+
+    public static PlayerBaseInfo getPlayBaseInfo()
+    {
+        return baseInfo;
+    }
+
+    public static PlayerHeroTable getHeroTable()
+    {
+        return heroTable;
+    }
+
+    public static PVEManager getPVEManager()
+    {
+        return pveManager;
+    }
+
+    public static PlunderManager getPlunderManager()
+    {
+        return plunderManager;
+    }
+
+    public static SevenDayManager getSevenDayManager()
+    {
+        return sevenDayManager;
+    }
+
+    /// <summary>
+    /// One drop: a hero joins the hero table, currencies, stamina and player experience go to the
+    /// base data. Items arrive through the bag operations that come with them.
+    /// </summary>
+    public static void dropOperateProto(ItemDropProto drop)
+    {
+        if (drop.dropType == DropType.hero)
+        {
+            if (drop.dropHero != null)
+                heroTable.addHero(drop.dropHero);
+        }
+        else
+            addToBaseInfo(drop.dropType, drop.count);
+    }
+
+    /// <summary>Adds, replaces or removes one bag entry by its UID.</summary>
+    public static void bagOperateProto(BagOperateProto op)
+    {
+        if ((BagOperateEnum)op.operate == BagOperateEnum.Remove)
+            bag.Remove(op.itemData.UID);
+        else
+            bag[op.itemData.UID] = op.itemData;
+    }
+
+    /// <summary>
+    /// Pays one cost from the base data; the bag side of an item cost comes as a bag operation.
+    /// </summary>
+    public static void costOperateProto(ItemCostProto cost)
+    {
+        addToBaseInfo(cost.costType, -cost.count);
+    }
+
+    // Adds to the base data's number that the drop type names; other types are not kept there.
+    private static void addToBaseInfo(int dropType, int count)
+    {
+        switch (dropType)
+        {
+            case DropType.dropGold:
+                baseInfo.gold += count;
+                break;
+            case DropType.stamina:
+                baseInfo.staminaPoint += count;
+                break;
+            case DropType.diamond:
+                baseInfo.diamond += count;
+                break;
+            case DropType.playerExp:
+                baseInfo.exp += count;
+                break;
+        }
+    }
+
+    /// <summary>The player's level, experience and VIP level after a gain; null when none.</summary>
+    public static void vipLevelupInfoProto(PlayerLevelUpProto levelUp)
+    {
+        if (levelUp == null)
+            return;
+        baseInfo.lv = levelUp.level;
+        baseInfo.exp = levelUp.exp;
+        baseInfo.vipLevel = levelUp.vipLevel;
+    }
+}
