@@ -1,7 +1,247 @@
+using System;
+using UnityEngine;
+
 /// <summary>
 /// The running lane-battle game that star criteria (IStarCriteria.init) are bound to and check
-/// against.
+/// against. It holds the player's team and the level's stages, and ends the game: lost when the
+/// player's team is all dead or the battle time runs out, won when no enemy is left alive and
+/// every stage is done. The end is published as GameEventType.GameComplete on its EventBus.
 /// </summary>
-public class MOBAControl
+public class MOBAControl : IGame
 {
+	public event Action<float> teamRageListener;
+
+	public bool autoFight { get; set; }
+	public bool autoSkill { get; set; }
+	public bool teamMode { get; set; }
+	public bool isFinish { get { return finished; } }
+	public bool isStartPlay { get { return started; } }
+	public bool isInBattle { get { return BattleChain.isBattle(); } }
+
+	private Team team;
+	private SceneBuilder scene;
+	private int timeLimit;
+	private float startTime;
+	private bool started;
+	private bool finished;
+	private bool win;
+	private int nextStage;
+	private bool paused;
+	private float speed = 1;
+	private EventBus eventBus = new EventBus();
+
+	/// <summary>timeLimit is the battle time in seconds (0 for none).</summary>
+	public MOBAControl(Team team, SceneBuilder scene, int timeLimit)
+	{
+		this.team = team;
+		this.scene = scene;
+		this.timeLimit = timeLimit;
+		team.onTeamAllDead += () => finishGame(false);
+		team.TeamRageListener += rage =>
+		{
+			if (teamRageListener != null)
+				teamRageListener(team.getTeamRageNormal());
+		};
+		UnitSpawner.SpyTarget += (target, unitEvent) =>
+		{
+			if (unitEvent == UnitSpawner.UnitEvent.Dead && target.camp == CampEnum.CampRed)
+				checkWin();
+		};
+	}
+
+	/// <summary>Starts the clock, the team's fight and the first stage.</summary>
+	public void startPlay()
+	{
+		started = true;
+		startTime = Time.time;
+		eventBus.publish((int)GameEventType.GameStart);
+		team.startFight();
+		goNextStage();
+	}
+
+	private void checkWin()
+	{
+		if (UnitSpawner.hasAliveEnemy())
+			return;
+		if (scene != null)
+		{
+			foreach (IStageTrigger stage in scene.mobaStage.stageTriggers)
+			{
+				if (!stage.isFinish())
+					return;
+			}
+		}
+		finishGame(true);
+	}
+
+	private void finishGame(bool win)
+	{
+		if (finished)
+			return;
+		finished = true;
+		this.win = win;
+		eventBus.publish((int)GameEventType.GameComplete, win);
+	}
+
+	public void setAutoFight(bool flag)
+	{
+		autoFight = flag;
+	}
+
+	public void goNextStage()
+	{
+		if (scene != null && nextStage < scene.mobaStage.stageTriggers.Count)
+			scene.mobaStage.stageTriggers[nextStage++].start();
+	}
+
+	public void castUltimateSkill(int index)
+	{
+		if (index < team.Count && team[index].Alive)
+			team[index].HeroLogic.getCharAI().commandUltimate();
+	}
+
+	public void pauseGame()
+	{
+		paused = true;
+		Time.timeScale = 0;
+	}
+
+	public void continueGame()
+	{
+		paused = false;
+		Time.timeScale = speed;
+	}
+
+	public void setGameSpeed(float speed)
+	{
+		this.speed = speed;
+		if (!paused)
+			Time.timeScale = speed;
+	}
+
+	public int getGameSpeed()
+	{
+		return (int)speed;
+	}
+
+	public bool isWin()
+	{
+		return win;
+	}
+
+	public void closeGame(bool userCommand = false)
+	{
+		finishGame(false);
+	}
+
+	public int battleTimeUsed()
+	{
+		return started ? (int)(Time.time - startTime) : 0;
+	}
+
+	public int battleTimeLeft()
+	{
+		return timeLimit <= 0 ? int.MaxValue : Math.Max(0, timeLimit - battleTimeUsed());
+	}
+
+	public bool isBattleTimeOut()
+	{
+		bool timeOut = battleTimeLeft() == 0;
+		if (timeOut)
+			finishGame(false);
+		return timeOut;
+	}
+
+	public int deadHeroCount()
+	{
+		return team.Count - team.getAliveTeamHeros().Count;
+	}
+
+	public void gameTimer(int milliSec, Action<object> callback, object param = null)
+	{
+		BSTimer.startTimer(milliSec, p => callback(p), param);
+	}
+
+	public IBriefCharacter getTeamLeader()
+	{
+		return team.getLeader().HeroLogic as IBriefCharacter;
+	}
+
+	public IBriefCharacter getHero(int index)
+	{
+		return index < team.Count ? team[index].HeroLogic as IBriefCharacter : null;
+	}
+
+	public IBriefCharacter getBoss()
+	{
+		foreach (ICharacter character in UnitSpawner.getAllCharacters())
+		{
+			if (character.isBigBoss())
+				return character as IBriefCharacter;
+		}
+		return null;
+	}
+
+	public int getPlayerTeamRage()
+	{
+		return team.getTeamRage();
+	}
+
+	public float getPlayerTeamRageNormalized()
+	{
+		return team.getTeamRageNormal();
+	}
+
+	public void switchTeamLeader(int index)
+	{
+		if (index < team.Count && team[index].Alive)
+			team.changeTeamLeader(team[index]);
+	}
+
+	public bool couldNavigation()
+	{
+		return started && !finished && !isInBattle;
+	}
+
+	/// <summary>The first star is the win; the level's other two are not judged here.</summary>
+	public void checkStar(out bool star1, out bool star2, out bool star3)
+	{
+		star1 = win;
+		star2 = false;
+		star3 = false;
+	}
+
+	public void getStarText(out string star1, out string star2, out string star3)
+	{
+		star1 = star2 = star3 = string.Empty;
+	}
+
+	public void noneBattleMode()
+	{
+		UnitSpawner.battleMode(false);
+	}
+
+	public void battleMode()
+	{
+		UnitSpawner.battleMode(true);
+	}
+
+	public EventBus getEventBus()
+	{
+		return eventBus;
+	}
+
+	public IGameDetail getGameDetail()
+	{
+		return null;
+	}
+
+	// The screens' side: the fight screen, its arrows and coin flights are not drawn here.
+	public void setCoinFlyPosition(Vector3 pos) { }
+	public void traceState() { }
+	public void createDirectionArrow() { }
+	public void updateDirectionArrow() { }
+	public void cleanDirectionArrow() { }
+	public GameObject getFightUI() { return null; }
+	public void lockInput(bool lockFlag) { }
 }

@@ -15,6 +15,7 @@ public static class Player
     private static PVEManager pveManager;
     private static PlunderManager plunderManager;
     private static SevenDayManager sevenDayManager;
+    private static WorldBossManager worldBossManager = new WorldBossManager();
 
     /// <summary>
     /// Starts a fresh player with its managers; its base data comes from the login reply, or
@@ -40,6 +41,7 @@ public static class Player
         pveManager = new PVEManager();
         plunderManager = new PlunderManager();
         sevenDayManager = new SevenDayManager();
+        worldBossManager = new WorldBossManager();
     }
 
     public static PlayerBaseInfo getPlayBaseInfo()
@@ -65,6 +67,20 @@ public static class Player
     public static SevenDayManager getSevenDayManager()
     {
         return sevenDayManager;
+    }
+
+    public static WorldBossManager getWorldBossManager()
+    {
+        return worldBossManager;
+    }
+
+    /// <summary>
+    /// The arena's data is not loaded in this program yet: null, as before the player's arena
+    /// team is known.
+    /// </summary>
+    public static PVPManager getPVPManager()
+    {
+        return null;
     }
 
     /// <summary>
