@@ -8,9 +8,11 @@ using UnityEngine;
 /// skill actor, which settles it. It walks with its NavCtrl, stands still while stunned, asleep,
 /// frozen, stoned or banished, and stops its casts when it dies.
 /// </summary>
-public class LogicCharacter : LogicUnit, ICharacter
+public class LogicCharacter : LogicUnit, ICharacter, IBriefCharacter
 {
 	public event Action OnCreateOK;
+	public event Action<bool> OnLeader;
+	public event Action<SkillColumn> OnHeroCastSkill;
 	public event Action<float> RageListener;
 	public event Action<ITarget, SkillColumn> OnCastSkill;
 	public event Action<bool> BattleListener;
@@ -126,6 +128,14 @@ public class LogicCharacter : LogicUnit, ICharacter
 		}
 		if (OnCastSkill != null)
 			OnCastSkill(target, skillColumn);
+		if (OnHeroCastSkill != null)
+			OnHeroCastSkill(skillColumn);
+	}
+
+	/// <summary>The screens' cast: at a unit they show.</summary>
+	void IBriefCharacter.castSkillOnTarget(SkillColumn skill, IBriefCharacter target)
+	{
+		castSkillOnTarget(skill, target as ITarget);
 	}
 
 	public void breakAllSkills()
@@ -138,6 +148,18 @@ public class LogicCharacter : LogicUnit, ICharacter
 	public bool isCooldown(SkillColumn sc)
 	{
 		return slot(sc) != null && battleData.skillSlots.isCooldown((int)sc);
+	}
+
+	/// <summary>Seconds left.</summary>
+	public float getCDTime(SkillColumn sc)
+	{
+		SkillSlot skillSlot = slot(sc);
+		return skillSlot == null ? 0 : skillSlot.cdCountDown;
+	}
+
+	public float getCDNormalized(SkillColumn sc)
+	{
+		return battleData.skillSlots.cdNormalized(sc);
 	}
 
 	/// <summary>Milliseconds left.</summary>
@@ -319,6 +341,13 @@ public class LogicCharacter : LogicUnit, ICharacter
 		leader = flag;
 		if (flag && isPlayer())
 			LeaderMark.create(this);
+		if (OnLeader != null)
+			OnLeader(flag);
+	}
+
+	public bool isTeamLeader()
+	{
+		return leader;
 	}
 
 	public LogicState getLogicState()

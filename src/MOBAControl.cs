@@ -3,9 +3,11 @@ using UnityEngine;
 
 /// <summary>
 /// The running lane-battle game that star criteria (IStarCriteria.init) are bound to and check
-/// against. It holds the player's team and the level's stages, and ends the game: lost when the
-/// player's team is all dead or the battle time runs out, won when no enemy is left alive and
-/// every stage is done. The end is published as GameEventType.GameComplete on its EventBus.
+/// against. It holds the player's team and the level's stages: it starts the stages, sends the
+/// team from stage to stage (by itself in auto fight, once the stage it went to is done), and ends
+/// the game: lost when the player's team is all dead or the battle time runs out, won when no
+/// enemy is left alive and every stage is done. The end is published as
+/// GameEventType.GameComplete on its EventBus.
 /// </summary>
 public class MOBAControl : IGame
 {
@@ -25,7 +27,7 @@ public class MOBAControl : IGame
 	private bool started;
 	private bool finished;
 	private bool win;
-	private int nextStage;
+	private IStageTrigger currentStage;
 	private bool paused;
 	private float speed = 1;
 	private EventBus eventBus = new EventBus();
@@ -44,18 +46,28 @@ public class MOBAControl : IGame
 		};
 		UnitSpawner.SpyTarget += (target, unitEvent) =>
 		{
-			if (unitEvent == UnitSpawner.UnitEvent.Dead && target.camp == CampEnum.CampRed)
-				checkWin();
+			if (unitEvent != UnitSpawner.UnitEvent.Dead || target.camp != CampEnum.CampRed)
+				return;
+			checkWin();
+			if (!finished && autoFight && currentStage != null && currentStage.isFinish())
+				goNextStage();
 		};
 	}
 
-	/// <summary>Starts the clock, the team's fight and the first stage.</summary>
+	/// <summary>
+	/// Starts the clock and every stage of the level (their mobs take their places), and sends the
+	/// team to the first.
+	/// </summary>
 	public void startPlay()
 	{
 		started = true;
 		startTime = Time.time;
 		eventBus.publish((int)GameEventType.GameStart);
-		team.startFight();
+		if (scene != null)
+		{
+			foreach (IStageTrigger stage in scene.mobaStage.stageTriggers)
+				stage.start();
+		}
 		goNextStage();
 	}
 
@@ -88,10 +100,20 @@ public class MOBAControl : IGame
 		autoFight = flag;
 	}
 
+	/// <summary>Sends the team to the first stage not yet done.</summary>
 	public void goNextStage()
 	{
-		if (scene != null && nextStage < scene.mobaStage.stageTriggers.Count)
-			scene.mobaStage.stageTriggers[nextStage++].start();
+		if (scene == null)
+			return;
+		foreach (IStageTrigger stage in scene.mobaStage.stageTriggers)
+		{
+			if (!stage.isFinish())
+			{
+				currentStage = stage;
+				team.teamMoveTo((stage as MonoBehaviour).transform.position);
+				return;
+			}
+		}
 	}
 
 	public void castUltimateSkill(int index)

@@ -7,12 +7,13 @@ using UnityEngine;
 /// 1. does nothing while the unit is dead, held (stun, sleep...) or casting;
 /// 2. walks where it was commanded to;
 /// 3. in a fight (after startFight, or in battle mode once an enemy comes within its alert
-///    radius), picks a target (a taunter, the commanded target, the one it has, else the nearest
-///    enemy) and a skill (a commanded one, a mob's health trigger, its other skills when ready,
+///    radius or its team is alerted to one), picks a target (a taunter, the commanded target, the
+///    one it has, else the nearest enemy: anywhere after startFight, within the alert radius in
+///    battle mode) and a skill (a commanded one, a mob's health trigger, its other skills when ready,
 ///    else its basic attack), walks into the skill's reach and casts;
 /// 4. else follows its leader at its place in the formation.
 /// Engaging puts both sides on the BattleChain (skill cooldowns run only then) and alerts the
-/// unit's team.
+/// unit's team to the enemy.
 /// </summary>
 public class PlayerTreeAI : MonoBehaviour, ICharAI
 {
@@ -24,6 +25,8 @@ public class PlayerTreeAI : MonoBehaviour, ICharAI
 	private bool fighting;
 
 	private ITarget target;
+	private ITarget alerted;
+	private ITeam team;
 	private ITarget commandedTarget;
 	private ITarget taunter;
 	private float tauntTime;
@@ -51,6 +54,11 @@ public class PlayerTreeAI : MonoBehaviour, ICharAI
 
 	void Update()
 	{
+		if (team == null && character.MyTeam != null)
+		{
+			team = character.MyTeam;
+			team.OnAlertEnemy += onAlert;
+		}
 		if (tauntTime > 0)
 		{
 			tauntTime -= Time.deltaTime;
@@ -100,12 +108,20 @@ public class PlayerTreeAI : MonoBehaviour, ICharAI
 		character.attackTarget(enemy);
 		BattleChain.addTarget(character);
 		BattleChain.addTarget(enemy);
-		if (!fighting)
+		if (enemy != alerted)
 		{
-			fighting = true;
-			if (character.MyTeam != null)
-				character.MyTeam.alertEnemy(enemy);
+			alerted = enemy;
+			if (team != null)
+				team.alertEnemy(enemy);
 		}
+	}
+
+	/// <summary>A teammate (or a grouped team) met an enemy: it becomes the target of a unit
+	/// that has none.</summary>
+	private void onAlert(ITarget enemy)
+	{
+		if (!alive(target))
+			target = enemy;
 	}
 
 	private BTCode chooseSkill()
@@ -127,8 +143,10 @@ public class PlayerTreeAI : MonoBehaviour, ICharAI
 				}
 			}
 		}
-		// A player's hero keeps its ultimate for the player's command.
-		SkillColumn[] own = character.isPlayer()
+		// A player's hero keeps its ultimate for the player's command, unless the game casts them
+		// (auto skill).
+		IGame game = PlayerGame.getCurrentGame();
+		SkillColumn[] own = character.isPlayer() && (game == null || !game.autoSkill)
 			? new SkillColumn[] { SkillColumn.SkillC, SkillColumn.SkillB }
 			: new SkillColumn[] { SkillColumn.SkillUltimate, SkillColumn.SkillC, SkillColumn.SkillB };
 		foreach (SkillColumn column in own)

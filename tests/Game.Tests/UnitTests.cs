@@ -29,41 +29,79 @@ public class UnitTests : IDisposable
         EngineLoop.Reset();
     }
 
-    static Team team(int jobId, CampEnum camp, Vector3 origin, Vector3 facing)
+    static HeroData hero(int jobId, int level)
     {
         XmlDocument row = new XmlDocument();
-        row.LoadXml("<m job=\"" + jobId + "\" level=\"5\" sl=\"1\"/>");
-        Team team = new Team(facing, origin, false, camp);
-        team.init(new List<HeroData> { LevelHeroData.createLevelHeroData(LevelMob.readXml(row.DocumentElement), null) });
+        row.LoadXml("<m job=\"" + jobId + "\" level=\"" + level + "\" sl=\"1\"/>");
+        return LevelHeroData.createLevelHeroData(LevelMob.readXml(row.DocumentElement), null);
+    }
+
+    static Team team(CampEnum camp, Vector3 origin, Vector3 facing, bool player, params HeroData[] heroes)
+    {
+        Team team = new Team(facing, origin, player, camp);
+        team.init(new List<HeroData>(heroes));
         team.createTeam();
         return team;
     }
 
-    [Fact]
-    public void AKnightAndAMageWalkIntoReachAndFightUntilOneSideIsDeadAndTheGameEnds()
+    static bool? playToEnd(MOBAControl game, int seconds)
     {
-        Team blue = team(Knight, CampEnum.CampBlue, new Vector3(-6, 0, 0), Vector3.right);
-        Team red = team(Mage, CampEnum.CampRed, new Vector3(6, 0, 0), Vector3.left);
-        MOBAControl game = new MOBAControl(blue, null, 0);
-        PlayerGame.setCurrentGame(game, null);
         bool? won = null;
         game.getEventBus().eventListener += (gameEvent, args) =>
         {
             if (gameEvent == (int)GameEventType.GameComplete)
                 won = (bool)args[0];
         };
-
         game.startPlay();
-        red.startFight();
-        int frames = 0;
-        while (won == null && frames++ < 30 * 120)
+        for (int frame = 0; won == null && frame < 30 * seconds; frame++)
             EngineLoop.Frame();
+        return won;
+    }
 
-        Assert.NotNull(won);
-        Assert.Equal(won.Value, !red.isTeamAlive());
-        Assert.NotEqual(blue.isTeamAlive(), red.isTeamAlive());
-        ICharacter winner = (won.Value ? blue : red)[0].HeroLogic;
-        Assert.True(winner.getDamageCount() > 0);
-        Assert.Equal(won.Value, UnitSpawner.getPlayerChars().Count == 1);
+    [Fact]
+    public void AKnightAndAStrongerMageWalkIntoReachAndFightUntilThePlayersTeamIsDeadAndTheGameIsLost()
+    {
+        Team blue = team(CampEnum.CampBlue, new Vector3(-6, 0, 0), Vector3.right, false, hero(Knight, 5));
+        Team red = team(CampEnum.CampRed, new Vector3(6, 0, 0), Vector3.left, false, hero(Mage, 15));
+        MOBAControl game = new MOBAControl(blue, null, 0);
+        PlayerGame.setCurrentGame(game, null);
+        blue.startFight();
+        red.startFight();
+
+        bool? won = playToEnd(game, 120);
+
+        Assert.False(won);
+        Assert.False(blue.isTeamAlive());
+        ICharacter mage = red[0].HeroLogic;
+        Assert.True(mage.getDamageCount() >= blue[0].HeroLogic.getMaxHealth());
+        Assert.True(mage.getHealth() < mage.getMaxHealth());
+        Assert.Empty(UnitSpawner.getPlayerChars());
+    }
+
+    [Fact]
+    public void ALevelsStagesWaitAtTheirAnchorsAndAnAutoFightingTeamClearsThemOneByOne()
+    {
+        LevelDetailConfig level = LevelDetailConfig.loadDetail(10101);
+        for (int i = 1; i <= 3; i++)
+        {
+            StageAnchor anchor = new GameObject("s" + i).AddComponent<StageAnchor>();
+            anchor.stageIndex = i;
+            anchor.transform.position = new Vector3(14 * i, 0, 0);
+        }
+        SceneBuilder.init(level);
+        MobaStage stages = SceneBuilder.Instance.mobaStage;
+        Assert.Equal(3, stages.stageTriggers.Count);
+        Assert.Equal(7, SceneBuilder.Instance.monsterCount);
+
+        Team blue = team(CampEnum.CampBlue, Vector3.zero, Vector3.right, true, hero(Knight, 60), hero(Mage, 60));
+        MOBAControl game = new MOBAControl(blue, SceneBuilder.Instance, 0);
+        PlayerGame.setCurrentGame(game, level);
+        game.autoFight = true;
+        bool? won = playToEnd(game, 300);
+
+        Assert.True(won);
+        Assert.All(stages.stageTriggers, stage => Assert.True(stage.isFinish()));
+        Assert.False(UnitSpawner.hasAliveEnemy());
+        Assert.True(blue.isTeamAlive());
     }
 }
