@@ -1,17 +1,11 @@
 /// <summary>
-/// A box on the road: one hit breaks it and it yields its drop (BoxConfig).
+/// A box on the road (BoxConfig): one hit breaks it.
 /// </summary>
 public class LogicBox : LogicUnit, IBox
 {
 	public void setBoxConfig(BoxConfig config)
 	{
-		LevelMob mob = new LevelMob();
-		mob.id = 0;
-		mob.tag = config.Id;
-		mob.level = 1;
-		HeroBattleData data = new HeroBattleData(LevelHeroData.createLevelHeroData(mob, "box" + config.Id));
-		data[(int)AttributeEnum.ATTRIB_HPMAX] = 1;
-		setBattleData(data);
+		setBreakable("box" + config.Id);
 	}
 
 	public override void destroy()

@@ -18,9 +18,7 @@ public class LogicCage : LogicUnit, ICage
 
 	public void setCageConfig(CageConfig config)
 	{
-		HeroBattleData data = new HeroBattleData(LevelHeroData.createLevelHeroData(config.cageMob, "cage" + config.Id));
-		data[(int)AttributeEnum.ATTRIB_HPMAX] = 1;
-		setBattleData(data);
+		setBreakable("cage" + config.Id);
 	}
 
 	public void setCharacter(ICharacter myChar)

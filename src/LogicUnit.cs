@@ -31,6 +31,18 @@ public abstract class LogicUnit : BaseObject, IAttacker
 		return true;
 	}
 
+	/// <summary>
+	/// Battle data for a thing one hit breaks (a box, a cage): no job, 1 health, named uid.
+	/// </summary>
+	protected void setBreakable(string uid)
+	{
+		LevelMob mob = new LevelMob();
+		mob.level = 1;
+		HeroBattleData data = new HeroBattleData(LevelHeroData.createLevelHeroData(mob, uid));
+		data[(int)AttributeEnum.ATTRIB_HPMAX] = 1;
+		setBattleData(data);
+	}
+
 	/// <summary>Starts a cast of the skill at the target through the unit's skill actor.</summary>
 	protected SkillPerform spawnCast(SkillConfig skill, SkillColumn column, ITarget target)
 	{

@@ -33,6 +33,7 @@ public class PlayerTreeAI : MonoBehaviour, ICharAI
 	private SkillColumn skill;
 	private SkillColumn? commandedSkill;
 	private List<MobSkillTrigger> skillTriggers;
+	private HashSet<MobSkillTrigger> firedTriggers = new HashSet<MobSkillTrigger>();
 	private ITower guardTower;
 
 	private bool commandedMove;
@@ -134,11 +135,14 @@ public class PlayerTreeAI : MonoBehaviour, ICharAI
 		}
 		if (skillTriggers != null)
 		{
+			// Each rule casts its column once, when the mob's health has fallen to its percent.
 			foreach (MobSkillTrigger trigger in skillTriggers)
 			{
-				if (character.getHealthNormalized() <= trigger.hpPercent && character.isSkillCastable((SkillColumn)trigger.skillColumn))
+				SkillColumn column = (SkillColumn)trigger.skillColumn;
+				if (!firedTriggers.Contains(trigger) && character.getHealthNormalized() * 100 <= trigger.hpPercent && character.isSkillCastable(column))
 				{
-					skill = (SkillColumn)trigger.skillColumn;
+					firedTriggers.Add(trigger);
+					skill = column;
 					return BTCode.Success;
 				}
 			}

@@ -79,8 +79,9 @@ public class UnitTests : IDisposable
     }
 
     [Fact]
-    public void ALevelsStagesWaitAtTheirAnchorsAndAnAutoFightingTeamClearsThemOneByOne()
+    public void ALevelsStagesAndTowerWaitInPlaceAndAnAutoFightingTeamClearsThemOneByOne()
     {
+        // The scene's objects: the three stage anchors and the arrow tower t1 by the road.
         LevelDetailConfig level = LevelDetailConfig.loadDetail(10101);
         for (int i = 1; i <= 3; i++)
         {
@@ -88,10 +89,16 @@ public class UnitTests : IDisposable
             anchor.stageIndex = i;
             anchor.transform.position = new Vector3(14 * i, 0, 0);
         }
+        Building building = new GameObject("t1").AddComponent<Building>();
+        building.buildingID = "t1";
+        building.buildingType = BuildingType.ArrowTower;
+        building.camp = CampEnum.CampRed;
+        building.transform.position = new Vector3(21, 0, 3);
         SceneBuilder.init(level);
         MobaStage stages = SceneBuilder.Instance.mobaStage;
+        ITower tower = UnitSpawner.getTower("t1");
         Assert.Equal(3, stages.stageTriggers.Count);
-        Assert.Equal(7, SceneBuilder.Instance.monsterCount);
+        Assert.Equal(8, SceneBuilder.Instance.monsterCount);
 
         Team blue = team(CampEnum.CampBlue, Vector3.zero, Vector3.right, true, hero(Knight, 60), hero(Mage, 60));
         MOBAControl game = new MOBAControl(blue, SceneBuilder.Instance, 0);
@@ -101,6 +108,8 @@ public class UnitTests : IDisposable
 
         Assert.True(won);
         Assert.All(stages.stageTriggers, stage => Assert.True(stage.isFinish()));
+        Assert.False(tower.Alive);
+        Assert.True(tower.getDamageCount() > 0);
         Assert.False(UnitSpawner.hasAliveEnemy());
         Assert.True(blue.isTeamAlive());
     }
