@@ -15,4 +15,10 @@ public static class BSRandom
 	{
 		return generator.Next(n);
 	}
+
+	/// <summary>A number from min up to max.</summary>
+	public static float random(float min, float max)
+	{
+		return min + (float)generator.NextDouble() * (max - min);
+	}
 }

@@ -21,6 +21,11 @@ public static class Spawner
 		return gameObject;
 	}
 
+	public static GameObject createEmpty()
+	{
+		return Spawn(null);
+	}
+
 	public static GameObject createEmpty(Vector3 position, Quaternion rotation)
 	{
 		return Spawn(null, position, rotation);
