@@ -23,4 +23,23 @@ public static class LocalStorage
         get { return PlayerPrefs.GetString("lastLoginplatformId", ""); }
         set { PlayerPrefs.SetString("lastLoginplatformId", value); }
     }
+
+    /// <summary>Battle settings the fight screen's toggles start from; health bars shown unless turned off.</summary>
+    public static bool AutoFight
+    {
+        get { return PlayerPrefs.GetInt("AutoFight", 0) == 1; }
+        set { PlayerPrefs.SetInt("AutoFight", value ? 1 : 0); }
+    }
+
+    public static bool AutoSkill
+    {
+        get { return PlayerPrefs.GetInt("AutoSkill", 0) == 1; }
+        set { PlayerPrefs.SetInt("AutoSkill", value ? 1 : 0); }
+    }
+
+    public static bool BloodShow
+    {
+        get { return PlayerPrefs.GetInt("BloodShow", 1) == 1; }
+        set { PlayerPrefs.SetInt("BloodShow", value ? 1 : 0); }
+    }
 }

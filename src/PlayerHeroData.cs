@@ -8,6 +8,16 @@ public class PlayerHeroData : ServerHeroData
     {
     }
 
+    /// <summary>A hero of that job not owned by anyone, e.g. to show it in the gallery.</summary>
+    public static PlayerHeroData createPlayerHeroData(int jobId, int level, int evolve)
+    {
+        HeroDataProto hero = new HeroDataProto();
+        hero.jobId = jobId;
+        hero.level = level;
+        hero.evolve = evolve;
+        return new PlayerHeroData(hero);
+    }
+
     /// <summary>The stars of the hero's job.</summary>
     public int getStar()
     {

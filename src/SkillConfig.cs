@@ -27,6 +27,11 @@ public class SkillConfig
         get { return Description.getSkillName(Id); }
     }
 
+    public string getSkillDescript()
+    {
+        return Description.getSkillDescript(Id);
+    }
+
     public TargetCampEnum targetNeed = TargetCampEnum.Hostile;
 	
     public SkillTargetConfig targetConfig;

@@ -54,6 +54,7 @@ public static class Text
 public static class Description
 {
     static Dictionary<int, string> skillNames = new Dictionary<int, string>();
+    static Dictionary<int, string> skillDescs = new Dictionary<int, string>();
 
     public static void load()
     {
@@ -62,6 +63,7 @@ public static class Description
         {
             XmlElement ele = (XmlElement)node;
             skillNames[XmlLoad.convertID(ele.GetAttribute("id"))] = ele.GetAttribute("name");
+            skillDescs[XmlLoad.convertID(ele.GetAttribute("id"))] = ele.GetAttribute("desc");
         }
     }
 
@@ -72,5 +74,12 @@ public static class Description
     {
         string name;
         return skillNames.TryGetValue(skillId, out name) ? name : string.Empty;
+    }
+
+    /// <summary>What the skill does, as the skill text shows it; empty for an unknown skill.</summary>
+    public static string getSkillDescript(int skillId)
+    {
+        string desc;
+        return skillDescs.TryGetValue(skillId, out desc) ? desc : string.Empty;
     }
 }

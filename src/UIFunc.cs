@@ -1,4 +1,5 @@
 using System.Text;
+using UnityEngine;
 
 /// <summary>
 /// Helpers shared by the screens and the tables that feed them.
@@ -52,6 +53,33 @@ public static class UIFunc
     public static string getItemRareColor(EquipmentRare rare)
     {
         return rareColors[(int)rare];
+    }
+
+    /// <summary>
+    /// The reward's icon on the sprite and its rarity border on the sprite's "background" child.
+    /// </summary>
+    public static void setItemIconAndBackground(UISprite icon, TaskAward award)
+    {
+        icon.spriteName = TaskAward.getAwardSpriteName(award);
+        Transform background = icon.transform.Find("background");
+        if (background != null)
+            background.GetComponent<UISprite>().spriteName = TaskAward.getAwardBorderName(award);
+    }
+
+    public static void setItemIconAndBackground(UISprite icon, ItemConfig item)
+    {
+        TaskAward award = new TaskAward();
+        award.type = (int)RewardTypes.ItemId;
+        award.itemId = item.Id;
+        setItemIconAndBackground(icon, award);
+    }
+
+    /// <summary>A hero's name takes the colour of its evolve step, as a rarity (White to Orange).</summary>
+    public static Color getHeroNameColor(MobConfig mob)
+    {
+        string tag = rareColors[Mathf.Clamp(mob.evolve, 0, rareColors.Length - 1)];
+        int rgb = System.Convert.ToInt32(tag.Substring(1, 6), 16);
+        return new Color32((byte)(rgb >> 16), (byte)(rgb >> 8), (byte)rgb, 255);
     }
 
     public static string getItemIconName(ItemConfig item)
