@@ -62,6 +62,8 @@ public class MOBAControl : IGame
 	{
 		started = true;
 		startTime = Time.time;
+		if (UIManager.inst != null)
+			UIManager.inst.openView<AddScriptForFightUINew>();
 		eventBus.publish((int)GameEventType.GameStart);
 		if (scene != null)
 		{
@@ -264,6 +266,6 @@ public class MOBAControl : IGame
 	public void createDirectionArrow() { }
 	public void updateDirectionArrow() { }
 	public void cleanDirectionArrow() { }
-	public GameObject getFightUI() { return null; }
+	public GameObject getFightUI() { return UIManager.inst.getView<AddScriptForFightUINew>().gameObject; }
 	public void lockInput(bool lockFlag) { }
 }

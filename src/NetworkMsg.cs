@@ -195,6 +195,11 @@ public static class NetworkMsg
         return send(MessageCommand.GetLevelStarAwardCommand, req, typeof(GetLevelStarAwardResp), handler);
     }
 
+    public static Request getFightLootReq(FightLootReq req, NetworkSession.NetworkMsgHandler handler)
+    {
+        return send(MessageCommand.FightLootCommand, req, typeof(FightLootResp), handler);
+    }
+
     public static Request getPVEHelperReq(NetworkSession.NetworkMsgHandler handler)
     {
         return send(MessageCommand.GetPVEHelperCommand, new GetPVEHelperReq(), typeof(GetPVEHelperResp), handler);

@@ -14,4 +14,11 @@ public class PlayerBaseInfo
     public int staminaPoint;
     public int friendPoint;
     public int guildId;
+    /// <summary>Whether chat lines are pushed to the player (the fight screen turns them on in its chat levels).</summary>
+    public bool chatPush;
+
+    public void openChatPush(bool open)
+    {
+        chatPush = open;
+    }
 }

@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using Protocol;
+using UnityEngine;
 
 /// <summary>The fight the player is in and what fights give.</summary>
 public static class PlayerGame
@@ -30,6 +33,98 @@ public static class PlayerGame
     {
         LevelConfig config = currentLevel == null ? null : LevelTable.getLevelConfig(currentLevel.Id);
         return config == null ? LevelTypeEnum.TestGame : config.levelType;
+    }
+
+    /// <summary>0 for a fight without a level, which is not reported to the server.</summary>
+    public static int getCurrentLevelId()
+    {
+        return currentLevel == null ? 0 : currentLevel.Id;
+    }
+
+    public static LevelConfig getCurrentLevelConfig()
+    {
+        return LevelTable.getLevelConfig(getCurrentLevelId());
+    }
+
+    /// <summary>The heroes of the current fight by slot.</summary>
+    public static PlayerTeam getCurrentTeam()
+    {
+        if (currentGame == null)
+            return null;
+        PlayerTeam team = new PlayerTeam();
+        for (int i = 0; currentGame.getHero(i) != null; i++)
+            team.getTeamHeros()[i] = currentGame.getHero(i).getHeroData() as PlayerHeroData;
+        return team;
+    }
+
+    /// <summary>A result screen: the prefab on the fight screen, named name (if given).</summary>
+    public static GameObject createUI(string path, string name)
+    {
+        GameObject ui = EffectTable.instantiatePrefab(path);
+        ui.transform.parent = currentGame.getFightUI().transform;
+        if (name != null)
+            ui.name = name;
+        return ui;
+    }
+
+    // The fight's result to the server: won or not, the battle time, the dungeon's waves or the
+    // heroes the trial killed; the reply's loot is taken into the player. reqOK is false when the
+    // server did not take the result.
+    private static void reportFight(int dungeonFlush, List<int> heroTrialKill, Action<BattleLoot, bool> callback)
+    {
+        FightLootReq req = new FightLootReq();
+        req.levelId = getCurrentLevelId();
+        req.battleTime = currentGame.battleTimeUsed();
+        req.battleResult = currentGame.isWin() ? 1 : 0;
+        req.dungeonFlush = dungeonFlush;
+        req.heroTrialKill.AddRange(heroTrialKill);
+        NetworkMsg.getFightLootReq(req, delegate (object resp, int errCode)
+        {
+            callback(errCode == 0 ? readBattleLoot(((FightLootResp)resp).battleLoot) : null, errCode == 0);
+        });
+    }
+
+    public static void completeGame(Action<BattleLoot, bool> callback)
+    {
+        reportFight(0, new List<int>(), callback);
+    }
+
+    public static void completeDungeonGame(int finishFlush, Action<BattleLoot, bool> callback)
+    {
+        reportFight(finishFlush, new List<int>(), callback);
+    }
+
+    public static void completeHeroTrialGame(Action<BattleLoot, bool> callback)
+    {
+        IHeroTrialDetail trial = currentGame.getGameDetail() as IHeroTrialDetail;
+        reportFight(0, trial == null ? new List<int>() : trial.getKilledHero(), callback);
+    }
+
+    // The expedition, dragon-treasure, raid, arena and occupation fights are not played in this
+    // program (nothing starts them), so their results go to no server: their screens get no loot.
+    public static void completeExpeditionGame(Action<BattleLoot, int> callback)
+    {
+        callback(null, 0);
+    }
+
+    public static void completeDargonTreasureGame(Action<BattleLoot, int> callback)
+    {
+        callback(null, 0);
+    }
+
+    public static void completePlunderGame(Action<BattleLoot, int> callback)
+    {
+        callback(null, 0);
+    }
+
+    public static void completePVPGame(Action<BattleLoot, int> callback)
+    {
+        callback(null, 0);
+    }
+
+    public static void completeOccupyGame(Action callback)
+    {
+        callback();
     }
 
     public static bool isPVPGame()

@@ -82,6 +82,18 @@ public static class UIFunc
         return new Color32((byte)(rgb >> 16), (byte)(rgb >> 8), (byte)rgb, 255);
     }
 
+    /// <summary>A grey (unusable) or normal look of a sprite.</summary>
+    public static void SetGrayIconSprite(UISprite sprite, bool gray)
+    {
+        sprite.color = gray ? Color.gray : Color.white;
+    }
+
+    /// <summary>A number on a label going from one value to another; shown here at its end value.</summary>
+    public static void numChangeSimple(UILabel label, int from, int to, bool playSound)
+    {
+        label.text = to.ToString();
+    }
+
     public static string getItemIconName(ItemConfig item)
     {
         return IconTable.getIcon(item.iconID);

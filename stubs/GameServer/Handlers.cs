@@ -49,6 +49,7 @@ namespace GameServerStub
             server.on(MessageCommand.SWeepLevelCommand, typeof(SWeepLevelReq), sweep);
             server.on(MessageCommand.GetLevelStarAwardCommand, typeof(GetLevelStarAwardReq), starAward);
             server.on(MessageCommand.GetPVEHelperCommand, typeof(GetPVEHelperReq), helpers);
+            server.on(MessageCommand.FightLootCommand, typeof(FightLootReq), fightLoot);
             server.on(MessageCommand.GetAccumulatedResInfoCommand, typeof(GetAccumulatedResInfoReq), getResourceBack);
             server.on(MessageCommand.GetAccumulatedResAwardCommand, typeof(GetAccumulatedResAwardReq), takeResourceBack);
         }
@@ -270,6 +271,19 @@ namespace GameServerStub
             resp.playerStamina = player.data.stamina;
             resp.robFlag = player.robFlag;
             resp.leftDoubleTimes = -1;
+            return new Reply(resp);
+        }
+
+        // A won fight gives what a sweep of the level gives; a lost one nothing.
+        static Reply fightLoot(PlayerState player, object request, Connection connection)
+        {
+            FightLootReq req = (FightLootReq)request;
+            FightLootResp resp = new FightLootResp();
+            resp.levelId = req.levelId;
+            if (req.battleResult == 1)
+            {
+                resp.battleLoot = loot(player.world.pve.sweepLoot);
+            }
             return new Reply(resp);
         }
 

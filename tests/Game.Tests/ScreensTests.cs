@@ -1,0 +1,143 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Xml;
+using GameServerStub;
+using Protocol;
+using UnityEngine;
+using xclient;
+using Xunit;
+
+/// <summary>
+/// The screens as the game opens them: the fight screen when a battle starts and its result
+/// panels when it ends, the toggles on it.
+/// </summary>
+public class ScreensTests : IDisposable
+{
+    const int Knight = 1, Mage = 2;
+    readonly GameServer server;
+    readonly NetworkSession session = new NetworkSession();
+
+    public ScreensTests()
+    {
+        server = new GameServer(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "world.json")));
+        NetworkSession.instance = session;
+        TableLoader.loadAll();
+        Assert.True(session.connect("127.0.0.1", server.start(0)));
+        LoginResp login = null;
+        Assert.True(session.waitFor(NetworkMsg.login("guest", (object r, int errCode) => login = (LoginResp)r), 5000));
+        Player.create(login);
+        // The campaign is cleared up to 10103.
+        Player.getPVEManager().tryGetPVEData();
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        EngineLoop.Reset();
+        BSRandom.seed(3);
+        UnitSpawner.init();
+        UnitSpawner.battleMode(true);
+        AuraPool.clear();
+        UIManager.create();
+        UIManager.inst.openMainView();
+        EngineLoop.Frame();
+    }
+
+    public void Dispose()
+    {
+        BuffDriver.Instance.clear();
+        BSTimer.clear();
+        PlayerGame.setCurrentGame(null, null);
+        EngineLoop.Reset();
+        session.close();
+        server.stop();
+        NetworkSession.instance = new NetworkSession();
+    }
+
+    static Team team(CampEnum camp, Vector3 origin, Vector3 facing, bool player, int jobId, int level)
+    {
+        XmlDocument row = new XmlDocument();
+        row.LoadXml("<m job=\"" + jobId + "\" level=\"" + level + "\" sl=\"1\"/>");
+        Team team = new Team(facing, origin, player, camp);
+        team.init(new List<HeroData> { LevelHeroData.createLevelHeroData(LevelMob.readXml(row.DocumentElement), null) });
+        team.createTeam();
+        return team;
+    }
+
+    // A strong knight against a weak mage in level 10101; the fight screen opens as it starts.
+    static MOBAControl startFight(int knightLevel, int mageLevel)
+    {
+        Team blue = team(CampEnum.CampBlue, new Vector3(-6, 0, 0), Vector3.right, true, Knight, knightLevel);
+        Team red = team(CampEnum.CampRed, new Vector3(6, 0, 0), Vector3.left, false, Mage, mageLevel);
+        MOBAControl game = new MOBAControl(blue, null, 0);
+        PlayerGame.setCurrentGame(game, LevelDetailConfig.loadDetail(10101));
+        red.startFight();
+        game.startPlay();
+        // Hidden in the fight prefab until shown.
+        AddScriptForFightUINew view = UIManager.inst.getView<AddScriptForFightUINew>();
+        view.winPanel.SetActive(false);
+        view.losePanel.SetActive(false);
+        view.dataPanel.SetActive(false);
+        EngineLoop.Frame();
+        return game;
+    }
+
+    static void playToEnd(MOBAControl game)
+    {
+        for (int frame = 0; !game.isFinish && frame < 30 * 120; frame++)
+            EngineLoop.Frame();
+        Assert.True(game.isFinish);
+    }
+
+    [Fact]
+    public void AWonFightReportsToTheServerAndTheWinPanelShowsTheLoot()
+    {
+        MOBAControl game = startFight(60, 5);
+        AddScriptForFightUINew view = UIManager.inst.getView<AddScriptForFightUINew>();
+        Assert.False(UIManager.inst.isMainUITop());
+
+        playToEnd(game);
+        Assert.True(game.isWin());
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+
+        // The level's loot (what a sweep gives: 600 gold and 30 experience), not a first win.
+        Assert.True(view.winPanel.activeSelf);
+        Assert.False(view.losePanel.activeSelf);
+        Assert.Equal("600", GoUtil.getComponent<UILabel>(view.winPanel, "Gold").text);
+        Assert.Equal(1, GoUtil.child(view.winPanel, "ItemGrid").transform.childCount);
+        Assert.False(GoUtil.child(view.winPanel, "NoReward").activeSelf);
+        Assert.False(GoUtil.child(view.winPanel, "FirstWin").activeSelf);
+
+        // The data button shows each side's damage.
+        GoUtil.child(view.winPanel, "Panel/databutton").SendMessage("OnClick");
+        EngineLoop.Run(2);
+        Assert.True(view.dataPanel.activeSelf);
+        Assert.Equal(game.getHero(0).getDamageCount().ToString(),
+            GoUtil.getComponent<UILabel>(view.dataPanel, "PlayerGrid/hero1/hurt data").text);
+    }
+
+    [Fact]
+    public void ALostFightShowsTheLosePanel()
+    {
+        MOBAControl game = startFight(5, 15);
+        AddScriptForFightUINew view = UIManager.inst.getView<AddScriptForFightUINew>();
+        playToEnd(game);
+        Assert.False(game.isWin());
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        Assert.True(view.losePanel.activeSelf);
+        Assert.Equal(Text.getText("battleLoseTip"), GoUtil.getComponent<UILabel>(view.losePanel, "LoseTip").text);
+        Assert.False(view.winPanel.activeSelf);
+    }
+
+    [Fact]
+    public void TheAutoFightToggleIsCheckedWhileAutoFightIsOff()
+    {
+        MOBAControl game = startFight(60, 5);
+        GameObject toggle = GoUtil.child(UIManager.inst.getView<AddScriptForFightUINew>().gameObject, "Panel/Autofight");
+        Assert.True(toggle.GetComponent<UIToggle>().value);
+        Assert.False(game.autoFight);
+
+        toggle.SendMessage("OnClick");
+        Assert.True(game.autoFight);
+        game.autoFight = false;
+        EngineLoop.Frame();
+        Assert.True(toggle.GetComponent<UIToggle>().value);
+    }
+}
