@@ -340,7 +340,7 @@ public class FriendManager
                 // The server's friend limit is written into the player's friendPoint. That value
                 // drives getCouldInviteFriendNum and isFriendCountMaxForPlayerLv.
                 Player.getPlayBaseInfo().friendPoint = respDate.friendNumMax;
-                friendNum = respDate.friendNumMax;
+                friendNum = getMyFriendCount();
                 friendNumMax = respDate.friendNumMax;
                 receiveGiftTimes = respDate.receiveGiftTimes;
                 receiveGiftTimesMax = respDate.receiveGiftTimesMax;
@@ -406,7 +406,7 @@ public class FriendManager
             // friendPoint is kept in step with the server limit, which the invite capacity checks
             // read.
             Player.getPlayBaseInfo().friendPoint = respDate.friendNumMax;
-            friendNum = respDate.friendNumMax;
+            friendNum = getMyFriendCount();
             friendNumMax = respDate.friendNumMax;
             receiveGiftTimes = respDate.receiveGiftTimes;
             receiveGiftTimesMax = respDate.receiveGiftTimesMax;
@@ -1020,14 +1020,11 @@ public class FriendManager
                     return;
                 }
 
-                // This is the opposite order from the collect-all path. The counters are updated
-                // before receivePhysical runs, so its limit check sees the count that already
-                // includes this gift. For example, with a limit of 5 and this being the 5th gift,
-                // receiveGiftTimes becomes 5, receivePhysical returns early, and receiveAck stays
-                // false.
+                // As in the collect-all path, receivePhysical runs before the counters are
+                // updated, so its limit check sees the count from before this gift.
+                receivePhysical(respDate.id);
                 receiveGiftTimes = respDate.receiveGiftTimes;
                 receiveGiftTimesMax = respDate.receiveGiftTimesMax;
-                receivePhysical(respDate.id);
                 if (eventReceivePhysical != null)
                 {
                     eventReceivePhysical(respDate.id);
@@ -1057,12 +1054,11 @@ public class FriendManager
                     return;
                 }
 
-                // The counters are set before receivePhysical, so the limit check inside it uses
-                // the post-gift count from the server. Reordering these lines changes whether the
-                // final allowed gift gets acknowledged.
+                // receivePhysical runs before the counters are set, so the limit check inside it
+                // uses the count from before this gift and the last allowed gift is acknowledged.
+                receivePhysical(respDate.id);
                 receiveGiftTimes = respDate.receiveGiftTimes;
                 receiveGiftTimesMax = respDate.receiveGiftTimesMax;
-                receivePhysical(respDate.id);
                 if (eventReceivePhysical != null)
                 {
                     eventReceivePhysical(respDate.id);

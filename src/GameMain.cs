@@ -28,6 +28,9 @@ public class GameMain : MonoBehaviour
         Player.create(loginData);
         if (loginData != null)
             Player.getPVEManager().tryGetPVEData();
+        // 3. the other managers: their server pushes, then their first requests
+        if (loginData != null)
+            startManagers();
         // 4. UI: the main view, then the loading view closes.
         UIManager.inst.openMainView();
 
@@ -37,6 +40,29 @@ public class GameMain : MonoBehaviour
     void Update()
     {
         NetworkSession.instance.update();
+        TimeCount.Instance.update(Time.unscaledDeltaTime);
+    }
+
+    // --- 3. Managers: friend pushes, quest badges and push, summon badges, then each one's data ---
+    public static void startManagers()
+    {
+        FriendManager friend = Player.getFriendManager();
+        friend.AddFriendUpdate();
+        friend.RemoveFriendUpdate();
+        friend.FriendInvitePost();
+        friend.tryGetFriendData();
+
+        TaskManager task = Player.getTaskManager();
+        task.getTaskData();
+        task.tryGetTaskData();
+        task.tryGetTaskPointFlag();
+
+        SummonManager summon = Player.getSummonManager();
+        summon.registerBaseRedDot();
+        summon.GetSummonData();
+
+        Player.getSignManager().trySignInFo();
+        Player.getResourcesBackManager().tryGetAccumulatedResInfo();
     }
 
     // --- 2. Network: the server from the setting, connect, log in (waits for the reply) ---

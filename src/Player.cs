@@ -16,6 +16,14 @@ public static class Player
     private static PlunderManager plunderManager;
     private static SevenDayManager sevenDayManager;
     private static WorldBossManager worldBossManager = new WorldBossManager();
+    private static RedDotManager redDotManager = new RedDotManager();
+    private static NewMessageManager newMessageManager = new NewMessageManager();
+    private static FriendManager friendManager;
+    private static TaskManager taskManager;
+    private static SummonManager summonManager;
+    private static SignManager signManager;
+    private static ResourcesBackManager resourcesBackManager;
+    private static KofDataManager kofDataManager;
 
     /// <summary>
     /// Starts a fresh player with its managers; its base data comes from the login reply, or
@@ -42,6 +50,15 @@ public static class Player
         plunderManager = new PlunderManager();
         sevenDayManager = new SevenDayManager();
         worldBossManager = new WorldBossManager();
+        // Badges and news first: the friend and sign-in managers register their badges when made.
+        redDotManager = new RedDotManager();
+        newMessageManager = new NewMessageManager();
+        friendManager = new FriendManager();
+        taskManager = new TaskManager();
+        summonManager = new SummonManager();
+        signManager = new SignManager();
+        resourcesBackManager = new ResourcesBackManager();
+        kofDataManager = new KofDataManager();
     }
 
     public static PlayerBaseInfo getPlayBaseInfo()
@@ -72,6 +89,46 @@ public static class Player
     public static WorldBossManager getWorldBossManager()
     {
         return worldBossManager;
+    }
+
+    public static RedDotManager getRedDotManager()
+    {
+        return redDotManager;
+    }
+
+    public static NewMessageManager getNewMessageManager()
+    {
+        return newMessageManager;
+    }
+
+    public static FriendManager getFriendManager()
+    {
+        return friendManager;
+    }
+
+    public static TaskManager getTaskManager()
+    {
+        return taskManager;
+    }
+
+    public static SummonManager getSummonManager()
+    {
+        return summonManager;
+    }
+
+    public static SignManager getSignManager()
+    {
+        return signManager;
+    }
+
+    public static ResourcesBackManager getResourcesBackManager()
+    {
+        return resourcesBackManager;
+    }
+
+    public static KofDataManager getKofDataManager()
+    {
+        return kofDataManager;
     }
 
     /// <summary>
@@ -113,6 +170,15 @@ public static class Player
     public static void costOperateProto(ItemCostProto cost)
     {
         addToBaseInfo(cost.costType, -cost.count);
+    }
+
+    /// <summary>Pays each cost of a reply that carries several.</summary>
+    public static void costOperateProto(List<ItemCostProto> costs)
+    {
+        foreach (ItemCostProto cost in costs)
+        {
+            costOperateProto(cost);
+        }
     }
 
     // Adds to the base data's number that the drop type names; other types are not kept there.

@@ -13,6 +13,17 @@ public class PlayerHeroData : ServerHeroData
     {
         return getJobConfig().activeStar;
     }
+
+    /// <summary>
+    /// How strong the hero is, to rank heroes: its maximum health, attacks and defences at its
+    /// level added up.
+    /// </summary>
+    public float getHeroScore()
+    {
+        float[] attribs = getBattleAttributes();
+        return attribs[(int)AttributeEnum.ATTRIB_HPMAX] + attribs[(int)AttributeEnum.ATTRIB_ATKP] + attribs[(int)AttributeEnum.ATTRIB_ATKM]
+            + attribs[(int)AttributeEnum.ATTRIB_DEFP] + attribs[(int)AttributeEnum.ATTRIB_DEFM];
+    }
 }
 
 /// <summary>The player's heroes by UID.</summary>
@@ -27,6 +38,12 @@ public class PlayerHeroTable
         if (uid == null || !heroes.TryGetValue(uid, out hero))
             return null;
         return hero;
+    }
+
+    /// <summary>The heroes the player can field in a team of that kind: every hero can go into a PVE team.</summary>
+    public List<PlayerHeroData> getHeroList(PlayerTeamTypes teamType)
+    {
+        return new List<PlayerHeroData>(heroes.Values);
     }
 
     public void addHero(HeroDataProto hero)

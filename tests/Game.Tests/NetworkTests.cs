@@ -8,15 +8,25 @@ using Xunit;
 
 public class NetworkTests : IDisposable
 {
-    readonly GameServer server;
+    internal readonly GameServer server;
     readonly int port;
-    readonly NetworkSession session = new NetworkSession();
+    internal readonly NetworkSession session = new NetworkSession();
 
-    public NetworkTests()
+    public NetworkTests() : this(worldText())
     {
-        server = new GameServer(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "world.json")));
+    }
+
+    // A stand-in server on a loopback port over the world data given, and the session to it.
+    internal NetworkTests(string world)
+    {
+        server = new GameServer(world);
         port = server.start(0);
         NetworkSession.instance = session;
+    }
+
+    internal static string worldText()
+    {
+        return File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "world.json"));
     }
 
     public void Dispose()
@@ -26,15 +36,17 @@ public class NetworkTests : IDisposable
         NetworkSession.instance = new NetworkSession();
     }
 
-    void wait(Request request)
+    internal void wait(Request request)
     {
         Assert.True(session.waitFor(request, 5000));
     }
 
-    void login(string platformId = "guest")
+    internal LoginResp login(string platformId = "guest")
     {
         Assert.True(session.connect("127.0.0.1", port));
-        wait(NetworkMsg.login(platformId, (object r, int errCode) => Assert.Equal(Errors.OK, errCode)));
+        LoginResp resp = null;
+        wait(NetworkMsg.login(platformId, (object r, int errCode) => { Assert.Equal(Errors.OK, errCode); resp = (LoginResp)r; }));
+        return resp;
     }
 
     [Fact]
