@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// What the client remembers between runs: the server and account it last logged in with, kept
-/// in PlayerPrefs.
+/// What the client remembers between runs: the server and account it last logged in with and the
+/// battle's auto switches, kept in PlayerPrefs.
 /// </summary>
 public static class LocalStorage
 {
@@ -22,5 +22,18 @@ public static class LocalStorage
     {
         get { return PlayerPrefs.GetString("lastLoginplatformId", ""); }
         set { PlayerPrefs.SetString("lastLoginplatformId", value); }
+    }
+
+    /// <summary>The player's auto fight switch (off until set).</summary>
+    public static bool AutoFight
+    {
+        get { return PlayerPrefs.GetInt("AutoFight", 0) != 0; }
+    }
+
+    /// <summary>The player's auto skill switch (off until set).</summary>
+    public static bool AutoSkill
+    {
+        get { return PlayerPrefs.GetInt("AutoSkill", 0) != 0; }
+        set { PlayerPrefs.SetInt("AutoSkill", value ? 1 : 0); }
     }
 }

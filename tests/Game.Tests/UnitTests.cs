@@ -113,4 +113,54 @@ public class UnitTests : IDisposable
         Assert.False(UnitSpawner.hasAliveEnemy());
         Assert.True(blue.isTeamAlive());
     }
+
+    static MOBAControl switchGame()
+    {
+        PlayerPrefs.DeleteAll();
+        Player.create(null);
+        MOBAControl game = new MOBAControl(new Team(), null, 0);
+        PlayerGame.setCurrentGame(game, null);
+        return game;
+    }
+
+    [Fact]
+    public void TheAutoSkillSwitchSetsTheGameAndIsKeptButSnapsOffBeforeItsLevelIsWon()
+    {
+        UIManager.create();
+        MOBAControl game = switchGame();
+        GameObject button = new GameObject("autoSkill");
+        button.AddComponent<UIToggle>();
+        button.AddComponent<AutoSkill>();
+        EngineLoop.Frame();
+
+        button.SendMessage("OnClick");
+        Assert.False(game.autoSkill);
+        Assert.False(LocalStorage.AutoSkill);
+        GameObject tip = UIManager.inst.getView<CommonTipView>().transform.Find("TipLabel").gameObject;
+        Assert.Equal(Text.getText("autoSkill"), tip.GetComponent<UILabel>().text);
+
+        Player.getPVEManager().finalNormalLevel = FormulaTable.g_bAutioSkill;
+        button.SendMessage("OnClick");
+        Assert.True(game.autoSkill);
+        Assert.True(LocalStorage.AutoSkill);
+    }
+
+    [Fact]
+    public void TheAutoFightSwitchIsCheckedWhileAutoFightIsOff()
+    {
+        MOBAControl game = switchGame();
+        GameObject button = new GameObject("autoFight");
+        new GameObject("effect").transform.parent = button.transform;
+        UIToggle toggle = button.AddComponent<UIToggle>();
+        button.AddComponent<AutoFightNew>();
+        EngineLoop.Frame();
+        Assert.False(game.autoFight);
+        Assert.True(toggle.value);
+
+        button.SendMessage("OnClick");
+        Assert.True(game.autoFight);
+        game.setAutoFight(false);
+        EngineLoop.Frame();
+        Assert.True(toggle.value);
+    }
 }
