@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// What the client remembers between runs: the server and account it last logged in with, kept
-/// in PlayerPrefs.
+/// What the client remembers between runs: the server and account it last logged in with and the
+/// battle's auto switches, kept in PlayerPrefs.
 /// </summary>
 public static class LocalStorage
 {
@@ -24,22 +24,22 @@ public static class LocalStorage
         set { PlayerPrefs.SetString("lastLoginplatformId", value); }
     }
 
-    /// <summary>Battle settings the fight screen's toggles start from; health bars shown unless turned off.</summary>
+    /// <summary>The player's auto fight switch (off until set).</summary>
     public static bool AutoFight
     {
-        get { return PlayerPrefs.GetInt("AutoFight", 0) == 1; }
-        set { PlayerPrefs.SetInt("AutoFight", value ? 1 : 0); }
+        get { return PlayerPrefs.GetInt("AutoFight", 0) != 0; }
     }
 
+    /// <summary>The player's auto skill switch (off until set).</summary>
     public static bool AutoSkill
     {
-        get { return PlayerPrefs.GetInt("AutoSkill", 0) == 1; }
+        get { return PlayerPrefs.GetInt("AutoSkill", 0) != 0; }
         set { PlayerPrefs.SetInt("AutoSkill", value ? 1 : 0); }
     }
 
+    /// <summary>Whether the fight screen shows the health bars (on until turned off).</summary>
     public static bool BloodShow
     {
-        get { return PlayerPrefs.GetInt("BloodShow", 1) == 1; }
-        set { PlayerPrefs.SetInt("BloodShow", value ? 1 : 0); }
+        get { return PlayerPrefs.GetInt("BloodShow", 1) != 0; }
     }
 }

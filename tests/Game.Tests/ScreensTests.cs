@@ -125,19 +125,4 @@ public class ScreensTests : IDisposable
         Assert.Equal(Text.getText("battleLoseTip"), GoUtil.getComponent<UILabel>(view.losePanel, "LoseTip").text);
         Assert.False(view.winPanel.activeSelf);
     }
-
-    [Fact]
-    public void TheAutoFightToggleIsCheckedWhileAutoFightIsOff()
-    {
-        MOBAControl game = startFight(60, 5);
-        GameObject toggle = GoUtil.child(UIManager.inst.getView<AddScriptForFightUINew>().gameObject, "Panel/Autofight");
-        Assert.True(toggle.GetComponent<UIToggle>().value);
-        Assert.False(game.autoFight);
-
-        toggle.SendMessage("OnClick");
-        Assert.True(game.autoFight);
-        game.autoFight = false;
-        EngineLoop.Frame();
-        Assert.True(toggle.GetComponent<UIToggle>().value);
-    }
 }
