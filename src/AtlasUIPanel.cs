@@ -300,9 +300,9 @@ public class AtlasUIPanel : UIViewBase
     List<ItemConfig> getAllEquipList()
     {
         List<ItemConfig> heroEquipsList = ItemTable.getItemConfigOfType(ItemType.Equipment);
-        for (int i = 0; i < allEquip.Count; i++)
+        for (int i = 0; i < heroEquipsList.Count; i++)
         {
-            Log.yellow("equipList item=" + allEquip[i].Id);
+            Log.yellow("equipList item=" + heroEquipsList[i].Id);
         }
         return heroEquipsList;
     }

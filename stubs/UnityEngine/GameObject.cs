@@ -95,6 +95,8 @@ namespace UnityEngine
         public T GetComponentInChildren<T>(bool includeInactive)
         {
             T[] all = GetComponentsInChildren<T>(includeInactive);
+            // A placeholder without one gets it on itself, as GetComponent does.
+            if (all.Length == 0 && placeholder) return GetComponent<T>();
             return all.Length > 0 ? all[0] : default(T);
         }
 

@@ -125,4 +125,48 @@ public class ScreensTests : IDisposable
         Assert.Equal(Text.getText("battleLoseTip"), GoUtil.getComponent<UILabel>(view.losePanel, "LoseTip").text);
         Assert.False(view.winPanel.activeSelf);
     }
+
+    static List<string> shownItems(Transform table)
+    {
+        List<string> names = new List<string>();
+        foreach (Transform item in table)
+        {
+            if (item.gameObject.activeSelf)
+                names.Add(item.name);
+        }
+        return names;
+    }
+
+    [Fact]
+    public void TheHeroAtlasListsOwnedHeroesFirstFiltersByClassAndShowsAHerosInfo()
+    {
+        HeroDataProto archer = new HeroDataProto();
+        archer.UID = "a1";
+        archer.jobId = 3;
+        Player.getHeroTable().addHero(archer);
+        AtlasUIPanel atlas = UIManager.inst.openView<AtlasUIPanel>((int)AtlasUIEnum.Hero);
+        EngineLoop.Run(20);
+
+        // Every job of the job table, the owned archer first and unshaded.
+        Transform table = atlas.transform.Find("AtlasPanel/Scroll View/Table");
+        Assert.Equal(14, table.childCount);
+        Assert.Equal("3", table.GetChild(0).name);
+        Assert.False(table.GetChild(0).Find("Shadow").gameObject.activeSelf);
+        Assert.True(table.GetChild(1).Find("Shadow").gameObject.activeSelf);
+        Assert.Equal("1/14", GoUtil.getComponent<UILabel>(atlas.gameObject, "AtlasPanel/CollectedNumLable").text);
+
+        // Class 5 (mages) leaves the mages shown; 0 shows all again.
+        GoUtil.child(atlas.gameObject, "AtlasPanel/SwitchBtn/5").SendMessage("OnClick");
+        Assert.Equal(new List<string> { "105", "2", "11" }, shownItems(table));
+        GoUtil.child(atlas.gameObject, "AtlasPanel/SwitchBtn/0").SendMessage("OnClick");
+        Assert.Equal(14, shownItems(table).Count);
+
+        // A hero's info: name and class on the left; the right (skills) is left out for ids above 100.
+        GoUtil.child(table.gameObject, "105").SendMessage("OnClick");
+        GameObject info = AtlasHeroInfoPanel.instance.gameObject;
+        Assert.True(info.activeSelf);
+        Assert.Equal("Sorceress", GoUtil.getComponent<UILabel>(info, "LeftPanel/NameLabel").text);
+        Assert.Equal("Common_Occupation5", GoUtil.getComponent<UISprite>(info, "LeftPanel/OccupationIcon").spriteName);
+        Assert.False(GoUtil.child(info, "RightPanel").activeSelf);
+    }
 }
