@@ -13,6 +13,8 @@ public class FightPanelNew : MonoBehaviour
     {
         instance = this;
         rageSlider = GoUtil.getComponent<UISlider>(gameObject, "rage");
+        if (PlayerGame.getCurrentLevelType() == LevelTypeEnum.WorldBoss)
+            gameObject.AddComponent<WorldBossPanel>();
     }
 
     public static void setRageSlider(float rage)

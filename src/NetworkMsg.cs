@@ -200,6 +200,11 @@ public static class NetworkMsg
         return send(MessageCommand.FightLootCommand, req, typeof(FightLootResp), handler);
     }
 
+    public static Request worldBossRevive(NetworkSession.NetworkMsgHandler handler)
+    {
+        return send(MessageCommand.WBReviveCommand, new WBReviveReq(), typeof(WBReviveResp), handler);
+    }
+
     public static Request getPVEHelperReq(NetworkSession.NetworkMsgHandler handler)
     {
         return send(MessageCommand.GetPVEHelperCommand, new GetPVEHelperReq(), typeof(GetPVEHelperResp), handler);

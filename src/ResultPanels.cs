@@ -49,10 +49,15 @@ public class WorldBossWinBattle : MonoBehaviour
 {
     public void UpdateUI()
     {
+        GoUtil.getComponent<UILabel>(gameObject, "Damage").text = teamDamage().ToString();
+    }
+
+    public static int teamDamage()
+    {
         int damage = 0;
         for (int i = 0; PlayerGame.getCurrentGame().getHero(i) != null; i++)
             damage += PlayerGame.getCurrentGame().getHero(i).getDamageCount();
-        GoUtil.getComponent<UILabel>(gameObject, "Damage").text = damage.ToString();
+        return damage;
     }
 }
 

@@ -70,10 +70,10 @@ public enum StageEnum
 /// <summary>The part of the world boss a "wb" element places.</summary>
 public enum WorldBossPart
 {
-    NONE,
     BODY,
     LEFT,
     RIGHT,
+    NONE,
 }
 
 /// <summary>When a level story plot or pop starts.</summary>

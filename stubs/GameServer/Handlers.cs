@@ -50,6 +50,7 @@ namespace GameServerStub
             server.on(MessageCommand.GetLevelStarAwardCommand, typeof(GetLevelStarAwardReq), starAward);
             server.on(MessageCommand.GetPVEHelperCommand, typeof(GetPVEHelperReq), helpers);
             server.on(MessageCommand.FightLootCommand, typeof(FightLootReq), fightLoot);
+            server.on(MessageCommand.WBReviveCommand, typeof(WBReviveReq), worldBossRevive);
             server.on(MessageCommand.GetAccumulatedResInfoCommand, typeof(GetAccumulatedResInfoReq), getResourceBack);
             server.on(MessageCommand.GetAccumulatedResAwardCommand, typeof(GetAccumulatedResAwardReq), takeResourceBack);
         }
@@ -284,6 +285,21 @@ namespace GameServerStub
             {
                 resp.battleLoot = loot(player.world.pve.sweepLoot);
             }
+            return new Reply(resp);
+        }
+
+        // A world-boss revive costs 10 diamonds, 10 more each time.
+        static Reply worldBossRevive(PlayerState player, object request, Connection connection)
+        {
+            int price = 10 * (1 + player.worldBossRevives);
+            if (player.diamond < price)
+            {
+                return new Reply(null, Errors.Refused);
+            }
+            player.worldBossRevives++;
+            WBReviveResp resp = new WBReviveResp();
+            resp.cost = diamondCost(player, price);
+            resp.nextCost = price + 10;
             return new Reply(resp);
         }
 

@@ -112,6 +112,8 @@ namespace GameServerStub
         public WorldData world;
         public PlayerData data;
         public Dictionary<int, OtherPlayer> others = new Dictionary<int, OtherPlayer>();
+        // Revives bought in today's world-boss fight.
+        public int worldBossRevives;
 
         public static PlayerState create(string worldText, string platformId)
         {

@@ -44,8 +44,8 @@ public class ScreensTests : IDisposable
     {
         BuffDriver.Instance.clear();
         BSTimer.clear();
-        PlayerGame.setCurrentGame(null, null);
         EngineLoop.Reset();
+        PlayerGame.setCurrentGame(null, null);
         session.close();
         server.stop();
         NetworkSession.instance = new NetworkSession();
@@ -168,5 +168,79 @@ public class ScreensTests : IDisposable
         Assert.Equal("Sorceress", GoUtil.getComponent<UILabel>(info, "LeftPanel/NameLabel").text);
         Assert.Equal("Common_Occupation5", GoUtil.getComponent<UISprite>(info, "LeftPanel/OccupationIcon").spriteName);
         Assert.False(GoUtil.child(info, "RightPanel").activeSelf);
+    }
+
+    // The world-boss fight's screen with its boss body (a mage of level 30 standing in for it), no team.
+    static LogicCharacter worldBossFight(out WorldBossPanel panel)
+    {
+        MOBAControl game = new MOBAControl(new Team(), null, 0);
+        PlayerGame.setCurrentGame(game, LevelDetailConfig.loadDetail(30001));
+        game.startPlay();
+        EngineLoop.Frame();
+        XmlDocument row = new XmlDocument();
+        row.LoadXml("<m job=\"" + Mage + "\" level=\"30\" sl=\"1\"/>");
+        LogicCharacter boss = new GameObject("boss").AddComponent<LogicCharacter>();
+        boss.camp = CampEnum.CampRed;
+        boss.setBattleData(new HeroBattleData(LevelHeroData.createLevelHeroData(LevelMob.readXml(row.DocumentElement), null)));
+        game.getEventBus().publish((int)GameEventType.SetWorldBossHP, new object[] { boss, (int)WorldBossPart.BODY });
+        game.getEventBus().publish((int)GameEventType.ShowWorldBossHP, new object[0]);
+        panel = WorldBossPanel.Instance;
+        // Hidden in the prefab until the team dies.
+        GoUtil.child(panel.gameObject, "WorldBoss/LeftTime").SetActive(false);
+        return boss;
+    }
+
+    [Fact]
+    public void TheWorldBossBarShowsTheBossHealthOneTierAtATime()
+    {
+        WorldBossPanel panel;
+        LogicCharacter boss = worldBossFight(out panel);
+        UISlider bar = GoUtil.getComponent<UISlider>(panel.gameObject, "WorldBossHp/Body");
+        UILabel tier = GoUtil.getComponent<UILabel>(panel.gameObject, "WorldBossHp/Body/Num");
+        Assert.True(GoUtil.child(panel.gameObject, "WorldBossHp").activeSelf);
+        Assert.Equal(1f, bar.value);
+        Assert.Equal(Text.getText("X") + 5, tier.text);
+
+        // Five tiers of a fifth each: 90% is half of the top tier; the bar runs down to it.
+        int max = boss.getMaxHealth();
+        boss.setNowHealth(max * 9 / 10);
+        EngineLoop.Run(300);
+        Assert.Equal(0.5f, bar.value, 2);
+
+        // Into another tier: the old one drains first, the next hit draws the new tier (45% is a
+        // quarter of the third).
+        boss.setNowHealth(max / 2);
+        EngineLoop.Run(300);
+        Assert.Equal(0f, bar.value, 2);
+        boss.setNowHealth(max * 45 / 100);
+        EngineLoop.Run(300);
+        Assert.Equal(Text.getText("X") + 3, tier.text);
+        Assert.Equal(0.25f, bar.value, 2);
+    }
+
+    [Fact]
+    public void ADeadTeamIsRevivedForDiamondsAndTheFightGoesOn()
+    {
+        WorldBossPanel panel;
+        worldBossFight(out panel);
+        IGame game = PlayerGame.getCurrentGame();
+        object[] resurgence = null;
+        game.getEventBus().eventListener += (gameEvent, args) =>
+        {
+            if (gameEvent == (int)GameEventType.WorldBossResurgence)
+                resurgence = args;
+        };
+        game.getEventBus().publish((int)GameEventType.WorldBossTeamDie, new object[] { 10 });
+        GameObject revive = GoUtil.child(panel.gameObject, "WorldBoss/LeftTime");
+        Assert.True(revive.activeSelf);
+        Assert.Equal("10", GoUtil.getComponent<UILabel>(revive, "resurgence/num").text);
+
+        int diamonds = Player.getPlayBaseInfo().diamond;
+        panel.Resurgence();
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        Assert.Equal(diamonds - 10, Player.getPlayBaseInfo().diamond);
+        Assert.Equal(20, Player.getWorldBossManager().reviveCost);
+        Assert.False(revive.activeSelf);
+        Assert.Equal(new object[] { false, true }, resurgence);
     }
 }
