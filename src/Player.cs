@@ -16,6 +16,7 @@ public static class Player
     private static PlunderManager plunderManager;
     private static SevenDayManager sevenDayManager;
     private static WorldBossManager worldBossManager = new WorldBossManager();
+    private static ExploreManager exploreManager = new ExploreManager();
     private static RedDotManager redDotManager = new RedDotManager();
     private static NewMessageManager newMessageManager = new NewMessageManager();
     private static FriendManager friendManager;
@@ -50,6 +51,7 @@ public static class Player
         plunderManager = new PlunderManager();
         sevenDayManager = new SevenDayManager();
         worldBossManager = new WorldBossManager();
+        exploreManager = new ExploreManager();
         // Badges and news first: the friend and sign-in managers register their badges when made.
         redDotManager = new RedDotManager();
         newMessageManager = new NewMessageManager();
@@ -89,6 +91,11 @@ public static class Player
     public static WorldBossManager getWorldBossManager()
     {
         return worldBossManager;
+    }
+
+    public static ExploreManager getExploreManager()
+    {
+        return exploreManager;
     }
 
     public static RedDotManager getRedDotManager()

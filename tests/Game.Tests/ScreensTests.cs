@@ -243,4 +243,29 @@ public class ScreensTests : IDisposable
         Assert.False(revive.activeSelf);
         Assert.Equal(new object[] { false, true }, resurgence);
     }
+
+    [Fact]
+    public void AnExploreRowShowsANormalMapsStarsAndASpecialMapsEntryCost()
+    {
+        ExploreEnterInfo row = ((GameObject)GameObject.Instantiate(Resources.Load("UI/Explore/ExploreEnter"))).AddComponent<ExploreEnterInfo>();
+        ExploreInfo forest = ExploreConfig.getExploreInfo(1);
+        row.UpdateUI(forest, true, 1);
+        int stars = Player.getPVEManager().getMapStars(LevelTypeEnum.IZonesLevelNormal, 1);
+        Assert.Equal(Text.getText("ExploreOdds") + stars + "/18", GoUtil.getComponent<UILabel>(row.gameObject, "odds").text);
+        Assert.False(GoUtil.child(row.gameObject, "Unlock").activeSelf);
+        Assert.False(GoUtil.child(row.gameObject, "item").activeSelf);
+        Assert.True(GoUtil.child(row.gameObject, "Select").activeSelf);
+
+        // A special map (id 100 and up) shows what entering costs instead of stars.
+        ExploreInfo special = new ExploreInfo();
+        special.name = "Rift";
+        special.mapid = 101;
+        special.award = UIFunc.getTaskAward("4,0,30");
+        row.UpdateUI(special, false, 101);
+        Assert.True(row.bSpecial);
+        Assert.True(GoUtil.child(row.gameObject, "item").activeSelf);
+        Assert.Equal("30", GoUtil.getComponent<UILabel>(row.gameObject, "item/Label").text);
+        Assert.Equal("", GoUtil.getComponent<UILabel>(row.gameObject, "odds").text);
+        Assert.False(GoUtil.child(row.gameObject, "Select").activeSelf);
+    }
 }
