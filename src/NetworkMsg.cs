@@ -205,6 +205,11 @@ public static class NetworkMsg
         return send(MessageCommand.WBReviveCommand, new WBReviveReq(), typeof(WBReviveResp), handler);
     }
 
+    public static Request getMyRobRecord(NetworkSession.NetworkMsgHandler handler)
+    {
+        return send(MessageCommand.GetMyRobRecordCommand, new GetMyRobRecordReq(), typeof(GetMyRobRecordResp), handler);
+    }
+
     public static Request getPVEHelperReq(NetworkSession.NetworkMsgHandler handler)
     {
         return send(MessageCommand.GetPVEHelperCommand, new GetPVEHelperReq(), typeof(GetPVEHelperResp), handler);

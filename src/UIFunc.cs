@@ -94,6 +94,12 @@ public static class UIFunc
         label.text = to.ToString();
     }
 
+    /// <summary>The item's rarity frame on the sprite.</summary>
+    public static void setItemBorderSpriteName(UISprite border, ItemConfig item)
+    {
+        border.spriteName = getRareFrameName((int)item.itemRare);
+    }
+
     public static string getItemIconName(ItemConfig item)
     {
         return IconTable.getIcon(item.iconID);

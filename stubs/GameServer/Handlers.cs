@@ -51,6 +51,7 @@ namespace GameServerStub
             server.on(MessageCommand.GetPVEHelperCommand, typeof(GetPVEHelperReq), helpers);
             server.on(MessageCommand.FightLootCommand, typeof(FightLootReq), fightLoot);
             server.on(MessageCommand.WBReviveCommand, typeof(WBReviveReq), worldBossRevive);
+            server.on(MessageCommand.GetMyRobRecordCommand, typeof(GetMyRobRecordReq), robRecords);
             server.on(MessageCommand.GetAccumulatedResInfoCommand, typeof(GetAccumulatedResInfoReq), getResourceBack);
             server.on(MessageCommand.GetAccumulatedResAwardCommand, typeof(GetAccumulatedResAwardReq), takeResourceBack);
         }
@@ -285,6 +286,13 @@ namespace GameServerStub
             {
                 resp.battleLoot = loot(player.world.pve.sweepLoot);
             }
+            return new Reply(resp);
+        }
+
+        static Reply robRecords(PlayerState player, object request, Connection connection)
+        {
+            GetMyRobRecordResp resp = new GetMyRobRecordResp();
+            resp.battleRecord.AddRange(player.world.robRecords);
             return new Reply(resp);
         }
 

@@ -88,6 +88,7 @@ namespace GameServerStub
         public SummonData summon = new SummonData();
         public PveData pve = new PveData();
         public List<ResourceBack> resourceBack = new List<ResourceBack>();
+        public List<RobRecordProto> robRecords = new List<RobRecordProto>();
 
         static readonly JsonSerializerOptions options = new JsonSerializerOptions
         {

@@ -268,4 +268,29 @@ public class ScreensTests : IDisposable
         Assert.Equal("", GoUtil.getComponent<UILabel>(row.gameObject, "odds").text);
         Assert.False(GoUtil.child(row.gameObject, "Select").activeSelf);
     }
+
+    [Fact]
+    public void TheDefenceRecordsListTheRaidsOnThePlayerWithTheItemTaken()
+    {
+        PlunderUIManager plunder = UIManager.inst.openView<PlunderUIManager>();
+        Player.getPlunderManager().RecordHint = true;
+        GameObject window = (GameObject)GameObject.Instantiate(Resources.Load("UI/PvP/PlunderRecord"));
+        window.transform.parent = plunder.transform;
+        window.AddComponent<PlunderRecordData>();
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+
+        Transform grid = window.transform.Find("Scroll View/Grid");
+        Assert.Equal(2, grid.childCount);
+        GameObject lost = grid.GetChild(0).gameObject;
+        Assert.Equal("Kest", GoUtil.getComponent<UILabel>(lost, "NameSprite/name").text);
+        Assert.Equal("pvp_lose", GoUtil.getComponent<UISprite>(lost, "WinSprite").spriteName);
+        Assert.True(GoUtil.child(lost, "item").activeSelf);
+        Assert.Equal(Text.getText("plunderLose"), GoUtil.getComponent<UILabel>(lost, "item/Label").text);
+        Assert.False(GoUtil.child(grid.GetChild(1).gameObject, "item").activeSelf);
+        Assert.False(GoUtil.child(lost, "WatchButton").activeSelf);
+
+        // Seen: the red dot goes.
+        Assert.False(Player.getPlunderManager().RecordHint);
+        Assert.False(GoUtil.child(plunder.gameObject, "RecordHint").activeSelf);
+    }
 }
