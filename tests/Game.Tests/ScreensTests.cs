@@ -293,4 +293,41 @@ public class ScreensTests : IDisposable
         Assert.False(Player.getPlunderManager().RecordHint);
         Assert.False(GoUtil.child(plunder.gameObject, "RecordHint").activeSelf);
     }
+
+    [Fact]
+    public void KofHeroCardsPickIntoTheLowestFreeSlotUntilTheTeamIsFull()
+    {
+        // The attack team as last saved: the archer (3) in slot 2, slots 1 and 3 free.
+        Player.getKofDataManager().GetLastFightInfoList();
+        GameObject screen = (GameObject)GameObject.Instantiate(Resources.Load("UI/Kof/KofUI"));
+        screen.AddComponent<KofUIManager>();
+        GameObject panel = GoUtil.child(screen, "ChooseHero");
+        panel.AddComponent<KofChooseheroCtr>();
+        Dictionary<int, KofHeroItemCtr> cards = new Dictionary<int, KofHeroItemCtr>();
+        foreach (int jobId in new[] { 3, 1, 2, 101 })
+        {
+            KofHeroItemCtr card = GoUtil.child(panel, "Scroll View/Grid/" + jobId).AddComponent<KofHeroItemCtr>();
+            card.curHeroId = jobId;
+            cards[jobId] = card;
+        }
+        EngineLoop.Frame();
+        Assert.True(GoUtil.child(cards[3].gameObject, "Choosed").activeSelf);
+        Assert.False(GoUtil.child(cards[1].gameObject, "Choosed").activeSelf);
+
+        cards[1].gameObject.SendMessage("OnClick");
+        cards[2].gameObject.SendMessage("OnClick");
+        KofChooseheroCtr choose = panel.GetComponent<KofChooseheroCtr>();
+        Assert.Equal(1, choose.getCurChoosedIndex(0, 1));
+        Assert.Equal(3, choose.getCurChoosedIndex(0, 2));
+        Assert.Equal("1", GoUtil.child(panel, "Model1").transform.GetChild(0).name);
+
+        // Full: a fourth pick is refused with a tip; taking the archer out frees slot 2 for it.
+        cards[101].gameObject.SendMessage("OnClick");
+        Assert.False(cards[101].curHeroIsChoiced);
+        Assert.Equal("队伍已满", UIManager.inst.getView<CommonTipView>().transform.Find("TipLabel").GetComponent<UILabel>().text);
+        cards[3].gameObject.SendMessage("OnClick");
+        cards[101].gameObject.SendMessage("OnClick");
+        Assert.Equal(2, choose.getCurChoosedIndex(0, 101));
+        Assert.False(screen.GetComponent<KofUIManager>().JudgeHeroChoice(0, 3));
+    }
 }
