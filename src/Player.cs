@@ -17,6 +17,7 @@ public static class Player
     private static SevenDayManager sevenDayManager;
     private static WorldBossManager worldBossManager = new WorldBossManager();
     private static ExploreManager exploreManager = new ExploreManager();
+    private static SpecialFbManager specialFbManager = new SpecialFbManager();
     private static RedDotManager redDotManager = new RedDotManager();
     private static NewMessageManager newMessageManager = new NewMessageManager();
     private static FriendManager friendManager;
@@ -91,6 +92,11 @@ public static class Player
     public static WorldBossManager getWorldBossManager()
     {
         return worldBossManager;
+    }
+
+    public static SpecialFbManager getSpecialFbManager()
+    {
+        return specialFbManager;
     }
 
     public static ExploreManager getExploreManager()

@@ -5,6 +5,12 @@ public static class PlayerModule
     /// Open once the player's level reaches the module's level and the campaign has reached its
     /// normal level; a module without conditions is always open.
     /// </summary>
+    /// <summary>The tip of what opens the module.</summary>
+    public static void unlockTip(int moduleId)
+    {
+        UIManager.inst.getView<CommonTipView>().newTip(ModuleUnlockTable.getUnlockDesc(moduleId), 1.0f, true);
+    }
+
     public static bool isModuleUnlock(int moduleId)
     {
         int[] condition = ModuleUnlockTable.getUnlockCondition(moduleId);

@@ -51,7 +51,7 @@ public class TaskControl : MonoBehaviour
 
     public void OnGoBtnClick(GameObject go)
     {
-        BSAudio.playUI("operate_click");
+        BSAudio.playUI(Text.getAudioName("operate_click"));
 
         // State 2 means the task is complete, so the button claims the reward instead of
         // navigating.

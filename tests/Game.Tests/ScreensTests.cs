@@ -330,4 +330,76 @@ public class ScreensTests : IDisposable
         Assert.Equal(2, choose.getCurChoosedIndex(0, 101));
         Assert.False(screen.GetComponent<KofUIManager>().JudgeHeroChoice(0, 3));
     }
+
+    static TaskControl taskRow(TaskUIManager list, int id, int groupId, int state, int condx)
+    {
+        GameObject row = GoUtil.child(list.gameObject, "List/Scroll View/Grid/task" + id);
+        TaskControl task = row.AddComponent<TaskControl>();
+        task.curTaskInfo = new TaskInfo();
+        task.curTaskInfo.id = id;
+        task.curTaskInfo.groupId = groupId;
+        task.curTaskInfo.state = state;
+        task.curTaskInfo.taskCompleteType = TaskCompleteType.Common;
+        task.curTaskInfo.condx = condx;
+        list.currentTasks.Add(row);
+        return task;
+    }
+
+    [Fact]
+    public void ATaskRowClaimsADoneTaskAndItsGoButtonLeadsToAnUnfinishedTasksPlace()
+    {
+        TaskUIManager list = UIManager.inst.openView<TaskUIManager>();
+        TaskControl done = taskRow(list, 1001, 1, (int)TaskState.CanDraw, 0);
+        TaskControl open = taskRow(list, 1002, 2, (int)TaskState.Unfinish, 8);
+        EngineLoop.Frame();
+
+        int gold = Player.getPlayBaseInfo().gold;
+        done.gameObject.SendMessage("OnClick");
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        Assert.Equal(gold + 5000, Player.getPlayBaseInfo().gold);
+        Assert.Equal(0, list.taskCompCurObjIndex);
+
+        // Not done: the row only tips; its go button opens the normal campaign maps (condition 8).
+        open.gameObject.SendMessage("OnClick");
+        Assert.Equal(Text.getText("taskNotCompleted"), UIManager.inst.getView<CommonTipView>().transform.Find("TipLabel").GetComponent<UILabel>().text);
+        open.goBtn.SendMessage("OnClick");
+        Assert.False(BattleUIMgr.instance.isElite);
+        Assert.True(BattleUIMgr.instance.gameObject.activeSelf);
+        Assert.False(UIManager.inst.isMainUITop());
+    }
+
+    static CityEvent building(BuildingEnum type)
+    {
+        GameObject obj = new GameObject(type.ToString());
+        obj.AddComponent<CityBuilding>().BuildingType = type;
+        BuildingInfo info = new BuildingInfo(type, obj.name, type.ToString(), 10, Color.white, 1);
+        info.obj = obj;
+        CityManager.Instance.buildingInfoList.Add(info);
+        return obj.AddComponent<CityEvent>();
+    }
+
+    [Fact]
+    public void TappingACityBuildingOpensItsScreenOrTipsThatItIsNotOpen()
+    {
+        new GameObject("city").AddComponent<CityManager>();
+        CityEvent gate = building(BuildingEnum.Gate);
+        CityEvent tower = building(BuildingEnum.GodsTower);
+        EngineLoop.Frame();
+        CityTouch touch = CityManager.Instance.cityTouch;
+
+        // A finger down on one building and up on another is no tap.
+        touch.fingerDownDetector.Raise(Vector2.zero, gate.gameObject);
+        touch.fingerUpDetector.Raise(Vector2.zero, tower.gameObject);
+        Assert.True(UIManager.inst.isMainUITop());
+
+        touch.fingerDownDetector.Raise(Vector2.zero, tower.gameObject);
+        touch.fingerUpDetector.Raise(Vector2.zero, tower.gameObject);
+        Assert.Equal(Text.getText("commonUnOpened"), UIManager.inst.getView<CommonTipView>().transform.Find("TipLabel").GetComponent<UILabel>().text);
+        Assert.True(UIManager.inst.isMainUITop());
+
+        touch.fingerDownDetector.Raise(Vector2.zero, gate.gameObject);
+        touch.fingerUpDetector.Raise(Vector2.zero, gate.gameObject);
+        Assert.True(BattleUIMgr.instance.gameObject.activeSelf);
+        Assert.False(UIManager.inst.isMainUITop());
+    }
 }
