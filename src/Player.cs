@@ -12,6 +12,7 @@ public static class Player
     private static PlayerHeroTable heroTable = new PlayerHeroTable();
     // The bag by item UID.
     private static Dictionary<string, ItemDataProto> bag = new Dictionary<string, ItemDataProto>();
+    private static BagManager bagManager = new BagManager(bag);
     private static PVEManager pveManager;
     private static PlunderManager plunderManager;
     private static SevenDayManager sevenDayManager;
@@ -92,6 +93,11 @@ public static class Player
     public static WorldBossManager getWorldBossManager()
     {
         return worldBossManager;
+    }
+
+    public static BagManager getbagManager()
+    {
+        return bagManager;
     }
 
     public static SpecialFbManager getSpecialFbManager()

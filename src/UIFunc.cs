@@ -100,6 +100,19 @@ public static class UIFunc
         border.spriteName = getRareFrameName((int)item.itemRare);
     }
 
+    /// <summary>One star (the common StarPrefab) per star of the hero, laid out on the grid.</summary>
+    public static void heroStarShow(Transform grid, int star)
+    {
+        GameObject starPrefab = LoadMgr.getUiResourceByUiEnemAndUiName(ASSETBUNDLE_UI.Common, "StarPrefab");
+        for (int i = 0; i < star; i++)
+        {
+            GameObject starObj = (GameObject)Object.Instantiate(starPrefab);
+            starObj.transform.parent = grid;
+            starObj.transform.localScale = Vector3.one;
+        }
+        grid.GetComponent<UIGrid>().Reposition();
+    }
+
     public static string getItemIconName(ItemConfig item)
     {
         return IconTable.getIcon(item.iconID);

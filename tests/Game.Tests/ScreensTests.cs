@@ -402,4 +402,44 @@ public class ScreensTests : IDisposable
         Assert.True(BattleUIMgr.instance.gameObject.activeSelf);
         Assert.False(UIManager.inst.isMainUITop());
     }
+
+    static SummonItemInfo drop(int dropType, int itemId, int count)
+    {
+        SummonItemInfo item = new SummonItemInfo();
+        item.dropType = dropType;
+        item.itemId = itemId;
+        item.count = count;
+        return item;
+    }
+
+    [Fact]
+    public void ASummonsResultRevealsTheThingsOneByOneAndShowsADetailWhilePressed()
+    {
+        new GameObject("city").AddComponent<CityManager>();
+        SummonData summon = UIManager.inst.openView<SummonData>();
+        SummonResult result = GoUtil.child(summon.gameObject, "Result").AddComponent<SummonResult>();
+        result.summonData = summon;
+        result.Init(100, new List<SummonItemInfo> { drop(DropType.equip, 1001, 1), drop(DropType.equip, 1002, 2) });
+        GameObject ok = GoUtil.child(result.gameObject, "OK");
+        Assert.False(ok.activeSelf);
+
+        // The effect, then one slot every 0.3 s; at the end the buttons and a new ask for the
+        // summon kinds.
+        EngineLoop.Run(150);
+        Transform grid = result.transform.Find("TenGrid");
+        Assert.Equal(2, grid.childCount);
+        Assert.Equal("Iron Sword", GoUtil.getComponent<UILabel>(grid.Find("0").gameObject, "Name").text);
+        Assert.Equal("2", GoUtil.getComponent<UILabel>(grid.Find("1").gameObject, "Count").text);
+        Assert.True(ok.activeSelf);
+        Assert.Equal(SummonDesc.getInstance().OK, GoUtil.getComponent<UILabel>(ok, "Label").text);
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+
+        GameObject detail = grid.Find("1").Find("CommonShowPanel(Clone)").gameObject;
+        Assert.False(detail.activeSelf);
+        grid.Find("1").gameObject.SendMessage("OnPress", true);
+        Assert.True(detail.activeSelf);
+        Assert.Equal("Iron Helmet", GoUtil.getComponent<UILabel>(detail, "NameLabel").text.Substring(8));
+        grid.Find("1").gameObject.SendMessage("OnPress", false);
+        Assert.False(detail.activeSelf);
+    }
 }
