@@ -19,6 +19,7 @@ public static class Player
     private static WorldBossManager worldBossManager = new WorldBossManager();
     private static ExploreManager exploreManager = new ExploreManager();
     private static SpecialFbManager specialFbManager = new SpecialFbManager();
+    private static OccupyDataManager occupyDataManager = new OccupyDataManager();
     private static RedDotManager redDotManager = new RedDotManager();
     private static NewMessageManager newMessageManager = new NewMessageManager();
     private static FriendManager friendManager;
@@ -98,6 +99,11 @@ public static class Player
     public static BagManager getbagManager()
     {
         return bagManager;
+    }
+
+    public static OccupyDataManager getOccupyDataManager()
+    {
+        return occupyDataManager;
     }
 
     public static SpecialFbManager getSpecialFbManager()

@@ -113,6 +113,12 @@ public static class UIFunc
         grid.GetComponent<UIGrid>().Reposition();
     }
 
+    /// <summary>The colour of the way between map stages: bright once passed, grey before.</summary>
+    public static Color getLevelWayColor(bool passed)
+    {
+        return passed ? Color.white : Color.gray;
+    }
+
     public static string getItemIconName(ItemConfig item)
     {
         return IconTable.getIcon(item.iconID);

@@ -324,7 +324,7 @@ public class ScreensTests : IDisposable
         // Full: a fourth pick is refused with a tip; taking the archer out frees slot 2 for it.
         cards[101].gameObject.SendMessage("OnClick");
         Assert.False(cards[101].curHeroIsChoiced);
-        Assert.Equal("队伍已满", UIManager.inst.getView<CommonTipView>().transform.Find("TipLabel").GetComponent<UILabel>().text);
+        Assert.Equal("队伍已满", tip());
         cards[3].gameObject.SendMessage("OnClick");
         cards[101].gameObject.SendMessage("OnClick");
         Assert.Equal(2, choose.getCurChoosedIndex(0, 101));
@@ -361,7 +361,7 @@ public class ScreensTests : IDisposable
 
         // Not done: the row only tips; its go button opens the normal campaign maps (condition 8).
         open.gameObject.SendMessage("OnClick");
-        Assert.Equal(Text.getText("taskNotCompleted"), UIManager.inst.getView<CommonTipView>().transform.Find("TipLabel").GetComponent<UILabel>().text);
+        Assert.Equal(Text.getText("taskNotCompleted"), tip());
         open.goBtn.SendMessage("OnClick");
         Assert.False(BattleUIMgr.instance.isElite);
         Assert.True(BattleUIMgr.instance.gameObject.activeSelf);
@@ -394,7 +394,7 @@ public class ScreensTests : IDisposable
 
         touch.fingerDownDetector.Raise(Vector2.zero, tower.gameObject);
         touch.fingerUpDetector.Raise(Vector2.zero, tower.gameObject);
-        Assert.Equal(Text.getText("commonUnOpened"), UIManager.inst.getView<CommonTipView>().transform.Find("TipLabel").GetComponent<UILabel>().text);
+        Assert.Equal(Text.getText("commonUnOpened"), tip());
         Assert.True(UIManager.inst.isMainUITop());
 
         touch.fingerDownDetector.Raise(Vector2.zero, gate.gameObject);
@@ -441,5 +441,42 @@ public class ScreensTests : IDisposable
         Assert.Equal("Iron Helmet", GoUtil.getComponent<UILabel>(detail, "NameLabel").text.Substring(8));
         grid.Find("1").gameObject.SendMessage("OnPress", false);
         Assert.False(detail.activeSelf);
+    }
+
+    static BigLevelItem stage(int levelId, bool elite, LevelStateEnum state)
+    {
+        GameObject node = (GameObject)GameObject.Instantiate(Resources.Load("UI/BattleUI/P_bigLevel"));
+        node.transform.parent = BattleUIMgr.instance.transform;
+        BigLevelItem item = node.AddComponent<BigLevelItem>();
+        item.levelId = levelId;
+        item.posLevelId = levelId;
+        item.isElite = elite;
+        item.LevelState = state;
+        return item;
+    }
+
+    static string tip()
+    {
+        return UIManager.inst.getView<CommonTipView>().transform.Find("TipLabel").GetComponent<UILabel>().text;
+    }
+
+    [Fact]
+    public void ACampaignStageOpensItsBattleInfoOnceReachedAndTipsWhyNotBefore()
+    {
+        // Cleared up to 10103: 10104 is next, 10105 not reached; elite stages follow the normal ones.
+        BattleUIMgr.GotoNormalMap();
+        BigLevelItem passed = stage(10101, false, LevelStateEnum.Passed);
+        BigLevelItem ahead = stage(10105, false, LevelStateEnum.Locked);
+        BigLevelItem elite = stage(20106, true, LevelStateEnum.Locked);
+        EngineLoop.Frame();
+        Assert.Equal(new Vector3(-300, -100, -10), passed.transform.localPosition);
+
+        passed.gameObject.SendMessage("OnClick");
+        Assert.Equal(10101, BattleUIMgr.instance.infoLevelId);
+        ahead.gameObject.SendMessage("OnClick");
+        Assert.Equal(Text.getText("CannotForward"), tip());
+        elite.gameObject.SendMessage("OnClick");
+        Assert.Equal(Text.getText("CorrespondingLevel"), tip());
+        Assert.Equal(10101, BattleUIMgr.instance.infoLevelId);
     }
 }
