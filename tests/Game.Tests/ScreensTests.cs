@@ -161,13 +161,20 @@ public class ScreensTests : IDisposable
         GoUtil.child(atlas.gameObject, "AtlasPanel/SwitchBtn/0").SendMessage("OnClick");
         Assert.Equal(14, shownItems(table).Count);
 
-        // A hero's info: name and class on the left; the right (skills) is left out for ids above 100.
-        GoUtil.child(table.gameObject, "105").SendMessage("OnClick");
+        // A hero's info: name and class on the left, its four skills (columns 1 to 4) on the right,
+        // the first one's name shown; a tapped skill shows its own.
+        GoUtil.child(table.gameObject, "1").SendMessage("OnClick");
         GameObject info = AtlasHeroInfoPanel.instance.gameObject;
         Assert.True(info.activeSelf);
-        Assert.Equal("Sorceress", GoUtil.getComponent<UILabel>(info, "LeftPanel/NameLabel").text);
-        Assert.Equal("Common_Occupation5", GoUtil.getComponent<UISprite>(info, "LeftPanel/OccupationIcon").spriteName);
-        Assert.False(GoUtil.child(info, "RightPanel").activeSelf);
+        Assert.Equal("Knight", GoUtil.getComponent<UILabel>(info, "LeftPanel/NameLabel").text);
+        Assert.Equal("Common_Occupation1", GoUtil.getComponent<UISprite>(info, "LeftPanel/OccupationIcon").spriteName);
+        Assert.True(GoUtil.child(info, "RightPanel").activeSelf);
+        string[] icons = { "skill_shieldbash", "skill_charge", "skill_whirlwind", "skill_grapple" };
+        for (int i = 0; i < icons.Length; i++)
+            Assert.Equal(icons[i], GoUtil.getComponent<UISprite>(info, "RightPanel/Skills/Skill" + (i + 1) + "/icon").spriteName);
+        Assert.Equal("Shield Bash", GoUtil.getComponent<UILabel>(info, "RightPanel/HeroSkillInfo/SkillNameLabel").text);
+        GoUtil.child(info, "RightPanel/Skills/Skill4").SendMessage("OnClick");
+        Assert.Equal("Grapple", GoUtil.getComponent<UILabel>(info, "RightPanel/HeroSkillInfo/SkillNameLabel").text);
     }
 
     // The world-boss fight's screen with its boss body (a mage of level 30 standing in for it), no team.
