@@ -32,7 +32,8 @@ public static class JobTable
             job.element = (ElementType)XmlLoad.convertInt(ele.GetAttribute("element"));
             job.skills = XmlLoad.convertIntArray(ele.GetAttribute("skills"));
             jobTable.Add(job.id, job);
-            jobIdList.Add(job.id);
+            if (job.type == (int)JOB_TYPE.Hero)
+                jobIdList.Add(job.id);
         }
     }
 
@@ -44,7 +45,7 @@ public static class JobTable
         return job;
     }
 
-    /// <summary>Every job id, in file order.</summary>
+    /// <summary>The hero jobs' ids (the ones a player can collect), in file order.</summary>
     public static List<int> getJobIdList()
     {
         return jobIdList;

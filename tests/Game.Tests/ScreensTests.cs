@@ -147,19 +147,19 @@ public class ScreensTests : IDisposable
         AtlasUIPanel atlas = UIManager.inst.openView<AtlasUIPanel>((int)AtlasUIEnum.Hero);
         EngineLoop.Run(20);
 
-        // Every job of the job table, the owned archer first and unshaded.
+        // Every hero job of the job table (no monsters or towers), the owned archer first and unshaded.
         Transform table = atlas.transform.Find("AtlasPanel/Scroll View/Table");
-        Assert.Equal(14, table.childCount);
+        Assert.Equal(7, table.childCount);
         Assert.Equal("3", table.GetChild(0).name);
         Assert.False(table.GetChild(0).Find("Shadow").gameObject.activeSelf);
         Assert.True(table.GetChild(1).Find("Shadow").gameObject.activeSelf);
-        Assert.Equal("1/14", GoUtil.getComponent<UILabel>(atlas.gameObject, "AtlasPanel/CollectedNumLable").text);
+        Assert.Equal("1/7", GoUtil.getComponent<UILabel>(atlas.gameObject, "AtlasPanel/CollectedNumLable").text);
 
         // Class 5 (mages) leaves the mages shown; 0 shows all again.
         GoUtil.child(atlas.gameObject, "AtlasPanel/SwitchBtn/5").SendMessage("OnClick");
-        Assert.Equal(new List<string> { "105", "2", "11" }, shownItems(table));
+        Assert.Equal(new List<string> { "105", "2" }, shownItems(table));
         GoUtil.child(atlas.gameObject, "AtlasPanel/SwitchBtn/0").SendMessage("OnClick");
-        Assert.Equal(14, shownItems(table).Count);
+        Assert.Equal(7, shownItems(table).Count);
 
         // A hero's info: name and class on the left, its four skills (columns 1 to 4) on the right,
         // the first one's name shown; a tapped skill shows its own.
