@@ -4,7 +4,6 @@
 // "key<TAB>i|f|s<TAB>value" line each, \ escapes), read back on first use.
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Text;
@@ -16,31 +15,21 @@ namespace UnityEngine
     public static class Application
     {
         public static string dataPath { get { return EngineLoop.dataPath; } }
-        public static string streamingAssetsPath { get { return Path.Combine(EngineLoop.dataPath, "StreamingAssets"); } }
         public static string persistentDataPath { get { return Path.Combine(EngineLoop.dataPath, "persistent"); } }
-        public static string temporaryCachePath { get { return Path.Combine(EngineLoop.dataPath, "cache"); } }
         public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
-        public static bool isEditor { get { return false; } }
-        public static bool isMobilePlatform { get { return false; } }
-        public static bool isPlaying { get { return true; } }
         public static string version { get { return "1.0"; } }
-        public static int targetFrameRate { get; set; } = -1;
-        public static bool runInBackground { get; set; }
 
         public static void Quit() { EngineLoop.quit = true; }
     }
 
     public static class Time
     {
-        static readonly Stopwatch clock = Stopwatch.StartNew();
-
         public static float deltaTime { get; private set; } = EngineLoop.frameTime;
         public static float unscaledDeltaTime { get; private set; } = EngineLoop.frameTime;
         public static float time { get; private set; }
         public static float unscaledTime { get; private set; }
         public static int frameCount { get; private set; }
         public static float timeScale { get; set; } = 1f;
-        public static float realtimeSinceStartup { get { return (float)clock.Elapsed.TotalSeconds; } }
 
         internal static void Advance(float frameTime)
         {
@@ -109,9 +98,6 @@ namespace UnityEngine
         public static float GetFloat(string key, float defaultValue) { return Values.TryGetValue(key, out object v) && v is float f ? f : defaultValue; }
         public static string GetString(string key) { return GetString(key, ""); }
         public static string GetString(string key, string defaultValue) { return Values.TryGetValue(key, out object v) && v is string s ? s : defaultValue; }
-
-        public static bool HasKey(string key) { return Values.ContainsKey(key); }
-        public static void DeleteKey(string key) { Values.Remove(key); }
 
         /// <summary>Clears every key (the file is left until the next Save).</summary>
         public static void DeleteAll() { values = new Dictionary<string, object>(); }

@@ -133,14 +133,6 @@ namespace UnityEngine
 
         public bool Contains(string name) { return Resources.FindFile(folder, name, true) != null; }
 
-        public string[] GetAllAssetNames()
-        {
-            var names = new List<string>();
-            foreach (string f in Directory.GetFiles(folder, "*", SearchOption.AllDirectories))
-                names.Add(Path.GetRelativePath(folder, f).Replace('\\', '/'));
-            return names.ToArray();
-        }
-
         /// <summary>Closes the bundle: it compares equal to null afterwards.</summary>
         public void Unload(bool unloadAllLoadedObjects)
         {
@@ -153,7 +145,6 @@ namespace UnityEngine
     public class AssetBundleManifest : Object
     {
         readonly Dictionary<string, string[]> direct = new Dictionary<string, string[]>();
-        readonly List<string> bundles = new List<string>();
 
         internal static AssetBundleManifest Parse(string text)
         {
@@ -164,29 +155,15 @@ namespace UnityEngine
                 int colon = line.IndexOf(':');
                 if (line.Length == 0 || line[0] == '#' || colon <= 0) continue;
                 string bundle = line.Substring(0, colon).Trim();
-                if (!m.direct.ContainsKey(bundle)) m.bundles.Add(bundle);
                 m.direct[bundle] = line.Substring(colon + 1).Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
             }
             return m;
         }
-
-        public string[] GetAllAssetBundles() { return bundles.ToArray(); }
 
         public string[] GetDirectDependencies(string assetBundleName)
         {
             return direct.TryGetValue(assetBundleName, out string[] d) ? (string[])d.Clone() : new string[0];
         }
 
-        /// <summary>Direct and indirect dependencies, each once, nearest first.</summary>
-        public string[] GetAllDependencies(string assetBundleName)
-        {
-            var all = new List<string>();
-            var queue = new Queue<string>();
-            queue.Enqueue(assetBundleName);
-            while (queue.Count > 0)
-                foreach (string d in GetDirectDependencies(queue.Dequeue()))
-                    if (d != assetBundleName && !all.Contains(d)) { all.Add(d); queue.Enqueue(d); }
-            return all.ToArray();
-        }
     }
 }

@@ -6,10 +6,6 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) { Console.WriteLine(message ?? "Null"); }
-        public static void LogWarning(object message) { Console.WriteLine(message ?? "Null"); }
         public static void LogError(object message) { Console.WriteLine(message ?? "Null"); }
-        public static void LogException(Exception exception) { Console.WriteLine(exception); }
-        public static void LogFormat(string format, params object[] args) { Console.WriteLine(format, args); }
-        public static void LogErrorFormat(string format, params object[] args) { Console.WriteLine(format, args); }
     }
 }

@@ -51,8 +51,6 @@ namespace UnityEngine
 
         public float GetDistanceToPoint(Vector3 point) { return Vector3.Dot(n, point) + dist; }
 
-        public bool GetSide(Vector3 point) { return GetDistanceToPoint(point) > 0f; }
-
         /// <summary>enter = distance along the ray to the plane; false when parallel or behind.</summary>
         public bool Raycast(Ray ray, out float enter)
         {

@@ -15,8 +15,6 @@ namespace UnityEngine
 
         public virtual string name { get { return objectName; } set { objectName = value; } }
 
-        public int GetInstanceID() { return id; }
-
         internal Object Copy() { return (Object)MemberwiseClone(); }
 
         static bool IsNull(Object o) { return (object)o == null || o.destroyed; }
@@ -74,8 +72,6 @@ namespace UnityEngine
 
         public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) { EngineLoop.DestroyNow(obj); }
 
-        public static void DontDestroyOnLoad(Object target) { }
-
         /// <summary>Every live component of T on an active object (or every active GameObject when T is GameObject).</summary>
         public static T[] FindObjectsOfType<T>() where T : Object
         {
@@ -97,11 +93,6 @@ namespace UnityEngine
             return result.ToArray();
         }
 
-        public static T FindObjectOfType<T>() where T : Object
-        {
-            T[] all = FindObjectsOfType<T>();
-            return all.Length > 0 ? all[0] : null;
-        }
     }
 
     public class Component : Object

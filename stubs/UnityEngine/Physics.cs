@@ -30,7 +30,6 @@ namespace UnityEngine
     {
         public float radius { get; set; } = 0.5f;
         public float height { get; set; } = 2f;
-        public bool isGrounded { get { return true; } }
 
         public CollisionFlags Move(Vector3 motion)
         {

@@ -14,13 +14,11 @@ namespace UnityEngine
         public Color(float r, float g, float b) : this(r, g, b, 1f) { }
 
         public static Color white { get { return new Color(1f, 1f, 1f); } }
-        public static Color black { get { return new Color(0f, 0f, 0f); } }
         public static Color red { get { return new Color(1f, 0f, 0f); } }
         public static Color green { get { return new Color(0f, 1f, 0f); } }
         public static Color blue { get { return new Color(0f, 0f, 1f); } }
         public static Color yellow { get { return new Color(1f, 0.921568632f, 0.0156862754f); } }
         public static Color cyan { get { return new Color(0f, 1f, 1f); } }
-        public static Color magenta { get { return new Color(1f, 0f, 1f); } }
         public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f); } }
         public static Color grey { get { return gray; } }
         public static Color clear { get { return new Color(0f, 0f, 0f, 0f); } }
@@ -102,9 +100,7 @@ namespace UnityEngine
         }
 
         public Shader shader { get; set; }
-        public int renderQueue { get; set; }
         public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
-        public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
 
         /// <summary>True once the property has been set on this material.</summary>
         public bool HasProperty(string propertyName) { return properties.ContainsKey(propertyName); }
@@ -128,9 +124,7 @@ namespace UnityEngine
         public Material[] materials { get { return mats; } set { mats = value ?? new Material[0]; } }
         public Material[] sharedMaterials { get { return mats; } set { materials = value; } }
         public Material material { get { return mats.Length > 0 ? mats[0] : null; } set { mats = new[] { value }; } }
-        public Material sharedMaterial { get { return material; } set { material = value; } }
         public int sortingOrder { get; set; }
-        public string sortingLayerName { get; set; } = "Default";
     }
 
     public class MeshRenderer : Renderer { }
@@ -143,13 +137,11 @@ namespace UnityEngine
 
         public float startWidth { get; set; } = 1f;
         public float endWidth { get; set; } = 1f;
-        public bool useWorldSpace { get; set; } = true;
         public int positionCount { get { return points.Length; } set { System.Array.Resize(ref points, value); } }
 
         public void SetVertexCount(int count) { positionCount = count; }
         public void SetWidth(float start, float end) { startWidth = start; endWidth = end; }
         public void SetPosition(int index, Vector3 position) { points[index] = position; }
-        public Vector3 GetPosition(int index) { return points[index]; }
     }
 
     public class Camera : Behaviour
@@ -168,19 +160,12 @@ namespace UnityEngine
 
         public float fieldOfView { get; set; } = 60f;
         public float fov { get { return fieldOfView; } set { fieldOfView = value; } }
-        public bool orthographic { get; set; }
-        public float orthographicSize { get; set; } = 5f;
-        public float nearClipPlane { get; set; } = 0.3f;
-        public float farClipPlane { get; set; } = 1000f;
         public float depth { get; set; }
-        public int cullingMask { get; set; } = -1;
-        public Color backgroundColor { get; set; }
     }
 
     public class Light : Behaviour
     {
         public Color color { get; set; } = Color.white;
-        public float intensity { get; set; } = 1f;
         public float range { get; set; } = 10f;
     }
 
@@ -189,7 +174,6 @@ namespace UnityEngine
         public static Color color { get; set; }
         public static void DrawSphere(Vector3 center, float radius) { }
         public static void DrawWireSphere(Vector3 center, float radius) { }
-        public static void DrawLine(Vector3 from, Vector3 to) { }
     }
 
     public struct LayerMask
@@ -211,13 +195,5 @@ namespace UnityEngine
             return names.Count - 1;
         }
 
-        public static string LayerToName(int layer) { return layer >= 0 && layer < names.Count ? names[layer] : ""; }
-
-        public static int GetMask(params string[] layerNames)
-        {
-            int mask = 0;
-            foreach (string n in layerNames) { int l = NameToLayer(n); if (l >= 0) mask |= 1 << l; }
-            return mask;
-        }
     }
 }

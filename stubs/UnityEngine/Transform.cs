@@ -48,12 +48,6 @@ namespace UnityEngine
 
         public Transform root { get { Transform t = this; while (t.parentTr != null) t = t.parentTr; return t; } }
 
-        public bool IsChildOf(Transform p)
-        {
-            for (Transform t = this; t != null; t = t.parentTr) if (ReferenceEquals(t, p)) return true;
-            return false;
-        }
-
         public Vector3 position
         {
             get { return parentTr == null ? localPosition : parentTr.TransformPoint(localPosition); }
@@ -69,8 +63,6 @@ namespace UnityEngine
         public Vector3 lossyScale { get { return parentTr == null ? localScale : Vector3.Scale(parentTr.lossyScale, localScale); } }
 
         public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-
-        public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 
         public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
         public Vector3 up { get { return rotation * Vector3.up; } }
@@ -90,8 +82,6 @@ namespace UnityEngine
         }
 
         public Vector3 TransformDirection(Vector3 direction) { return rotation * direction; }
-
-        public Vector3 InverseTransformDirection(Vector3 direction) { return Quaternion.Inverse(rotation) * direction; }
 
         public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
 
@@ -129,18 +119,12 @@ namespace UnityEngine
 
         int GetIndex(Transform child) { return children.FindIndex(c => ReferenceEquals(c, child)); }
 
-        public int GetSiblingIndex() { return parentTr is null ? 0 : parentTr.GetIndex(this); }
-
         public void SetSiblingIndex(int index)
         {
             if (parentTr == null) return;
             parentTr.children.RemoveAt(parentTr.GetIndex(this));
             parentTr.children.Insert(Mathf.Clamp(index, 0, parentTr.children.Count), this);
         }
-
-        public void SetAsFirstSibling() { SetSiblingIndex(0); }
-
-        public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
 
         /// <summary>Walks a '/'-separated path of child names (inactive children too). On a placeholder a missing
         /// child is created blank.</summary>

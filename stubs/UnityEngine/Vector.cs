@@ -49,8 +49,6 @@ namespace UnityEngine
 
         public static float Distance(Vector3 a, Vector3 b) { return (a - b).magnitude; }
 
-        public static float Magnitude(Vector3 v) { return v.magnitude; }
-
         public static Vector3 Normalize(Vector3 v) { return v.normalized; }
 
         public static Vector3 Scale(Vector3 a, Vector3 b) { return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z); }
@@ -78,13 +76,6 @@ namespace UnityEngine
         {
             float s = Dot(onNormal, onNormal);
             return s < Mathf.Epsilon ? zero : onNormal * (Dot(vector, onNormal) / s);
-        }
-
-        public static Vector3 ProjectOnPlane(Vector3 vector, Vector3 planeNormal) { return vector - Project(vector, planeNormal); }
-
-        public static Vector3 ClampMagnitude(Vector3 vector, float maxLength)
-        {
-            return vector.sqrMagnitude > maxLength * maxLength ? vector.normalized * maxLength : vector;
         }
 
         public static Vector3 Min(Vector3 a, Vector3 b) { return new Vector3(Math.Min(a.x, b.x), Math.Min(a.y, b.y), Math.Min(a.z, b.z)); }

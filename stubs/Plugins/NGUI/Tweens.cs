@@ -24,18 +24,6 @@ public abstract class UITweener : MonoBehaviour
         enabled = true;
     }
 
-    public void PlayForward()
-    {
-        Play(true);
-    }
-
-    /// <summary>Puts the value back at the start of the current direction.</summary>
-    public void ResetToBeginning()
-    {
-        factor = forward ? 0f : 1f;
-        Sample(factor);
-    }
-
     /// <summary>Writes the value at the given point of the tween (0 = from, 1 = to).</summary>
     protected abstract void Sample(float t);
 }
