@@ -5,10 +5,6 @@
 //   other asset types (Texture, Material...) load as an empty instance of the type. Loads are cached per path and type.
 // - AssetBundle.LoadFromFile(dir) opens a folder as a bundle. LoadAsset(name) finds the file by relative path (same
 //   extensions) or else by file name anywhere in the folder, and gives a TextAsset, or a placeholder GameObject.
-// - The manifest: LoadAsset("AssetBundleManifest", typeof(AssetBundleManifest)) reads the text file
-//   "AssetBundleManifest" (or "AssetBundleManifest.txt") in the bundle folder: one line per bundle,
-//   "<bundle>: <dep> <dep> ..." listing its direct dependencies (nothing after the colon for none); blank lines
-//   and lines starting with '#' are skipped.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -126,8 +122,6 @@ namespace UnityEngine
             string key = name + "|" + type.FullName;
             if (loaded.TryGetValue(key, out Object o) && o != null) return o;
             string file = Resources.FindFile(folder, name, true);
-            if (type == typeof(AssetBundleManifest))
-                return loaded[key] = file == null ? null : AssetBundleManifest.Parse(File.ReadAllText(file));
             return loaded[key] = Resources.AssetFor(file, name, type);
         }
 
@@ -142,28 +136,5 @@ namespace UnityEngine
         }
     }
 
-    public class AssetBundleManifest : Object
-    {
-        readonly Dictionary<string, string[]> direct = new Dictionary<string, string[]>();
-
-        internal static AssetBundleManifest Parse(string text)
-        {
-            var m = new AssetBundleManifest { name = "AssetBundleManifest" };
-            foreach (string raw in text.Split('\n'))
-            {
-                string line = raw.Trim();
-                int colon = line.IndexOf(':');
-                if (line.Length == 0 || line[0] == '#' || colon <= 0) continue;
-                string bundle = line.Substring(0, colon).Trim();
-                m.direct[bundle] = line.Substring(colon + 1).Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
-            }
-            return m;
-        }
-
-        public string[] GetDirectDependencies(string assetBundleName)
-        {
-            return direct.TryGetValue(assetBundleName, out string[] d) ? (string[])d.Clone() : new string[0];
-        }
-
-    }
+    public class AssetBundleManifest : Object { }
 }

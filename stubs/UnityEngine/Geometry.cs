@@ -49,8 +49,6 @@ namespace UnityEngine
         public Vector3 normal { get { return n; } set { n = value; } }
         public float distance { get { return dist; } set { dist = value; } }
 
-        public float GetDistanceToPoint(Vector3 point) { return Vector3.Dot(n, point) + dist; }
-
         /// <summary>enter = distance along the ray to the plane; false when parallel or behind.</summary>
         public bool Raycast(Ray ray, out float enter)
         {

@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.Mathf and UnityEngine.Random: float maths as Unity gives it (Lerp clamps t;
-// Random.Range(int, int) excludes max, Range(float, float) includes it).
+// Random.Range(int, int) excludes max).
 using System;
 
 namespace UnityEngine
@@ -7,7 +7,6 @@ namespace UnityEngine
     public static class Mathf
     {
         public const float PI = 3.14159274f;
-        public const float Infinity = float.PositiveInfinity;
         public const float NegativeInfinity = float.NegativeInfinity;
         public const float Deg2Rad = PI / 180f;
         public const float Rad2Deg = 180f / PI;
@@ -61,14 +60,6 @@ namespace UnityEngine
         public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
         public static float LerpUnclamped(float a, float b, float t) { return a + (b - a) * t; }
 
-        public static float Repeat(float t, float length) { return Clamp(t - Floor(t / length) * length, 0f, length); }
-
-        public static float DeltaAngle(float current, float target)
-        {
-            float d = Repeat(target - current, 360f);
-            return d > 180f ? d - 360f : d;
-        }
-
         public static float MoveTowards(float current, float target, float maxDelta)
         {
             return Math.Abs(target - current) <= maxDelta ? target : current + Sign(target - current) * maxDelta;
@@ -86,10 +77,5 @@ namespace UnityEngine
 
         /// <summary>min inclusive, max exclusive (min when max &lt;= min).</summary>
         public static int Range(int min, int max) { return max <= min ? min : rng.Next(min, max); }
-
-        /// <summary>min and max both inclusive.</summary>
-        public static float Range(float min, float max) { return min + (max - min) * value; }
-
-        public static float value { get { return (float)(rng.Next(0, 16777217) / 16777216.0); } }
     }
 }

@@ -174,6 +174,5 @@ namespace UnityEngine
 
         public bool IsInvoking(string methodName) { return EngineLoop.IsInvoking(this, methodName); }
 
-        public static void print(object message) { Debug.Log(message); }
     }
 }

@@ -20,7 +20,6 @@ namespace UnityEngine
         public static Color yellow { get { return new Color(1f, 0.921568632f, 0.0156862754f); } }
         public static Color cyan { get { return new Color(0f, 1f, 1f); } }
         public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f); } }
-        public static Color grey { get { return gray; } }
         public static Color clear { get { return new Color(0f, 0f, 0f, 0f); } }
 
         public static Color Lerp(Color a, Color b, float t)
@@ -108,7 +107,6 @@ namespace UnityEngine
         T Get<T>(string key) { return properties.TryGetValue(key, out object v) && v is T t ? t : default(T); }
 
         public void SetFloat(string propertyName, float value) { properties[propertyName] = value; }
-        public float GetFloat(string propertyName) { return Get<float>(propertyName); }
         public void SetInt(string propertyName, int value) { properties[propertyName] = value; }
         public int GetInt(string propertyName) { return Get<int>(propertyName); }
         public void SetColor(string propertyName, Color value) { properties[propertyName] = value; }

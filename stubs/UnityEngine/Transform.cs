@@ -119,13 +119,6 @@ namespace UnityEngine
 
         int GetIndex(Transform child) { return children.FindIndex(c => ReferenceEquals(c, child)); }
 
-        public void SetSiblingIndex(int index)
-        {
-            if (parentTr == null) return;
-            parentTr.children.RemoveAt(parentTr.GetIndex(this));
-            parentTr.children.Insert(Mathf.Clamp(index, 0, parentTr.children.Count), this);
-        }
-
         /// <summary>Walks a '/'-separated path of child names (inactive children too). On a placeholder a missing
         /// child is created blank.</summary>
         public Transform Find(string name)

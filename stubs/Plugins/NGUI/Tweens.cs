@@ -7,21 +7,13 @@ public abstract class UITweener : MonoBehaviour
     public float duration = 1f;
 
     float factor;
-    bool forward = true;
 
     void Update()
     {
-        float step = duration > 0f ? Time.deltaTime / duration : 1f;
-        factor = Mathf.Clamp01(factor + (forward ? step : -step));
+        factor = Mathf.Clamp01(factor + (duration > 0f ? Time.deltaTime / duration : 1f));
         Sample(factor);
-        if (forward ? factor >= 1f : factor <= 0f)
+        if (factor >= 1f)
             enabled = false;
-    }
-
-    public void Play(bool playForward)
-    {
-        forward = playForward;
-        enabled = true;
     }
 
     /// <summary>Writes the value at the given point of the tween (0 = from, 1 = to).</summary>
