@@ -201,7 +201,7 @@ public class AtlasHeroInfoPanel : MonoBehaviour {
         for (int i = 0; i < skillSprites.Length; i++)
         {
             // SkillColumn values start at 1, so slot 0 shows column 1.
-            skillSprites[i].spriteName = IconTable.getIcon(currentHeroData.getSkillConfig((SkillColumn)(i + 1)).Id);
+            skillSprites[i].spriteName = IconTable.getIcon(currentHeroData.getSkillConfig((SkillColumn)(i + 1)).iconId);
         }
     }
     void refreshSkillDes()

@@ -135,7 +135,7 @@ public class CameraDrag
     {
         CameraPosition cameraP = CameraPosition.getCurrentMain();
         UnityEngine.Ray ray = new UnityEngine.Ray(cameraP.position, UnityEngine.Camera.main.transform.forward);
-        UnityEngine.Plane plane = new UnityEngine.Plane(UnityEngine.Vector3.up, (SceneConst.lengthUnit((float)-2f) + offsetTarget.y));
+        UnityEngine.Plane plane = new UnityEngine.Plane(UnityEngine.Vector3.up, (SceneConst.lengthUnit((float)-2f) - offsetTarget.y));
         UnityEngine.Vector3 position = BSCommon.PlaneRayIntersection(plane, ray);
         UnityEngine.Vector3 zoffset = cameraP.position - position;
         // Divides by cameraZoom, so a zoom of 0 gives an infinite position.

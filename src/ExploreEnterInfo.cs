@@ -37,8 +37,7 @@ public class ExploreEnterInfo : MonoBehaviour {
 	public void UpdateUI(ExploreInfo info,bool show,int selectMapId) {
 		this.selectMapId = selectMapId;
 		
-		// The expedition state comes from the map for selectMapId, not from info.mapid.
-		ExploreMapInfo mapInfo = Player.getExploreManager ().getExploreMapInfo (selectMapId);
+		ExploreMapInfo mapInfo = Player.getExploreManager ().getExploreMapInfo (info.mapid);
 		
 
 		this.info = info;
