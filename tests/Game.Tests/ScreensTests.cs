@@ -161,15 +161,18 @@ public class ScreensTests : IDisposable
         GoUtil.child(atlas.gameObject, "AtlasPanel/SwitchBtn/0").SendMessage("OnClick");
         Assert.Equal(7, shownItems(table).Count);
 
-        // A hero's info: name and class on the left, its four skills (columns 1 to 4) on the right,
-        // the first one's name shown; a tapped skill shows its own.
+        // A hero's info: name and class on the left, its four skills (columns 1 to 4) on the right
+        // by each skill's icon id (Shield Bash's set to Charge's here), the first one's name shown;
+        // a tapped skill shows its own.
+        SkillTable.getSkill(101).iconId = 103;
         GoUtil.child(table.gameObject, "1").SendMessage("OnClick");
+        SkillTable.getSkill(101).iconId = 101;
         GameObject info = AtlasHeroInfoPanel.instance.gameObject;
         Assert.True(info.activeSelf);
         Assert.Equal("Knight", GoUtil.getComponent<UILabel>(info, "LeftPanel/NameLabel").text);
         Assert.Equal("Common_Occupation1", GoUtil.getComponent<UISprite>(info, "LeftPanel/OccupationIcon").spriteName);
         Assert.True(GoUtil.child(info, "RightPanel").activeSelf);
-        string[] icons = { "skill_shieldbash", "skill_charge", "skill_whirlwind", "skill_grapple" };
+        string[] icons = { "skill_charge", "skill_charge", "skill_whirlwind", "skill_grapple" };
         for (int i = 0; i < icons.Length; i++)
             Assert.Equal(icons[i], GoUtil.getComponent<UISprite>(info, "RightPanel/Skills/Skill" + (i + 1) + "/icon").spriteName);
         Assert.Equal("Shield Bash", GoUtil.getComponent<UILabel>(info, "RightPanel/HeroSkillInfo/SkillNameLabel").text);
