@@ -47,8 +47,8 @@ public class SkillTarget
 
         List<ITarget> baseTargets = baseTarget.getTargets();
 
-        // A null result falls back to the initial target. An empty list is returned as is.
-        if (baseTargets == null)
+        // No result, or no target found, falls back to the initial target.
+        if (baseTargets == null || baseTargets.Count == 0)
         {
             List<ITarget> targets = new List<ITarget>();
 
