@@ -20,7 +20,6 @@ namespace UnityEngine
         public static float deltaTime { get; private set; } = EngineLoop.frameTime;
         public static float unscaledDeltaTime { get; private set; } = EngineLoop.frameTime;
         public static float time { get; private set; }
-        public static float unscaledTime { get; private set; }
         public static int frameCount { get; private set; }
         public static float timeScale { get; set; } = 1f;
 
@@ -30,13 +29,12 @@ namespace UnityEngine
             unscaledDeltaTime = frameTime;
             deltaTime = frameTime * timeScale;
             time += deltaTime;
-            unscaledTime += frameTime;
         }
 
         internal static void Reset()
         {
             frameCount = 0;
-            time = unscaledTime = 0f;
+            time = 0f;
             timeScale = 1f;
             deltaTime = unscaledDeltaTime = EngineLoop.frameTime;
         }

@@ -104,7 +104,7 @@ namespace UnityEngine
             bool should = active && c.awoken && !(c is Behaviour b && !b.enabled);
             if (should && !c.onEnabled) { c.onEnabled = true; Call(c, "OnEnable", null); }
             else if (!should && c.onEnabled) { c.onEnabled = false; Call(c, "OnDisable", null); }
-            if (!active && c is MonoBehaviour mb) StopCoroutines(mb, null);
+            if (!active && c is MonoBehaviour mb) StopCoroutines(mb);
         }
 
         internal static void RefreshTree(GameObject go)
@@ -193,7 +193,6 @@ namespace UnityEngine
                     if (y is IEnumerator inner) { co.stack.Push(inner); continue; }
                     if (y is Coroutine other) { if (other.done) continue; co.waitFor = other; return; }
                     co.resumeFrame = Time.frameCount + 1;
-                    co.resumeTime = y is WaitForSeconds w ? Time.time + w.seconds : 0f;
                     return;
                 }
             }
@@ -214,10 +213,10 @@ namespace UnityEngine
             coroutines.RemoveAll(co => co.done);
         }
 
-        internal static void StopCoroutines(MonoBehaviour owner, IEnumerator routine)
+        internal static void StopCoroutines(MonoBehaviour owner)
         {
             foreach (Coroutine co in coroutines)
-                if (ReferenceEquals(co.owner, owner) && (routine == null || ReferenceEquals(co.root, routine))) co.done = true;
+                if (ReferenceEquals(co.owner, owner)) co.done = true;
         }
 
         // ---- invokes ----
@@ -301,7 +300,7 @@ namespace UnityEngine
             foreach (Component c in all)
             {
                 c.destroyed = true;
-                if (c is MonoBehaviour b) { StopCoroutines(b, null); CancelInvoke(b, null); }
+                if (c is MonoBehaviour b) { StopCoroutines(b); CancelInvoke(b, null); }
             }
         }
 

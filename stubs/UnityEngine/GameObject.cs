@@ -117,16 +117,6 @@ namespace UnityEngine
             foreach (Transform child in go.tr.children) Collect(child.gameObject, includeInactive, result);
         }
 
-        public T GetComponentInParent<T>()
-        {
-            for (Transform t = tr; t != null; t = t.parent)
-            {
-                T[] found = t.gameObject.GetComponents<T>();
-                if (found.Length > 0) return found[0];
-            }
-            return default(T);
-        }
-
         public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
 
         public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }

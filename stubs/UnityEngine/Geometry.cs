@@ -1,28 +1,10 @@
-// Stand-in for UnityEngine.Rect, Ray, Plane, Keyframe and AnimationCurve: plain geometry values (Plane.Raycast and
+// Stand-in for UnityEngine.Ray, Plane, Keyframe and AnimationCurve: plain geometry values (Plane.Raycast and
 // Ray.GetPoint compute; AnimationCurve.Evaluate follows the Hermite curve through its keys).
 using System;
 using System.Globalization;
 
 namespace UnityEngine
 {
-    public struct Rect
-    {
-        public float x, y, width, height;
-
-        public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
-
-        public float xMin { get { return x; } }
-        public float yMin { get { return y; } }
-        public float xMax { get { return x + width; } }
-        public float yMax { get { return y + height; } }
-        public Vector2 center { get { return new Vector2(x + width / 2f, y + height / 2f); } }
-        public Vector2 size { get { return new Vector2(width, height); } }
-
-        public bool Contains(Vector2 point) { return point.x >= xMin && point.x < xMax && point.y >= yMin && point.y < yMax; }
-
-        public override string ToString() { return string.Format(CultureInfo.InvariantCulture, "(x:{0:F2}, y:{1:F2}, width:{2:F2}, height:{3:F2})", x, y, width, height); }
-    }
-
     public struct Ray
     {
         Vector3 o, d;

@@ -120,8 +120,6 @@ namespace UnityEngine
 
         public T[] GetComponentsInChildren<T>(bool includeInactive) { return owner.GetComponentsInChildren<T>(includeInactive); }
 
-        public T GetComponentInParent<T>() { return owner.GetComponentInParent<T>(); }
-
         public void SendMessage(string methodName) { owner.SendMessage(methodName); }
 
         public void SendMessage(string methodName, object value) { owner.SendMessage(methodName, value); }
@@ -153,11 +151,7 @@ namespace UnityEngine
 
         public Coroutine StartCoroutine(IEnumerator routine) { return EngineLoop.StartCoroutine(this, routine); }
 
-        public void StopCoroutine(Coroutine routine) { if (routine != null) routine.done = true; }
-
-        public void StopCoroutine(IEnumerator routine) { EngineLoop.StopCoroutines(this, routine); }
-
-        public void StopAllCoroutines() { EngineLoop.StopCoroutines(this, null); }
+        public void StopAllCoroutines() { EngineLoop.StopCoroutines(this); }
 
         public void Invoke(string methodName, float time) { EngineLoop.AddInvoke(this, methodName, time, -1f); }
 

@@ -6,7 +6,6 @@ namespace UnityEngine
 
     public class Collider : Behaviour
     {
-        public bool isTrigger { get; set; }
     }
 
     public class BoxCollider : Collider
@@ -17,7 +16,6 @@ namespace UnityEngine
 
     public class Collider2D : Behaviour
     {
-        public bool isTrigger { get; set; }
         public Vector2 offset { get; set; }
     }
 

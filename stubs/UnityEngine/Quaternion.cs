@@ -104,8 +104,6 @@ namespace UnityEngine
             }
         }
 
-        public void Normalize() { this = normalized; }
-
         public static Quaternion LookRotation(Vector3 forward) { return LookRotation(forward, Vector3.up); }
 
         /// <summary>The rotation whose Z axis is forward and whose Y axis is as close to upwards as it can be.</summary>

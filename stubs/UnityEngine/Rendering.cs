@@ -1,5 +1,5 @@
 // Stand-in for Unity's rendering types: Color, Color32, Renderer, MeshRenderer, SkinnedMeshRenderer, LineRenderer,
-// Material, Shader, Texture, Texture2D, Camera, Light, Gizmos and LayerMask. Nothing is drawn: they hold their values.
+// Material, Shader, Texture, Camera, Light, Gizmos and LayerMask. Nothing is drawn: they hold their values.
 using System.Collections.Generic;
 using System.Globalization;
 
@@ -66,11 +66,6 @@ namespace UnityEngine
     {
         public virtual int width { get; set; }
         public virtual int height { get; set; }
-    }
-
-    public class Texture2D : Texture
-    {
-        public Texture2D(int width, int height) { this.width = width; this.height = height; }
     }
 
     public class Shader : Object

@@ -49,9 +49,6 @@ public class UIGrid : MonoBehaviour
 
 public class UITable : MonoBehaviour
 {
-    /// <summary>Cells per row; 0 puts every child on one row.</summary>
-    public int columns;
-    public Vector2 padding = Vector2.zero;
     /// <summary>Set to lay out the children on the next frame.</summary>
     public bool repositionNow;
 
@@ -64,24 +61,15 @@ public class UITable : MonoBehaviour
         }
     }
 
-    /// <summary>Rows from the top left; each cell is as large as the child's widget plus padding.</summary>
+    /// <summary>One row from the left; each cell is as wide as the child's widget.</summary>
     public void Reposition()
     {
-        float x = 0f, y = 0f, rowHeight = 0f;
-        int col = 0;
+        float x = 0f;
         foreach (Transform t in GetChildList())
         {
             UIWidget w = t.GetComponent<UIWidget>();
-            t.localPosition = new Vector3(x + padding.x, -y - padding.y, t.localPosition.z);
-            x += (w != null ? w.width : 0) + padding.x * 2f;
-            rowHeight = Mathf.Max(rowHeight, (w != null ? w.height : 0) + padding.y * 2f);
-            if (columns > 0 && ++col >= columns)
-            {
-                col = 0;
-                x = 0f;
-                y += rowHeight;
-                rowHeight = 0f;
-            }
+            t.localPosition = new Vector3(x, 0f, t.localPosition.z);
+            x += w != null ? w.width : 0;
         }
     }
 
