@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Xml;
 using UnityEngine;
 using Xunit;
 
@@ -33,12 +32,9 @@ public class BattleRulesTests : IDisposable
 
     static LogicCharacter unit(int jobId, CampEnum camp, int level = 5)
     {
-        XmlDocument row = new XmlDocument();
-        row.LoadXml("<m job=\"" + jobId + "\" level=\"" + level + "\" sl=\"1\"/>");
-        LevelMob mob = LevelMob.readXml(row.DocumentElement);
         LogicCharacter u = new GameObject("unit").AddComponent<LogicCharacter>();
         u.camp = camp;
-        u.setBattleData(new HeroBattleData(LevelHeroData.createLevelHeroData(mob, null)));
+        u.setBattleData(new HeroBattleData(UnitTests.hero(jobId, level)));
         return u;
     }
 

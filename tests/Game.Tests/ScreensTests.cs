@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Xml;
 using GameServerStub;
 using Protocol;
 using UnityEngine;
@@ -51,21 +50,11 @@ public class ScreensTests : IDisposable
         NetworkSession.instance = new NetworkSession();
     }
 
-    static Team team(CampEnum camp, Vector3 origin, Vector3 facing, bool player, int jobId, int level)
-    {
-        XmlDocument row = new XmlDocument();
-        row.LoadXml("<m job=\"" + jobId + "\" level=\"" + level + "\" sl=\"1\"/>");
-        Team team = new Team(facing, origin, player, camp);
-        team.init(new List<HeroData> { LevelHeroData.createLevelHeroData(LevelMob.readXml(row.DocumentElement), null) });
-        team.createTeam();
-        return team;
-    }
-
     // A strong knight against a weak mage in level 10101; the fight screen opens as it starts.
     static MOBAControl startFight(int knightLevel, int mageLevel)
     {
-        Team blue = team(CampEnum.CampBlue, new Vector3(-6, 0, 0), Vector3.right, true, Knight, knightLevel);
-        Team red = team(CampEnum.CampRed, new Vector3(6, 0, 0), Vector3.left, false, Mage, mageLevel);
+        Team blue = UnitTests.team(CampEnum.CampBlue, new Vector3(-6, 0, 0), Vector3.right, true, UnitTests.hero(Knight, knightLevel));
+        Team red = UnitTests.team(CampEnum.CampRed, new Vector3(6, 0, 0), Vector3.left, false, UnitTests.hero(Mage, mageLevel));
         MOBAControl game = new MOBAControl(blue, null, 0);
         PlayerGame.setCurrentGame(game, LevelDetailConfig.loadDetail(10101));
         red.startFight();
@@ -187,11 +176,9 @@ public class ScreensTests : IDisposable
         PlayerGame.setCurrentGame(game, LevelDetailConfig.loadDetail(30001));
         game.startPlay();
         EngineLoop.Frame();
-        XmlDocument row = new XmlDocument();
-        row.LoadXml("<m job=\"" + Mage + "\" level=\"30\" sl=\"1\"/>");
         LogicCharacter boss = new GameObject("boss").AddComponent<LogicCharacter>();
         boss.camp = CampEnum.CampRed;
-        boss.setBattleData(new HeroBattleData(LevelHeroData.createLevelHeroData(LevelMob.readXml(row.DocumentElement), null)));
+        boss.setBattleData(new HeroBattleData(UnitTests.hero(Mage, 30)));
         game.getEventBus().publish((int)GameEventType.SetWorldBossHP, new object[] { boss, (int)WorldBossPart.BODY });
         game.getEventBus().publish((int)GameEventType.ShowWorldBossHP, new object[0]);
         panel = WorldBossPanel.Instance;

@@ -29,14 +29,15 @@ public class UnitTests : IDisposable
         EngineLoop.Reset();
     }
 
-    static HeroData hero(int jobId, int level)
+    // A level row's hero, as a level file gives it (also used by the screen and battle-rule tests).
+    internal static HeroData hero(int jobId, int level)
     {
         XmlDocument row = new XmlDocument();
         row.LoadXml("<m job=\"" + jobId + "\" level=\"" + level + "\" sl=\"1\"/>");
         return LevelHeroData.createLevelHeroData(LevelMob.readXml(row.DocumentElement), null);
     }
 
-    static Team team(CampEnum camp, Vector3 origin, Vector3 facing, bool player, params HeroData[] heroes)
+    internal static Team team(CampEnum camp, Vector3 origin, Vector3 facing, bool player, params HeroData[] heroes)
     {
         Team team = new Team(facing, origin, player, camp);
         team.init(new List<HeroData>(heroes));
