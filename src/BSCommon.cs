@@ -13,7 +13,14 @@ public static class BSCommon
         Transform tr = go.transform.Find(path);
         if (tr == null)
         {
-            tr = findDescendant(go.transform, path);
+            foreach (Transform child in go.transform)
+            {
+                tr = UnityUtil.SearchHierarchyForBone(child, path);
+                if (tr != null)
+                {
+                    break;
+                }
+            }
         }
         return tr != null ? tr.gameObject : null;
     }
@@ -22,23 +29,6 @@ public static class BSCommon
     {
         GameObject childObj = findInChild(go, path);
         return childObj != null ? childObj.GetComponent<T>() : null;
-    }
-
-    static Transform findDescendant(Transform parent, string name)
-    {
-        foreach (Transform child in parent)
-        {
-            if (child.name == name)
-            {
-                return child;
-            }
-            Transform found = findDescendant(child, name);
-            if (found != null)
-            {
-                return found;
-            }
-        }
-        return null;
     }
 
     public static bool isChildOrSelf(Transform child, Transform parent)
