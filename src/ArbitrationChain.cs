@@ -44,22 +44,6 @@ public class ArbitrationChain : IEnumerable<Arbitration>
 		return this;
 	}
 
-	public int Count
-	{
-		get { return arbitrations.Count; }
-	}
-
-	public Arbitration this[int index]
-	{
-		get { return arbitrations[index]; }
-	}
-
-	/// <summary>The first outcome of that kind, or null.</summary>
-	public Arbitration find(ArbitrateResult result)
-	{
-		return arbitrations.Find(a => a.result == result);
-	}
-
 	/// <summary>
 	/// Tells the units what was settled (the arbiter has changed health already): damage to the
 	/// hurt unit's listeners and the dealer's count, healing, death.

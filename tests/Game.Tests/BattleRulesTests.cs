@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -114,8 +115,7 @@ public class BattleRulesTests : IDisposable
 
         ArbitrationChain chain = arbiter.calcDamage(caster, target, act(caster, 100), SkillColumn.NormalAttack);
 
-        Assert.Equal(ArbitrateResult.Missing, chain[0].result);
-        Assert.Equal(1, chain.Count);
+        Assert.Equal(ArbitrateResult.Missing, Assert.Single(chain).result);
         Assert.Equal(health, target.getHealth());
     }
 
@@ -127,8 +127,8 @@ public class BattleRulesTests : IDisposable
 
         ArbitrationChain chain = arbiter.calcDamage(caster, target, act(caster, 100, SkillColumn.capture), SkillColumn.capture);
 
-        Assert.Equal(ArbitrateResult.Dodge, chain[0].result);
-        Assert.Same(target, chain[0].getTarget(0));
+        Assert.Equal(ArbitrateResult.Dodge, chain.First().result);
+        Assert.Same(target, chain.First().getTarget(0));
     }
 
     [Theory]
@@ -143,8 +143,7 @@ public class BattleRulesTests : IDisposable
 
         ArbitrationChain chain = arbiter.calcDamage(caster, target, act(caster, skill), SkillColumn.NormalAttack);
 
-        Assert.Equal(result, chain[0].result);
-        Assert.Equal(1, chain.Count);
+        Assert.Equal(result, Assert.Single(chain).result);
         Assert.Equal(health, target.getHealth());
     }
 
@@ -171,10 +170,10 @@ public class BattleRulesTests : IDisposable
 
         ArbitrationChain chain = arbiter.calcDamage(caster, target, act(caster, 100), SkillColumn.NormalAttack);
 
-        Assert.Equal(ArbitrateResult.Absorb, chain[0].result);
-        Assert.Equal(1, chain.Count);
+        Arbitration absorb = Assert.Single(chain);
+        Assert.Equal(ArbitrateResult.Absorb, absorb.result);
         Assert.Equal(health, target.getHealth());
-        Assert.Equal(500 - chain[0].get<int>(1), attr(target, HeroAttribute.DamageShield));
+        Assert.Equal(500 - absorb.get<int>(1), attr(target, HeroAttribute.DamageShield));
     }
 
     [Fact]
@@ -349,5 +348,17 @@ public class BattleRulesTests : IDisposable
         for (int f = 0; f < 150; f++)
             EngineLoop.Frame();
         Assert.True(data.getBattleSkills().isSkillReady((int)SkillColumn.SkillB));
+    }
+}
+
+static class ArbitrationChainLookup
+{
+    // The first outcome of that kind in the chain, or null.
+    public static Arbitration find(this ArbitrationChain chain, ArbitrateResult result)
+    {
+        foreach (Arbitration a in chain)
+            if (a.result == result)
+                return a;
+        return null;
     }
 }
