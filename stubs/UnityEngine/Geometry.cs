@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.Ray, Plane, Keyframe and AnimationCurve: plain geometry values (Plane.Raycast and
-// Ray.GetPoint compute; AnimationCurve.Evaluate follows the Hermite curve through its keys).
+// Ray.GetPoint compute; an AnimationCurve only holds its keys).
 using System;
 using System.Globalization;
 
@@ -46,8 +46,6 @@ namespace UnityEngine
     {
         public float time, value, inTangent, outTangent;
 
-        public Keyframe(float time, float value) : this(time, value, 0f, 0f) { }
-
         public Keyframe(float time, float value, float inTangent, float outTangent)
         {
             this.time = time; this.value = value; this.inTangent = inTangent; this.outTangent = outTangent;
@@ -59,25 +57,5 @@ namespace UnityEngine
         public Keyframe[] keys;
 
         public AnimationCurve(params Keyframe[] keys) { this.keys = keys ?? new Keyframe[0]; }
-
-        public int length { get { return keys.Length; } }
-
-        /// <summary>The curve's value at time (clamped to the first and last keys).</summary>
-        public float Evaluate(float time)
-        {
-            if (keys.Length == 0) return 0f;
-            if (time <= keys[0].time) return keys[0].value;
-            for (int i = 1; i < keys.Length; i++)
-            {
-                Keyframe a = keys[i - 1], b = keys[i];
-                if (time > b.time) continue;
-                float dt = b.time - a.time;
-                if (dt <= 0f) return b.value;
-                float t = (time - a.time) / dt, t2 = t * t, t3 = t2 * t;
-                return (2f * t3 - 3f * t2 + 1f) * a.value + (t3 - 2f * t2 + t) * a.outTangent * dt
-                    + (-2f * t3 + 3f * t2) * b.value + (t3 - t2) * b.inTangent * dt;
-            }
-            return keys[keys.Length - 1].value;
-        }
     }
 }

@@ -110,8 +110,6 @@ namespace UnityEngine
 
         public Component GetComponent(Type type) { return owner.GetComponent(type); }
 
-        public T[] GetComponents<T>() { return owner.GetComponents<T>(); }
-
         public T GetComponentInChildren<T>() { return owner.GetComponentInChildren<T>(); }
 
         public T GetComponentInChildren<T>(bool includeInactive) { return owner.GetComponentInChildren<T>(includeInactive); }
@@ -152,8 +150,6 @@ namespace UnityEngine
         public Coroutine StartCoroutine(IEnumerator routine) { return EngineLoop.StartCoroutine(this, routine); }
 
         public void StopAllCoroutines() { EngineLoop.StopCoroutines(this); }
-
-        public void Invoke(string methodName, float time) { EngineLoop.AddInvoke(this, methodName, time, -1f); }
 
         public void InvokeRepeating(string methodName, float time, float repeatRate)
         {

@@ -19,8 +19,6 @@ namespace UnityEngine
         /// <summary>Setting it keeps the world pose, as SetParent(p, true) does.</summary>
         public Transform parent { get { return parentTr; } set { SetParent(value, true); } }
 
-        public void SetParent(Transform p) { SetParent(p, true); }
-
         public void SetParent(Transform p, bool worldPositionStays)
         {
             if (ReferenceEquals(p, parentTr)) return;
@@ -90,17 +88,6 @@ namespace UnityEngine
         public void Translate(Vector3 translation, Space relativeTo)
         {
             position += relativeTo == Space.Self ? TransformDirection(translation) : translation;
-        }
-
-        public void Rotate(Vector3 eulers) { Rotate(eulers, Space.Self); }
-
-        public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z), Space.Self); }
-
-        public void Rotate(Vector3 eulers, Space relativeTo)
-        {
-            Quaternion q = Quaternion.Euler(eulers);
-            if (relativeTo == Space.Self) localRotation = localRotation * q;
-            else rotation = q * rotation;
         }
 
         public void LookAt(Transform target) { LookAt(target.position, Vector3.up); }
