@@ -1,3 +1,6 @@
+using Protocol;
+using UnityEngine;
+
 /// <summary>
 /// The campaign map: the normal or elite maps (isElite) and a level's battle info. Opened from
 /// the city gate, tasks and the level nodes.
@@ -43,5 +46,19 @@ public class BattleUIMgr : UIViewBase
     {
         infoLevelId = levelId;
         GoUtil.child(gameObject, "BattleInfoPanel").SetActive(true);
+        UIEventListener.Get(GoUtil.child(gameObject, "BattleInfoPanel/FightBtn")).onClick = fightClick;
+    }
+
+    // The server takes the level's stamina and lets the player fight it.
+    void fightClick(GameObject go)
+    {
+        NetworkMsg.fightLevel(infoLevelId, delegate (object resp, int errCode)
+        {
+            FightLevelResp fight = resp as FightLevelResp;
+            if (errCode != 0 || fight.reqResult != 0)
+                return;
+            Player.getPlayBaseInfo().staminaPoint = fight.playerStamina;
+            PlayerGame.startLevel(fight.levelId);
+        });
     }
 }

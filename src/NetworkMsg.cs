@@ -195,6 +195,13 @@ public static class NetworkMsg
         return send(MessageCommand.GetLevelStarAwardCommand, req, typeof(GetLevelStarAwardResp), handler);
     }
 
+    public static Request fightLevel(int levelId, NetworkSession.NetworkMsgHandler handler)
+    {
+        FightLevelReq req = new FightLevelReq();
+        req.levelId = levelId;
+        return send(MessageCommand.FightLevelCommand, req, typeof(FightLevelResp), handler);
+    }
+
     public static Request getFightLootReq(FightLootReq req, NetworkSession.NetworkMsgHandler handler)
     {
         return send(MessageCommand.FightLootCommand, req, typeof(FightLootResp), handler);

@@ -19,6 +19,48 @@ public static class PlayerGame
         currentLevel = level;
     }
 
+    /// <summary>
+    /// Plays a campaign level the server let the player fight: its scene placed, the player's
+    /// PVE heroes as the team, the fight screen opened.
+    /// </summary>
+    public static MOBAControl startLevel(int levelId)
+    {
+        LevelDetailConfig level = LevelDetailConfig.loadDetail(levelId);
+        placeScene(level);
+        SceneBuilder.init(level);
+        Team team = new Team(Vector3.right, Vector3.zero, true, CampEnum.CampBlue);
+        team.init(new List<HeroData>(Player.getHeroTable().getHeroList(PlayerTeamTypes.PVE)));
+        team.createTeam();
+        MOBAControl game = new MOBAControl(team, SceneBuilder.Instance, 0);
+        setCurrentGame(game, level);
+        game.startPlay();
+        return game;
+    }
+
+    /// <summary>
+    /// The level's scene objects, which the client's scenes hold and the level file gives no
+    /// place for: one stage anchor per stage in a row along the road, each tower beside the road
+    /// half-way before its stage.
+    /// </summary>
+    public static void placeScene(LevelDetailConfig level)
+    {
+        for (int i = 1; i <= level.stageList.Count; i++)
+        {
+            StageAnchor anchor = new GameObject("s" + i).AddComponent<StageAnchor>();
+            anchor.stageIndex = i;
+            anchor.transform.position = new Vector3(14 * i, 0, 0);
+        }
+        int t = 0;
+        foreach (TowerConfig tower in level.towerList.Values)
+        {
+            Building building = new GameObject(tower.Id).AddComponent<Building>();
+            building.buildingID = tower.Id;
+            building.buildingType = tower.towerType;
+            building.camp = CampEnum.CampRed;
+            building.transform.position = new Vector3(14 * ++t - 7, 0, 3);
+        }
+    }
+
     public static IGame getCurrentGame()
     {
         return currentGame;

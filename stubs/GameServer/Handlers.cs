@@ -49,6 +49,7 @@ namespace GameServerStub
             server.on(MessageCommand.SWeepLevelCommand, typeof(SWeepLevelReq), sweep);
             server.on(MessageCommand.GetLevelStarAwardCommand, typeof(GetLevelStarAwardReq), starAward);
             server.on(MessageCommand.GetPVEHelperCommand, typeof(GetPVEHelperReq), helpers);
+            server.on(MessageCommand.FightLevelCommand, typeof(FightLevelReq), fightLevel);
             server.on(MessageCommand.FightLootCommand, typeof(FightLootReq), fightLoot);
             server.on(MessageCommand.WBReviveCommand, typeof(WBReviveReq), worldBossRevive);
             server.on(MessageCommand.GetMyRobRecordCommand, typeof(GetMyRobRecordReq), robRecords);
@@ -273,6 +274,23 @@ namespace GameServerStub
             resp.playerStamina = player.data.stamina;
             resp.robFlag = player.robFlag;
             resp.leftDoubleTimes = -1;
+            return new Reply(resp);
+        }
+
+        // A campaign fight costs what a sweep of the level costs.
+        static Reply fightLevel(PlayerState player, object request, Connection connection)
+        {
+            FightLevelReq req = (FightLevelReq)request;
+            if (player.data.stamina < player.world.pve.sweepStamina)
+            {
+                return new Reply(null, Errors.LackStamina);
+            }
+            player.data.stamina -= player.world.pve.sweepStamina;
+            FightLevelResp resp = new FightLevelResp();
+            resp.levelId = req.levelId;
+            resp.reqResult = 0;
+            resp.roomId = "";
+            resp.playerStamina = player.data.stamina;
             return new Reply(resp);
         }
 

@@ -476,4 +476,39 @@ public class ScreensTests : IDisposable
         Assert.Equal(Text.getText("CorrespondingLevel"), tip());
         Assert.Equal(10101, BattleUIMgr.instance.infoLevelId);
     }
+
+    [Fact]
+    public void TheFightButtonOfAReachedStagesBattleInfoStartsTheLevelWithThePlayersHeroesAndPlaysItToTheEnd()
+    {
+        foreach (int job in new[] { Knight, Mage })
+        {
+            HeroDataProto hero = new HeroDataProto();
+            hero.UID = "h" + job;
+            hero.jobId = job;
+            hero.level = 60;
+            hero.evolve = 1;
+            Player.getHeroTable().addHero(hero);
+        }
+        BattleUIMgr.GotoNormalMap();
+        BigLevelItem passed = stage(10101, false, LevelStateEnum.Passed);
+        EngineLoop.Frame();
+        passed.gameObject.SendMessage("OnClick");
+        GoUtil.child(BattleUIMgr.instance.gameObject, "BattleInfoPanel/FightBtn").SendMessage("OnClick");
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+
+        MOBAControl game = Assert.IsType<MOBAControl>(PlayerGame.getCurrentGame());
+        Assert.Equal(10101, PlayerGame.getCurrentLevelId());
+        Assert.Equal(90, Player.getPlayBaseInfo().staminaPoint);
+        Assert.True(UIManager.inst.getView<AddScriptForFightUINew>().gameObject.activeSelf);
+        bool? won = null;
+        game.getEventBus().eventListener += (gameEvent, args) =>
+        {
+            if (gameEvent == (int)GameEventType.GameComplete)
+                won = (bool)args[0];
+        };
+        game.autoFight = true;
+        for (int frame = 0; won == null && frame < 30 * 300; frame++)
+            EngineLoop.Frame();
+        Assert.True(won);
+    }
 }

@@ -82,19 +82,9 @@ public class UnitTests : IDisposable
     [Fact]
     public void ALevelsStagesAndTowerWaitInPlaceAndAnAutoFightingTeamClearsThemOneByOne()
     {
-        // The scene's objects: the three stage anchors and the arrow tower t1 by the road.
+        // The scene's objects: the three stage anchors and the towers t1 and t2 by the road.
         LevelDetailConfig level = LevelDetailConfig.loadDetail(10101);
-        for (int i = 1; i <= 3; i++)
-        {
-            StageAnchor anchor = new GameObject("s" + i).AddComponent<StageAnchor>();
-            anchor.stageIndex = i;
-            anchor.transform.position = new Vector3(14 * i, 0, 0);
-        }
-        Building building = new GameObject("t1").AddComponent<Building>();
-        building.buildingID = "t1";
-        building.buildingType = BuildingType.ArrowTower;
-        building.camp = CampEnum.CampRed;
-        building.transform.position = new Vector3(21, 0, 3);
+        PlayerGame.placeScene(level);
         SceneBuilder.init(level);
         MobaStage stages = SceneBuilder.Instance.mobaStage;
         ITower tower = UnitSpawner.getTower("t1");
