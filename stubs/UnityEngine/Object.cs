@@ -151,6 +151,8 @@ namespace UnityEngine
 
         public void StopAllCoroutines() { EngineLoop.StopCoroutines(this); }
 
+        public void Invoke(string methodName, float time) { EngineLoop.AddInvoke(this, methodName, time, -1f); }
+
         public void InvokeRepeating(string methodName, float time, float repeatRate)
         {
             EngineLoop.AddInvoke(this, methodName, time, repeatRate);
