@@ -24,13 +24,14 @@ public class GameMain : MonoBehaviour
         TableLoader.loadAll();
         // 2. server address, connect, log in
         login();
-        // 3. player and its managers: base data from the login reply, then the campaign progress
+        // 3. player and its managers: base data from the login reply; online, the campaign progress,
+        // then the other managers' server pushes and first requests
         Player.create(loginData);
         if (loginData != null)
+        {
             Player.getPVEManager().tryGetPVEData();
-        // 3. the other managers: their server pushes, then their first requests
-        if (loginData != null)
             startManagers();
+        }
         // 4. UI: the main view, then the loading view closes.
         UIManager.inst.openMainView();
 
