@@ -187,7 +187,7 @@ public class FriendBook
                 return resp;
             }
             case MessageCommand.DonateAllFriendPhysicalCommand:
-                foreach (int id in withStatus(FriendStatusEnum.IsFriend))
+                foreach (int id in relations.Keys)
                 {
                     donate(id);
                 }
@@ -308,10 +308,11 @@ public class FriendBook
         return null;
     }
 
+    // Friends and the players invited get stamina, as FriendManager lists them (getMyFriendList).
     bool donate(int id)
     {
         Relation r = relation(id);
-        if (r.status != FriendStatusEnum.IsFriend || r.receive)
+        if ((r.status != FriendStatusEnum.IsFriend && r.status != FriendStatusEnum.WaitAccept) || r.receive)
         {
             return false;
         }

@@ -246,7 +246,8 @@ public class PVEManager
     {
         NetworkMsg.getSWeepLevelReq(levelId, sweepNum, delegate (object resp, int errCode)
         {
-            if (errCode != 0)
+            // A lack of sweep tickets or stamina goes on to its own branch below.
+            if (errCode != 0 && errCode != 1203 && errCode != 1202)
             {
                 Log.error("net", "tryGetSweepData(), failed,errCode: " + errCode);
                 return;

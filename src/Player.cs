@@ -30,14 +30,17 @@ public static class Player
     private static KofDataManager kofDataManager;
 
     /// <summary>
-    /// Starts a fresh player with its managers; its base data comes from the login reply, or
-    /// stays at the defaults while offline (login null).
+    /// Starts a fresh player with its managers; its base data and heroes come from the login
+    /// reply, or stay at the defaults while offline (login null).
     /// </summary>
     public static void create(LoginResp login)
     {
         baseInfo = new PlayerBaseInfo();
+        heroTable = new PlayerHeroTable();
         if (login != null)
         {
+            foreach (HeroDataProto hero in login.heroes)
+                heroTable.addHero(hero);
             baseInfo.userId = login.userId;
             baseInfo.name = login.name;
             baseInfo.lv = login.lv;
@@ -48,7 +51,6 @@ public static class Player
             baseInfo.guildId = login.guildId;
             baseInfo.vipLevel = login.vipLevel;
         }
-        heroTable = new PlayerHeroTable();
         bag.Clear();
         pveManager = new PVEManager();
         plunderManager = new PlunderManager();

@@ -26,7 +26,7 @@ namespace Protocol
 	public partial class LoginResp : global::ProtoBuf.IExtensible
 	{
 		/// <summary>
-		/// The player's base data the login answers with.
+		/// The player's base data and heroes the login answers with.
 		/// </summary>
 		public LoginResp() {}
 		
@@ -92,6 +92,12 @@ namespace Protocol
 		{
 			get { return _vipLevel; }
 			set { _vipLevel = value; }
+		}
+		private readonly global::System.Collections.Generic.List<HeroDataProto> _heroes = new global::System.Collections.Generic.List<HeroDataProto>();
+		[global::ProtoBuf.ProtoMember(10, Name=@"heroes", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<HeroDataProto> heroes
+		{
+			get { return _heroes; }
 		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

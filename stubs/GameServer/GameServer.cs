@@ -36,10 +36,15 @@ namespace GameServerStub
         readonly Dictionary<int, Command> commands = new Dictionary<int, Command>();
         readonly List<Connection> connections = new List<Connection>();
         TcpListener listener;
+        // The quests' conditions (quest.xml), which the requests the server handles advance.
+        public readonly TaskDataManager quests = new TaskDataManager();
 
         public GameServer(string worldText)
         {
             this.worldText = worldText;
+            // The client's tables, whose rules the answers follow.
+            TableLoader.loadAll();
+            quests.Init();
             on(MessageCommand.LoginCommand, typeof(LoginReq), login);
             Handlers.register(this);
         }
@@ -127,18 +132,50 @@ namespace GameServerStub
             connection.send(frame.command, frame.requestId, reply);
         }
 
-        Reply login(PlayerState unused, object request, Connection connection)
+        // The state of the world's player with that platform id, made from the world data at its
+        // first need; null for one the world does not hold.
+        PlayerState state(string platformId)
         {
-            string platformId = ((LoginReq)request).platformId;
             PlayerState player;
             if (!players.TryGetValue(platformId, out player))
             {
                 player = PlayerState.create(worldText, platformId);
-                if (player == null)
+                if (player != null)
                 {
-                    return new Reply(null, Errors.Refused);
+                    players[platformId] = player;
                 }
-                players[platformId] = player;
+            }
+            return player;
+        }
+
+        /// <summary>The state of the world's player with that user id; null for the other players.</summary>
+        public PlayerState player(int userId)
+        {
+            PlayerData data = WorldData.parse(worldText).players.Find(p => p.userId == userId);
+            return data == null ? null : state(data.platformId);
+        }
+
+        /// <summary>Pushes a message to every connection logged in as that player.</summary>
+        public void push(PlayerState player, int command, object message)
+        {
+            lock (connections)
+            {
+                foreach (Connection c in connections)
+                {
+                    if (c.player == player)
+                    {
+                        c.push(command, message);
+                    }
+                }
+            }
+        }
+
+        Reply login(PlayerState unused, object request, Connection connection)
+        {
+            PlayerState player = state(((LoginReq)request).platformId);
+            if (player == null)
+            {
+                return new Reply(null, Errors.Refused);
             }
             connection.player = player;
             PlayerData p = player.data;
@@ -152,13 +189,14 @@ namespace GameServerStub
             resp.friendPoint = player.friendNumMax;
             resp.guildId = p.guildId;
             resp.vipLevel = p.vipLevel;
+            resp.heroes.AddRange(p.heroes);
             return new Reply(resp);
         }
     }
 
     public class Connection
     {
-        readonly GameServer server;
+        public readonly GameServer server;
         readonly Socket socket;
         public PlayerState player;
 

@@ -1,6 +1,7 @@
 // Stands in for the game server's game rules: the answer to each command the client sends.
 using System;
 using System.Collections.Generic;
+using ProtoBuf;
 using Protocol;
 
 namespace GameServerStub
@@ -12,6 +13,8 @@ namespace GameServerStub
         public const int Drawn = 3;
         public const int NormalLevel = 1;
         public const int DiamondCost = 4;
+        // Common quests (quest.xml cond 100) count what their condx names: 1 time online, 2 summons.
+        public const int SummonQuest = 2;
 
         public static void register(GameServer server)
         {
@@ -25,8 +28,6 @@ namespace GameServerStub
                 { MessageCommand.DonateAllFriendPhysicalCommand, typeof(DonateAllFriendPhysicalReq) },
                 { MessageCommand.ReceiveFriendPhysicalCommand, typeof(ReceiveFriendPhysicalReq) },
                 { MessageCommand.ReceiveAllFriendPhysicalCommand, typeof(ReceiveAllFriendPhysicalReq) },
-                { MessageCommand.AcceptInviteFriendCommand, typeof(AcceptInviteFriendReq) },
-                { MessageCommand.RemoveBatchFriendCommand, typeof(MultiRemoveFriendReq) },
                 { MessageCommand.BanFriendCommand, typeof(BanFriendReq) },
                 { MessageCommand.SearchAndBanFriend, typeof(SeachAndBanFriendReq) },
                 { MessageCommand.AddFriendCountCommand, typeof(AddFriendCountReq) },
@@ -37,6 +38,8 @@ namespace GameServerStub
                 server.on(command, request.Value, (player, req, connection) => friend(player, command, req));
             }
             server.on(MessageCommand.InviteBatchFriendCommand, typeof(MultiInviteFriendReq), invite);
+            server.on(MessageCommand.AcceptInviteFriendCommand, typeof(AcceptInviteFriendReq), accept);
+            server.on(MessageCommand.RemoveBatchFriendCommand, typeof(MultiRemoveFriendReq), remove);
             server.on(MessageCommand.GetTaskDataCommand, typeof(GetTaskDataReq), getTaskData);
             server.on(MessageCommand.GetTaskAwardCommand, typeof(GetTaskRewardReq), getTaskAward);
             server.on(MessageCommand.GetTaskPointsAwardCommand, typeof(GetTaskPointsRewardReq), getTaskPointsAward);
@@ -57,32 +60,88 @@ namespace GameServerStub
             server.on(MessageCommand.GetAccumulatedResAwardCommand, typeof(GetAccumulatedResAwardReq), takeResourceBack);
         }
 
+        // A collected stamina gift gives the player the stamina the client counts for one.
         static Reply friend(PlayerState player, int command, object request)
         {
+            int gifts = player.receiveGiftTimes;
             int errCode;
             object resp = player.answer(command, request, out errCode);
+            player.data.stamina += (player.receiveGiftTimes - gifts) * FormulaTable.g_nFriendSendFlag;
             return new Reply(resp, errCode);
         }
 
-        // Players who accept invitations at once become friends, and the client hears it by push.
+        // An invited player of the world hears it by push; the others who accept invitations at
+        // once become friends.
         static Reply invite(PlayerState player, object request, Connection connection)
         {
             Reply reply = friend(player, MessageCommand.InviteBatchFriendCommand, request);
             foreach (int id in ((MultiInviteFriendResp)reply.body).idList)
             {
-                if (player.others[id].acceptsInvites)
+                PlayerState invited = connection.server.player(id);
+                if (invited != null)
                 {
-                    player.setStatus(id, FriendStatusEnum.IsFriend);
-                    GetFriendDateResp all = (GetFriendDateResp)player.answer(MessageCommand.GetFriendCommand, null, out _);
-                    BecomeFriendResp push = new BecomeFriendResp();
-                    push.friendData = all.friendData.Find(f => f.id == id);
-                    connection.push(MessageCommand.BecomeFriendsCommand, push);
+                    invited.setStatus(player.data.userId, FriendStatusEnum.Request);
+                    connection.server.push(invited, MessageCommand.FriendInviteCommand, new FriendInviteResp());
+                }
+                else if (player.others[id].acceptsInvites)
+                {
+                    befriend(connection.server, player, id);
                 }
             }
             return reply;
         }
 
-        static BattleLootProto loot(IEnumerable<ItemDropProto> drops, int times = 1)
+        // The player becomes a friend of id and hears it by push.
+        static void befriend(GameServer server, PlayerState player, int id)
+        {
+            player.setStatus(id, FriendStatusEnum.IsFriend);
+            GetFriendDateResp all = (GetFriendDateResp)player.answer(MessageCommand.GetFriendCommand, null, out _);
+            BecomeFriendResp push = new BecomeFriendResp();
+            push.friendData = all.friendData.Find(f => f.id == id);
+            server.push(player, MessageCommand.BecomeFriendsCommand, push);
+        }
+
+        // An inviter of the world hears that the player accepted; a refused one is left out.
+        static Reply accept(PlayerState player, object request, Connection connection)
+        {
+            Reply reply = friend(player, MessageCommand.AcceptInviteFriendCommand, request);
+            foreach (FriendAcceptInviteProto invite in ((AcceptInviteFriendResp)reply.body).inviteList)
+            {
+                PlayerState inviter = connection.server.player(invite.id);
+                if (inviter != null && invite.accept == (int)FriendAcceptEnum.Yes)
+                {
+                    befriend(connection.server, inviter, player.data.userId);
+                }
+                else if (inviter != null)
+                {
+                    inviter.relations.Remove(player.data.userId);
+                }
+            }
+            return reply;
+        }
+
+        // A removed player of the world loses the friend too and hears it by push.
+        static Reply remove(PlayerState player, object request, Connection connection)
+        {
+            Reply reply = friend(player, MessageCommand.RemoveBatchFriendCommand, request);
+            foreach (int id in ((MultiRemoveFriendResp)reply.body).idList)
+            {
+                PlayerState removed = connection.server.player(id);
+                if (removed != null)
+                {
+                    removed.relations.Remove(player.data.userId);
+                    DefriendResp push = new DefriendResp();
+                    push.friendId = player.data.userId;
+                    connection.server.push(removed, MessageCommand.DefriendCommmand, push);
+                }
+            }
+            return reply;
+        }
+
+        // Pays the drops into the player's state and lists them as a reply's loot: gold, stamina
+        // and diamonds add up, each hero is a new one with its own uid. Items and experience the
+        // server does not keep.
+        static BattleLootProto pay(PlayerState player, IEnumerable<ItemDropProto> drops, int times = 1)
         {
             BattleLootProto loot = new BattleLootProto();
             foreach (ItemDropProto drop in drops)
@@ -91,10 +150,39 @@ namespace GameServerStub
                 d.dropType = drop.dropType;
                 d.subType = drop.subType;
                 d.count = drop.count * times;
-                d.dropHero = drop.dropHero;
+                if (drop.dropHero != null)
+                {
+                    d.dropHero = Serializer.DeepClone(drop.dropHero);
+                    d.dropHero.UID = player.data.userId + "-" + (player.data.heroes.Count + 1);
+                    player.data.heroes.Add(d.dropHero);
+                }
+                player.data.gold += d.dropType == DropType.dropGold ? d.count : 0;
+                player.data.stamina += d.dropType == DropType.stamina ? d.count : 0;
+                player.diamond += d.dropType == DropType.diamond ? d.count : 0;
                 loot.lootItems.Add(d);
             }
             return loot;
+        }
+
+        // Advances the player's open quests whose quest.xml condition the request met, and pushes
+        // them to the player (504).
+        static void advance(PlayerState player, Connection connection, TaskCompleteType type, int condx)
+        {
+            TaskDataUpdateInform inform = new TaskDataUpdateInform();
+            foreach (Quest quest in player.world.quests)
+            {
+                TaskInfo rule = connection.server.quests.FindTaskDataByID(quest.data.id);
+                if (rule != null && rule.taskCompleteType == type && rule.condx == condx && quest.data.status == (int)TaskState.Unfinish)
+                {
+                    quest.data.step++;
+                    quest.data.status = quest.data.step >= rule.neededCount ? CanDraw : quest.data.status;
+                    inform.taskDatas.Add(quest.data);
+                }
+            }
+            if (inform.taskDatas.Count > 0)
+            {
+                connection.server.push(player, MessageCommand.NotifyUpdateTasksCommand, inform);
+            }
         }
 
         static ItemCostProto diamondCost(PlayerState player, int count)
@@ -128,7 +216,7 @@ namespace GameServerStub
             }
             quest.data.status = Drawn;
             player.world.taskPoints += quest.points;
-            resp.rewardLoot = loot(quest.awards);
+            resp.rewardLoot = pay(player, quest.awards);
             ItemDropProto points = new ItemDropProto();
             points.dropType = 15;
             points.count = quest.points;
@@ -148,7 +236,7 @@ namespace GameServerStub
                 return new Reply(resp);
             }
             chest.flag = 1;
-            resp.rewardLoot = loot(chest.awards);
+            resp.rewardLoot = pay(player, chest.awards);
             return new Reply(resp);
         }
 
@@ -189,13 +277,25 @@ namespace GameServerStub
             player.data.canSign = false;
             resp.count = player.data.signCount;
             resp.canSign = false;
-            resp.awards = loot(new[] { drop });
+            resp.awards = pay(player, new[] { drop });
             return new Reply(resp);
+        }
+
+        // A free draw's wait counts down by the clock: its end is kept, the time left read from it.
+        static void countDown(PlayerState player, SummonDataProto type)
+        {
+            DateTime end;
+            if (!player.freeSummonAt.TryGetValue(type.summonType, out end))
+            {
+                end = player.freeSummonAt[type.summonType] = DateTime.UtcNow.AddSeconds(type.nextFreeTimeLeft);
+            }
+            type.nextFreeTimeLeft = Math.Max(0, (int)Math.Ceiling((end - DateTime.UtcNow).TotalSeconds));
         }
 
         static Reply getSummonData(PlayerState player, object request, Connection connection)
         {
             GetSummonDataResp resp = new GetSummonDataResp();
+            player.world.summon.types.ForEach(type => countDown(player, type));
             resp.summonData.AddRange(player.world.summon.types);
             return new Reply(resp);
         }
@@ -207,6 +307,10 @@ namespace GameServerStub
             SummonData summon = player.world.summon;
             SummonDataProto type = summon.types.Find(t => t.summonType == req.summonType);
             bool free = req.freeSummon != 0;
+            if (type != null)
+            {
+                countDown(player, type);
+            }
             if (type == null || type.leftTimesDaily <= 0 || summon.pool.Count == 0
                 || (free && (type.nextFreeTimeLeft > 0 || type.freeUsed >= type.freeTotal))
                 || (!free && player.diamond < type.summonPrice))
@@ -218,12 +322,13 @@ namespace GameServerStub
             {
                 type.freeUsed++;
                 type.nextFreeTimeLeft = summon.freeCooldown;
+                player.freeSummonAt[type.summonType] = DateTime.UtcNow.AddSeconds(summon.freeCooldown);
             }
             else
             {
                 resp.costItems.Add(diamondCost(player, type.summonPrice));
             }
-            resp.battleLoot = loot(new[] { summon.pool[type.totalSummonCount % summon.pool.Count] });
+            resp.battleLoot = pay(player, new[] { summon.pool[type.totalSummonCount % summon.pool.Count] });
             type.totalSummonCount++;
             type.leftTimesDaily--;
             resp.summonType = type.summonType;
@@ -231,6 +336,7 @@ namespace GameServerStub
             resp.nextPrice = type.summonPrice;
             resp.nextFreeTimeLeft = type.nextFreeTimeLeft;
             resp.leftTimesDaily = type.leftTimesDaily;
+            advance(player, connection, TaskCompleteType.Common, SummonQuest);
             return new Reply(resp);
         }
 
@@ -268,7 +374,7 @@ namespace GameServerStub
             {
                 SWeepResultProto result = new SWeepResultProto();
                 result.levelId = req.levelId;
-                result.battleLoot = loot(pve.sweepLoot);
+                result.battleLoot = pay(player, levelLoot(pve, req.levelId));
                 resp.sweepResults.Add(result);
             }
             resp.playerStamina = player.data.stamina;
@@ -277,10 +383,29 @@ namespace GameServerStub
             return new Reply(resp);
         }
 
-        // A campaign fight costs what a sweep of the level costs.
+        static List<ItemDropProto> levelLoot(PveData pve, int levelId)
+        {
+            List<ItemDropProto> loot;
+            return pve.levelLoot.TryGetValue(levelId, out loot) ? loot : new List<ItemDropProto>();
+        }
+
+        // A level is reached up to the next one after the last won of its kind, as
+        // PVEManager.islLevelOpen has it.
+        static bool reached(PveData pve, int levelId)
+        {
+            int kind = levelId / 10000;
+            int last = kind == 1 ? pve.finalNormalLevelId : kind == 2 ? pve.finalEliteLevelId : levelId;
+            return LevelTable.getLevelConfig(levelId) != null && levelId <= LevelTable.getNextIZoneLevelId(last == 0 ? kind * 10000 + 100 : last);
+        }
+
+        // A campaign fight of a reached level costs what a sweep of the level costs.
         static Reply fightLevel(PlayerState player, object request, Connection connection)
         {
             FightLevelReq req = (FightLevelReq)request;
+            if (!reached(player.world.pve, req.levelId))
+            {
+                return new Reply(null, Errors.Refused);
+            }
             if (player.data.stamina < player.world.pve.sweepStamina)
             {
                 return new Reply(null, Errors.LackStamina);
@@ -294,7 +419,8 @@ namespace GameServerStub
             return new Reply(resp);
         }
 
-        // A won fight gives what a sweep of the level gives; a lost one nothing.
+        // A won fight gives what a sweep of the level gives and counts for the quests to win it; a
+        // lost one nothing.
         static Reply fightLoot(PlayerState player, object request, Connection connection)
         {
             FightLootReq req = (FightLootReq)request;
@@ -302,7 +428,8 @@ namespace GameServerStub
             resp.levelId = req.levelId;
             if (req.battleResult == 1)
             {
-                resp.battleLoot = loot(player.world.pve.sweepLoot);
+                resp.battleLoot = pay(player, levelLoot(player.world.pve, req.levelId));
+                advance(player, connection, req.levelId / 10000 == 2 ? TaskCompleteType.PassEliteCustoms : TaskCompleteType.PassCustoms, req.levelId);
             }
             return new Reply(resp);
         }
@@ -364,7 +491,7 @@ namespace GameServerStub
             info.star6 |= req.star == 6;
             info.star12 |= req.star == 12;
             info.star18 |= req.star == 18;
-            resp.battleLoot = loot(pve.starLoot);
+            resp.battleLoot = pay(player, pve.starLoot);
             return new Reply(resp);
         }
 
@@ -400,7 +527,7 @@ namespace GameServerStub
             GetAccumulatedResAwardResp resp = new GetAccumulatedResAwardResp();
             resp.resInfo.Add(back.info);
             resp.costItems.Add(diamondCost(player, back.pricePerTime * req.times));
-            resp.battleLoot = loot(new[] { back.awardPerTime }, req.times);
+            resp.battleLoot = pay(player, new[] { back.awardPerTime }, req.times);
             return new Reply(resp);
         }
     }

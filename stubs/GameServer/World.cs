@@ -1,4 +1,5 @@
 // Stands in for the game server's database: the world data file and each player's state in it.
+using System;
 using System.Collections.Generic;
 using System.Text.Json;
 using System.Text.Json.Serialization;
@@ -18,6 +19,7 @@ namespace GameServerStub
         public string name;
         public int level, diamond, gold, stamina, friendNumMax, guildId, vipLevel;
         public List<FriendLink> friends = new List<FriendLink>();
+        public List<HeroDataProto> heroes = new List<HeroDataProto>();
         public int signCount;
         public bool canSign;
     }
@@ -56,7 +58,8 @@ namespace GameServerStub
         public List<LevelInfoProto> eliteLevels = new List<LevelInfoProto>();
         public List<LevelStarAwardInfoProto> normalStarAwards = new List<LevelStarAwardInfoProto>();
         public List<LevelStarAwardInfoProto> eliteStarAwards = new List<LevelStarAwardInfoProto>();
-        public List<ItemDropProto> sweepLoot = new List<ItemDropProto>();
+        // What a won fight or a sweep of the level gives, by level id.
+        public Dictionary<int, List<ItemDropProto>> levelLoot = new Dictionary<int, List<ItemDropProto>>();
         public List<ItemDropProto> starLoot = new List<ItemDropProto>();
         public List<HelperInfoProto> helpers = new List<HelperInfoProto>();
     }
@@ -115,6 +118,8 @@ namespace GameServerStub
         public Dictionary<int, OtherPlayer> others = new Dictionary<int, OtherPlayer>();
         // Revives bought in today's world-boss fight.
         public int worldBossRevives;
+        // When each summon type's free draw is ready again, by summon type.
+        public Dictionary<int, DateTime> freeSummonAt = new Dictionary<int, DateTime>();
 
         public static PlayerState create(string worldText, string platformId)
         {
@@ -132,6 +137,20 @@ namespace GameServerStub
                 player.players[other.profile.id] = other.profile;
                 player.heroes[other.profile.id] = other.heroes;
                 player.others[other.profile.id] = other;
+            }
+            // The world's other players can be found, invited and looked at as well.
+            foreach (PlayerData other in world.players)
+            {
+                if (other != data)
+                {
+                    FriendDataProto profile = new FriendDataProto();
+                    profile.id = other.userId;
+                    profile.name = other.name;
+                    profile.level = other.level;
+                    profile.vipLevel = other.vipLevel;
+                    player.players[other.userId] = profile;
+                    player.heroes[other.userId] = other.heroes;
+                }
             }
             foreach (FriendLink link in data.friends)
             {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Protocol;
+using xclient;
 using Xunit;
 
 // The managers as the start makes them: the player from the login reply, the campaign progress,
@@ -74,6 +75,32 @@ public class ManagerTests : IDisposable
         Assert.Equal(FriendStatusEnum.IsFriend, friends.getFriend(2006).status);
         Assert.Equal(FriendStatusEnum.Stranger, friends.getFriend(2007).status);
         Assert.DoesNotContain(friends.getRecommendFriendList(), f => f.id == 2006 || f.id == 2007);
+    }
+
+    [Fact]
+    public void AnotherPlayersInvitationReachesTheFriendListByPush()
+    {
+        // Brom logs in on a second connection and invites Ayla, logged in on this one.
+        NetworkSession brom = new NetworkSession();
+        Assert.True(brom.connect("127.0.0.1", net.port));
+        LoginReq login = new LoginReq();
+        login.platformId = "second";
+        Assert.True(brom.waitFor(brom.send(MessageCommand.LoginCommand, login, typeof(LoginResp), (r, errCode) => { }), 5000));
+        MultiInviteFriendReq invite = new MultiInviteFriendReq();
+        invite.idList.Add(10001);
+        Assert.True(brom.waitFor(brom.send(MessageCommand.InviteBatchFriendCommand, invite, typeof(MultiInviteFriendResp), (r, errCode) => { }), 5000));
+        brom.close();
+
+        FriendManager friends = Player.getFriendManager();
+        for (int i = 0; i < 1000 && friends.getFriend(10002) == null; i++)
+        {
+            net.session.update();
+            drain();
+            System.Threading.Thread.Sleep(1);
+        }
+        Assert.Equal(FriendStatusEnum.Request, friends.getFriend(10002).status);
+        Assert.Equal("Brom", friends.getFriend(10002).name);
+        Assert.True(Player.getNewMessageManager().hasMessageByType(NewMessageType.Friend));
     }
 
     [Fact]
@@ -185,17 +212,22 @@ public class ManagerTests : IDisposable
     }
 
     [Fact]
-    public void ASummonTakesItsPriceAndBringsTheHero()
+    public void ASummonTakesItsPriceAndBringsANewHeroEachTime()
     {
         SummonManager summon = Player.getSummonManager();
         net.wait(summon.SummonItemData((int)SummonType.summonDiamond, 0));
 
         Assert.Equal(login.diamond - 280, info.diamond);
-        Assert.NotNull(Player.getHeroTable().getHeroData("s1"));
+        Assert.Equal(101, Player.getHeroTable().getHeroData("10001-4").getJobId());
         Assert.Equal(DropType.hero, summon.SummonItemList.Single().dropType);
         SummonInfo diamond = summon.getSummonInfoByType(SummonType.summonDiamond);
         Assert.Equal(1, diamond.totalSummonCount);
         Assert.Equal(9, diamond.leftTimesDaily);
+
+        // The other summon draws a hero of the same job: a second one beside the first.
+        net.wait(summon.SummonItemData((int)SummonType.summonItem, 1));
+        Assert.Equal(101, Player.getHeroTable().getHeroData("10001-5").getJobId());
+        Assert.Equal(5, Player.getHeroTable().getHeroList(PlayerTeamTypes.PVE).Count);
     }
 
     [Fact]
@@ -246,7 +278,7 @@ public class ManagerTests : IDisposable
         Assert.Equal(4, sign.signCount);
         Assert.Single(sign.awardList);
         Assert.Equal(1, summon.getSummonInfoByType(SummonType.summonDiamond).freeUsed);
-        Assert.Equal("s1", summon.SummonItemList.Single().summonHero.UID);
+        Assert.Equal("10001-4", summon.SummonItemList.Single().summonHero.UID);
         Assert.Equal(diamond, info.diamond);
         Assert.Equal(gold, info.gold);
     }
@@ -277,28 +309,29 @@ public class ManagerTests : IDisposable
     }
 
     [Fact]
-    public void KofListsThePlayersHeroesStrongestFirst()
+    public void ALoginAgainShowsWhatClaimsASummonAndASweepGaveAndTook()
     {
-        foreach (HeroDataProto hero in new[] { hero("mage10", 2, 10), hero("knight5", 1, 5), hero("knight20", 1, 20) })
-        {
-            ItemDropProto drop = new ItemDropProto();
-            drop.dropType = DropType.hero;
-            drop.dropHero = hero;
-            Player.dropOperateProto(drop);
-        }
-        KofDataManager kof = Player.getKofDataManager();
+        TaskManager task = Player.getTaskManager();
+        task.tryGetTaskReward(1001, 1);
+        task.tryGetTaskPointReward(1);
+        Player.getSignManager().trySignIn();
+        Player.getSummonManager().SummonItemData((int)SummonType.summonDiamond, 0);
+        Player.getPVEManager().tryGetSweepData(10102, 1);
+        drain();
+        Assert.Equal(login.gold + 5000 + 10000 + 5000 + 700, info.gold);
 
-        // A level-5 knight's health and armour outweigh a level-10 mage's.
-        Assert.Equal(new[] { "knight20", "knight5", "mage10" }, kof.GetHeroLists().ConvertAll(h => h.getUID()));
+        net.session.close();
+        LoginResp again = net.login("guest");
+        Assert.Equal(new[] { info.gold, info.diamond, info.staminaPoint }, new[] { again.gold, again.diamond, again.staminaPoint });
+        Assert.Equal(Player.getHeroTable().getHeroList(PlayerTeamTypes.PVE).ConvertAll(h => h.getUID()), again.heroes.ConvertAll(h => h.UID));
     }
 
-    static HeroDataProto hero(string uid, int jobId, int level)
+    [Fact]
+    public void KofListsTheHeroesOfTheLoginStrongestFirst()
     {
-        HeroDataProto hero = new HeroDataProto();
-        hero.UID = uid;
-        hero.jobId = jobId;
-        hero.level = level;
-        hero.evolve = 1;
-        return hero;
+        KofDataManager kof = Player.getKofDataManager();
+
+        // The knight, the mage, then the swordsman of level 40, whatever the order of the login.
+        Assert.Equal(new[] { "10001-3", "10001-2", "10001-1" }, kof.GetHeroLists().ConvertAll(h => h.getUID()));
     }
 }

@@ -9,7 +9,7 @@ using Xunit;
 public class NetworkTests : IDisposable
 {
     internal readonly GameServer server;
-    readonly int port;
+    internal readonly int port;
     internal readonly NetworkSession session = new NetworkSession();
 
     public NetworkTests() : this(worldText())

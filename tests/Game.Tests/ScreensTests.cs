@@ -129,24 +129,20 @@ public class ScreensTests : IDisposable
     [Fact]
     public void TheHeroAtlasListsOwnedHeroesFirstFiltersByClassAndShowsAHerosInfo()
     {
-        HeroDataProto archer = new HeroDataProto();
-        archer.UID = "a1";
-        archer.jobId = 3;
-        Player.getHeroTable().addHero(archer);
         AtlasUIPanel atlas = UIManager.inst.openView<AtlasUIPanel>((int)AtlasUIEnum.Hero);
         EngineLoop.Run(20);
 
-        // Every hero job of the job table (no monsters or towers), the owned archer first and unshaded.
+        // Every hero job of the job table (no monsters or towers), the login's heroes first and unshaded.
         Transform table = atlas.transform.Find("AtlasPanel/Scroll View/Table");
         Assert.Equal(7, table.childCount);
-        Assert.Equal("3", table.GetChild(0).name);
-        Assert.False(table.GetChild(0).Find("Shadow").gameObject.activeSelf);
-        Assert.True(table.GetChild(1).Find("Shadow").gameObject.activeSelf);
-        Assert.Equal("1/7", GoUtil.getComponent<UILabel>(atlas.gameObject, "AtlasPanel/CollectedNumLable").text);
+        Assert.Equal(new[] { "2", "101", "1" }, new[] { table.GetChild(0).name, table.GetChild(1).name, table.GetChild(2).name });
+        Assert.False(table.GetChild(2).Find("Shadow").gameObject.activeSelf);
+        Assert.True(table.GetChild(3).Find("Shadow").gameObject.activeSelf);
+        Assert.Equal("3/7", GoUtil.getComponent<UILabel>(atlas.gameObject, "AtlasPanel/CollectedNumLable").text);
 
         // Class 5 (mages) leaves the mages shown; 0 shows all again.
         GoUtil.child(atlas.gameObject, "AtlasPanel/SwitchBtn/5").SendMessage("OnClick");
-        Assert.Equal(new List<string> { "105", "2" }, shownItems(table));
+        Assert.Equal(new List<string> { "2", "105" }, shownItems(table));
         GoUtil.child(atlas.gameObject, "AtlasPanel/SwitchBtn/0").SendMessage("OnClick");
         Assert.Equal(7, shownItems(table).Count);
 
@@ -480,15 +476,6 @@ public class ScreensTests : IDisposable
     [Fact]
     public void TheFightButtonOfAReachedStagesBattleInfoStartsTheLevelWithThePlayersHeroesAndPlaysItToTheEnd()
     {
-        foreach (int job in new[] { Knight, Mage })
-        {
-            HeroDataProto hero = new HeroDataProto();
-            hero.UID = "h" + job;
-            hero.jobId = job;
-            hero.level = 60;
-            hero.evolve = 1;
-            Player.getHeroTable().addHero(hero);
-        }
         BattleUIMgr.GotoNormalMap();
         BigLevelItem passed = stage(10101, false, LevelStateEnum.Passed);
         EngineLoop.Frame();
@@ -499,6 +486,8 @@ public class ScreensTests : IDisposable
         MOBAControl game = Assert.IsType<MOBAControl>(PlayerGame.getCurrentGame());
         Assert.Equal(10101, PlayerGame.getCurrentLevelId());
         Assert.Equal(90, Player.getPlayBaseInfo().staminaPoint);
+        // The login's three heroes.
+        Assert.Equal(3, PlayerGame.getCurrentTeam().getTeamHeros().Count);
         Assert.True(UIManager.inst.getView<AddScriptForFightUINew>().gameObject.activeSelf);
         bool? won = null;
         game.getEventBus().eventListener += (gameEvent, args) =>
