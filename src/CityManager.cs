@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -14,6 +15,32 @@ public class CityManager : MonoBehaviour
     {
         Instance = this;
         cityTouch = gameObject.AddComponent<CityTouch>();
+    }
+
+    /// <summary>
+    /// The city as its scene holds it: the manager, then a building of each kind CityEvent has a
+    /// case for (all but the Market) in a row, each with its camera spot before it.
+    /// </summary>
+    public static void create()
+    {
+        CityManager city = new GameObject("City").AddComponent<CityManager>();
+        int i = 0;
+        foreach (BuildingEnum type in Enum.GetValues(typeof(BuildingEnum)))
+        {
+            if (type == BuildingEnum.Market)
+                continue;
+            GameObject obj = new GameObject(type.ToString());
+            obj.transform.parent = city.transform;
+            obj.transform.position = new Vector3(20 * i++, 0, 0);
+            obj.AddComponent<CityBuilding>().BuildingType = type;
+            BuildingInfo info = new BuildingInfo(type, obj.name, type.ToString(), 10, Color.white, 1);
+            info.obj = obj;
+            info.cameraObj = new GameObject(type + "Camera");
+            info.cameraObj.transform.parent = city.transform;
+            info.cameraObj.transform.position = obj.transform.position + new Vector3(0, 10, -15);
+            city.buildingInfoList.Add(info);
+            obj.AddComponent<CityEvent>();
+        }
     }
 
     /// <summary>The building of that kind, or null when the city has none.</summary>

@@ -32,7 +32,8 @@ public class GameMain : MonoBehaviour
             Player.getPVEManager().tryGetPVEData();
             startManagers();
         }
-        // 4. UI: the main view, then the loading view closes.
+        // 4. the city and, over it, the main view; then the loading view closes.
+        CityManager.create();
         UIManager.inst.openMainView();
 
         Log.trace("main", "game started");
@@ -66,7 +67,7 @@ public class GameMain : MonoBehaviour
         Player.getResourcesBackManager().tryGetAccumulatedResInfo();
     }
 
-    // --- 2. Network: the server from the setting, connect, log in (waits for the reply) ---
+    // --- 2. Network: the server from the setting, connect, log in (waits for the reply; offline without one) ---
     public const int LoginTimeoutMs = 5000;
     // The player's base data from the login reply; null while offline.
     public LoginResp loginData;
@@ -91,6 +92,10 @@ public class GameMain : MonoBehaviour
             loginData = (LoginResp)resp;
             Log.trace("net", "logged in to " + ServerList.selectServer.serverName + " as " + loginData.name + ", level " + loginData.lv);
         });
-        NetworkSession.instance.waitFor(request, LoginTimeoutMs);
+        if (!NetworkSession.instance.waitFor(request, LoginTimeoutMs))
+        {
+            Log.yellow("net", "no login reply from " + address.Authority + " in " + LoginTimeoutMs + " ms: running offline");
+            NetworkSession.instance.close();
+        }
     }
 }

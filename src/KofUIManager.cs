@@ -5,7 +5,7 @@ using UnityEngine;
 /// The KOF screen: the attack (teamType 0) and defence (1) teams the player picks, as the KOF
 /// data keeps them.
 /// </summary>
-public class KofUIManager : MonoBehaviour
+public class KofUIManager : UIViewBase
 {
     public static List<KOfChoosedInfo> getTeam(int teamType)
     {

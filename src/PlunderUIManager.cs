@@ -1,6 +1,9 @@
 using UnityEngine;
 
-/// <summary>The plunder screen; its record button shows a red dot ("RecordHint") while there are new defence records.</summary>
+/// <summary>
+/// The plunder screen; its record button shows a red dot ("RecordHint") while there are new defence
+/// records and opens them (the "PlunderRecord" window, closed by its close button).
+/// </summary>
 public class PlunderUIManager : UIViewBase
 {
     public static PlunderUIManager instance;
@@ -8,6 +11,17 @@ public class PlunderUIManager : UIViewBase
     void Awake()
     {
         instance = this;
+        UIEventListener.Get(GoUtil.child(gameObject, "RecordBtn")).onClick = openRecords;
+    }
+
+    void openRecords(GameObject button)
+    {
+        GameObject records = GoUtil.child(gameObject, "PlunderRecord");
+        PlunderRecordData data = records.GetComponent<PlunderRecordData>();
+        if (data == null)
+            data = records.AddComponent<PlunderRecordData>();
+        UIEventListener.Get(GoUtil.child(records, "CloseBtn")).onClick = delegate { data.CloseThis(); };
+        UIManager.inst.openWindowReq(records);
     }
 
     public void updateRecordHint()

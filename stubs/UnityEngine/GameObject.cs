@@ -134,15 +134,16 @@ namespace UnityEngine
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
         }
 
-        /// <summary>The active object of that name, or the path "root/child/..." below an active root.</summary>
+        /// <summary>The active object of that name, or at the path "a/child/..." below an active object a ("/a/...":
+        /// a is a root).</summary>
         public static GameObject Find(string name)
         {
+            bool rooted = name.StartsWith("/");
             string[] parts = name.TrimStart('/').Split(new[] { '/' }, 2);
             foreach (GameObject go in EngineLoop.SceneObjects())
             {
-                if (go.name != parts[0] || !go.activeInHierarchy) continue;
+                if (go.name != parts[0] || !go.activeInHierarchy || (rooted && go.tr.parent != null)) continue;
                 if (parts.Length == 1) return go;
-                if (go.tr.parent != null) continue;
                 Transform t = go.tr.Find(parts[1]);
                 if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
             }

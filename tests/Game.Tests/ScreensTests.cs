@@ -365,39 +365,35 @@ public class ScreensTests : IDisposable
         Assert.False(UIManager.inst.isMainUITop());
     }
 
-    static CityEvent building(BuildingEnum type)
-    {
-        GameObject obj = new GameObject(type.ToString());
-        obj.AddComponent<CityBuilding>().BuildingType = type;
-        BuildingInfo info = new BuildingInfo(type, obj.name, type.ToString(), 10, Color.white, 1);
-        info.obj = obj;
-        CityManager.Instance.buildingInfoList.Add(info);
-        return obj.AddComponent<CityEvent>();
-    }
-
     [Fact]
     public void TappingACityBuildingOpensItsScreenOrTipsThatItIsNotOpen()
     {
-        new GameObject("city").AddComponent<CityManager>();
-        CityEvent gate = building(BuildingEnum.Gate);
-        CityEvent tower = building(BuildingEnum.GodsTower);
+        CityManager.create();
         EngineLoop.Frame();
         CityTouch touch = CityManager.Instance.cityTouch;
 
         // A finger down on one building and up on another is no tap.
-        touch.fingerDownDetector.Raise(Vector2.zero, gate.gameObject);
-        touch.fingerUpDetector.Raise(Vector2.zero, tower.gameObject);
+        touch.fingerDownDetector.Raise(Vector2.zero, GameObject.Find("City/Gate"));
+        touch.fingerUpDetector.Raise(Vector2.zero, GameObject.Find("City/GodsTower"));
         Assert.True(UIManager.inst.isMainUITop());
 
-        touch.fingerDownDetector.Raise(Vector2.zero, tower.gameObject);
-        touch.fingerUpDetector.Raise(Vector2.zero, tower.gameObject);
+        HostInput.apply(new[] { "--tap", "City/GodsTower" });
         Assert.Equal(Text.getText("commonUnOpened"), tip());
         Assert.True(UIManager.inst.isMainUITop());
 
-        touch.fingerDownDetector.Raise(Vector2.zero, gate.gameObject);
-        touch.fingerUpDetector.Raise(Vector2.zero, gate.gameObject);
+        HostInput.apply(new[] { "--tap", "City/Gate" });
         Assert.True(BattleUIMgr.instance.gameObject.activeSelf);
         Assert.False(UIManager.inst.isMainUITop());
+    }
+
+    [Fact]
+    public void AMainViewButtonClickedThroughTheHostOpensItsScreen()
+    {
+        Player.getTaskManager().tryGetTaskData();
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        HostInput.apply(new[] { "--click", "MainUI/TaskBtn", "--frames", "1" });
+        Assert.False(UIManager.inst.isMainUITop());
+        Assert.Contains("TaskUIManager/List/Scroll View/Grid/task1002/Name  \"Daily Summon\"", HostInput.screen());
     }
 
     static SummonItemInfo drop(int dropType, int itemId, int count)
