@@ -9,8 +9,8 @@ using UnityEngine;
 /// </summary>
 public class LocalSkillActor : ISkillPrimitive
 {
-	private IAttacker caster;
-	private IArbiterPrimitive arbiter = new LocalArbiter();
+	protected IAttacker caster;
+	protected IArbiterPrimitive arbiter = new LocalArbiter();
 	private HashSet<SkillPerform> feeding = new HashSet<SkillPerform>();
 
 	public LocalSkillActor(IAttacker caster)
@@ -18,7 +18,7 @@ public class LocalSkillActor : ISkillPrimitive
 		this.caster = caster;
 	}
 
-	public SkillPerform SpawnSkillPerform(SkillConfig skill, SkillColumn skillColumn, SkillInput skillInput, int skillIndex)
+	public virtual SkillPerform SpawnSkillPerform(SkillConfig skill, SkillColumn skillColumn, SkillInput skillInput, int skillIndex)
 	{
 		SkillPerform skillPerform = new GameObject("skill" + skill.Id).AddComponent<SkillPerform>();
 		skillPerform.skillIndex = skillIndex;
@@ -27,32 +27,32 @@ public class LocalSkillActor : ISkillPrimitive
 		return skillPerform;
 	}
 
-	public void feedActTargets(SkillPerform skillPerform, string actId, List<ITarget> targets)
+	public virtual void feedActTargets(SkillPerform skillPerform, string actId, List<ITarget> targets)
 	{
 		feed(skillPerform, PrimitiveType.FeedActTargets, actId, targets);
 	}
 
-	public void feedActPosition(SkillPerform skillPerform, string actId, Vector3 position)
+	public virtual void feedActPosition(SkillPerform skillPerform, string actId, Vector3 position)
 	{
 		feed(skillPerform, PrimitiveType.FeedActPosition, actId, position);
 	}
 
-	public void feedActTargetStep(SkillPerform skillPerform, string actId, ITarget target)
+	public virtual void feedActTargetStep(SkillPerform skillPerform, string actId, ITarget target)
 	{
 		feed(skillPerform, PrimitiveType.FeedActTargetStep, actId, target);
 	}
 
-	public void feedFinish(SkillPerform skillPerform, string actId)
+	public virtual void feedFinish(SkillPerform skillPerform, string actId)
 	{
 		feed(skillPerform, PrimitiveType.FeedFinish, actId);
 	}
 
-	public void feedArbitration(SkillPerform skillPerform, string actId, ArbitrationChain arbitration)
+	public virtual void feedArbitration(SkillPerform skillPerform, string actId, ArbitrationChain arbitration)
 	{
 		feed(skillPerform, PrimitiveType.FeedArbitration, actId, arbitration);
 	}
 
-	private void feed(SkillPerform skillPerform, PrimitiveType type, string actId, params object[] args)
+	protected void feed(SkillPerform skillPerform, PrimitiveType type, string actId, params object[] args)
 	{
 		skillPerform.pushFeed(type, actId, args);
 		// execFeed keeps the feed it is applying at the head of the queue, so it must not be

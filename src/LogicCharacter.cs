@@ -63,13 +63,15 @@ public class LogicCharacter : LogicUnit, ICharacter, IBriefCharacter
 	}
 
 	/// <summary>
-	/// Who settles the casts. Only casts settled here (Normal) exist in this program; a unit
-	/// asked to cast for or from a server keeps settling its own.
+	/// Who settles the casts: the unit itself (Normal), the unit itself telling the other players
+	/// each step (ActorGen), or the messages from the player whose unit this one mirrors (ActorSync).
 	/// </summary>
 	public void createAs(ActorType actorType)
 	{
-		if (actorType != ActorType.Normal)
-			Log.error("LogicCharacter: no skill actor for " + actorType + "; casts stay local");
+		if (actorType == ActorType.ActorGen)
+			skillActor = new GenSkillActor(this);
+		else if (actorType == ActorType.ActorSync)
+			skillActor = new SyncSkillActor(this);
 	}
 
 	private void onDead()
@@ -110,8 +112,13 @@ public class LogicCharacter : LogicUnit, ICharacter, IBriefCharacter
 	/// </summary>
 	public void castSkill(SkillConfig skill, SkillColumn skillColumn, ITarget target)
 	{
-		if (skill == null || !isSkillCastable(skillColumn))
-			return;
+		if (skill != null && isSkillCastable(skillColumn))
+			startCast(skill, skillColumn, target);
+	}
+
+	/// <summary>The cast past its checks: a synced unit's cast starts here as its sender decided.</summary>
+	public void startCast(SkillConfig skill, SkillColumn skillColumn, ITarget target)
+	{
 		if (target != null)
 		{
 			changeTarget(target);

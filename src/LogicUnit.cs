@@ -8,7 +8,7 @@ using UnityEngine;
 public abstract class LogicUnit : BaseObject, IAttacker
 {
 	private protected EffectState effectState = new EffectState();
-	private ISkillPrimitive skillActor;
+	private protected ISkillPrimitive skillActor;
 	private int castCount;
 
 	protected virtual void Awake()

@@ -20,6 +20,12 @@ public static class NetworkMsg
         NetworkSession.instance.registerServerInformHandler(command, handler);
     }
 
+    /// <summary>A skill actor's message, for the other players: the server's answer is empty.</summary>
+    public static Request sync(object message)
+    {
+        return send(NetworkSession.syncCommand(message.GetType()), message, null, null);
+    }
+
     public static Request login(string platformId, NetworkSession.NetworkMsgHandler handler)
     {
         LoginReq req = new LoginReq();

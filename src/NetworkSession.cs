@@ -32,6 +32,27 @@ namespace xclient
             { MessageCommand.FriendInviteCommand, typeof(FriendInviteResp) },
         };
 
+        // The skill actors' messages (GenSkillActor sends them, SyncSkillActor listens): the server
+        // passes each on to the other players. Each goes as its own command past SyncPrimitiveBegin.
+        public static readonly Type[] syncTypes =
+        {
+            typeof(SyncPrimCasterSkill), typeof(SyncPrimFeedTargets), typeof(SyncPrimFeedPosition), typeof(SyncPrimFeedTargetStep),
+            typeof(SyncPrimFeedFinish), typeof(SyncPrimFeedArbits), typeof(SyncPrimFeedOTArbits),
+        };
+
+        public static int syncCommand(Type type)
+        {
+            return MessageCommand.SyncPrimitiveBegin + 1 + Array.IndexOf(syncTypes, type);
+        }
+
+        static NetworkSession()
+        {
+            foreach (Type type in syncTypes)
+            {
+                informTypes.Add(syncCommand(type), type);
+            }
+        }
+
         public PendingQueue queue = new PendingQueue();
         Dictionary<int, ServerInformHandler> informHandlers = new Dictionary<int, ServerInformHandler>();
         TcpChannel channel;

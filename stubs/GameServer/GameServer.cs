@@ -1,5 +1,6 @@
 // Stands in for the game server: listens on 127.0.0.1, reads the client's frames, answers each
-// request from the player's state and can push messages to the client.
+// request from the player's state and can push messages to the client; a skill actor's sync
+// message (NetworkSession.syncTypes) it passes on to the other logged-in players.
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -42,6 +43,27 @@ namespace GameServerStub
             this.worldText = worldText;
             on(MessageCommand.LoginCommand, typeof(LoginReq), login);
             Handlers.register(this);
+            foreach (Type type in xclient.NetworkSession.syncTypes)
+            {
+                int command = xclient.NetworkSession.syncCommand(type);
+                on(command, type, (player, message, connection) => relay(connection, command, message));
+            }
+        }
+
+        // A skill actor's message goes on, as it came, to the other logged-in players.
+        Reply relay(Connection from, int command, object message)
+        {
+            lock (connections)
+            {
+                foreach (Connection c in connections)
+                {
+                    if (c.player != null && c.player != from.player)
+                    {
+                        c.push(command, message);
+                    }
+                }
+            }
+            return new Reply(null);
         }
 
         public void on(int command, Type requestType, Handler handler)
