@@ -212,6 +212,7 @@ namespace GameServerStub
             resp.guildId = p.guildId;
             resp.vipLevel = p.vipLevel;
             resp.heroes.AddRange(p.heroes);
+            Console.WriteLine("login " + p.platformId + ": " + resp.gold + " gold, " + resp.diamond + " diamonds, " + resp.staminaPoint + " stamina, heroes " + string.Join(" ", p.heroes.ConvertAll(h => h.UID)));
             return new Reply(resp);
         }
     }

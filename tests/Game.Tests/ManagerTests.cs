@@ -117,6 +117,12 @@ public class ManagerTests : IDisposable
         Assert.True(friends.isFriendGetPhysicalFromSelf(2001));
         Assert.Equal(1, friends.receiveGiftTimes);
         Assert.Equal(0, badge(3002));
+
+        // Giving to all reaches the player invited too, as the client marks it; a reload agrees.
+        friends.tryDonatePhysicalAll();
+        friends.tryGetFriendData();
+        drain();
+        Assert.True(friends.isFriendGetPhysicalFromSelf(2004));
     }
 
     [Fact]
@@ -223,6 +229,8 @@ public class ManagerTests : IDisposable
         SummonInfo diamond = summon.getSummonInfoByType(SummonType.summonDiamond);
         Assert.Equal(1, diamond.totalSummonCount);
         Assert.Equal(9, diamond.leftTimesDaily);
+        // The daily summon quest is done: the server's push (504) says so.
+        Assert.Equal((int)TaskState.CanDraw, Player.getTaskManager().GetTaskInfoById(1002).state);
 
         // The other summon draws a hero of the same job: a second one beside the first.
         net.wait(summon.SummonItemData((int)SummonType.summonItem, 1));

@@ -470,6 +470,17 @@ public class ScreensTests : IDisposable
     }
 
     [Fact]
+    public void TheServerRefusesAFightForAStageNotReached()
+    {
+        BattleUIMgr.GotoLevelIdAndTipOn(10105);
+        GoUtil.child(BattleUIMgr.instance.gameObject, "BattleInfoPanel/FightBtn").SendMessage("OnClick");
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+
+        Assert.Null(PlayerGame.getCurrentGame());
+        Assert.Equal(96, Player.getPlayBaseInfo().staminaPoint);
+    }
+
+    [Fact]
     public void TheFightButtonOfAReachedStagesBattleInfoStartsTheLevelWithThePlayersHeroesAndPlaysItToTheEnd()
     {
         BattleUIMgr.GotoNormalMap();
