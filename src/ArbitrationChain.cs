@@ -45,8 +45,9 @@ public class ArbitrationChain : IEnumerable<Arbitration>
 	}
 
 	/// <summary>
-	/// Tells the units what was settled (the arbiter has changed health already): damage to the
-	/// hurt unit's listeners and the dealer's count, healing, death.
+	/// Tells the units what was settled (the arbiter has changed health and rage already): damage
+	/// to the hurt unit's listeners and the dealer's count, healing, death, the rage a unit gained
+	/// to its team; and fires the passives of the units each outcome concerns.
 	/// </summary>
 	public void apply(SkillColumn column)
 	{
@@ -61,15 +62,29 @@ public class ArbitrationChain : IEnumerable<Arbitration>
 				case ArbitrateResult.DotDamage:
 					IAttacker attacker = arbit.args[0] as IAttacker;
 					arbit.getTarget(1).onDamage(attacker, column, arbit.get<int>(2));
+					arbit.getTarget(1).triggerPassive(PassiveTriggerEvent.Hurt);
 					if (attacker != null)
+					{
 						attacker.onBringDamage(arbit.get<int>(2));
+						attacker.triggerPassive(PassiveTriggerEvent.Attack);
+					}
 					break;
 				case ArbitrateResult.Heal:
 				case ArbitrateResult.HotHeal:
 					arbit.getTarget(1).onHealed(arbit.get<int>(2));
+					arbit.getTarget(1).triggerPassive(PassiveTriggerEvent.Healed);
 					break;
 				case ArbitrateResult.Dead:
+					arbit.getTarget(0).triggerPassive(PassiveTriggerEvent.Dead);
 					arbit.getTarget(0).dead();
+					break;
+				case ArbitrateResult.Kill:
+					arbit.getTarget(0).triggerPassive(PassiveTriggerEvent.Kill);
+					break;
+				case ArbitrateResult.AddRage:
+					ICharacter raged = arbit.getTarget(0) as ICharacter;
+					if (raged != null && raged.MyTeam != null)
+						raged.MyTeam.addTeamRage(arbit.get<int>(1));
 					break;
 			}
 		}

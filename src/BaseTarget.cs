@@ -2,14 +2,16 @@ using System.Collections.Generic;
 
 /// <summary>
 /// Picks a skill's targets by its target config: the units of the camp it names (hostile or
-/// friendly to the caster's battle camp, the caster itself counting as friendly) that are alive,
-/// nearest to the caster first, as many as the config's count (0 for all).
+/// friendly to the caster's battle camp, the caster itself counting as friendly) that are alive
+/// and within the skill's reach, nearest to the caster first, as many as the config's count (0
+/// for all).
 /// </summary>
 public class BaseTarget
 {
 	private IAttacker caster;
 	private SkillTargetConfig config;
 	private List<ITarget> targets;
+	private float range = float.MaxValue;
 
 	public BaseTarget(IAttacker caster, SkillTargetConfig config)
 	{
@@ -17,14 +19,15 @@ public class BaseTarget
 		this.config = config;
 	}
 
-	/// <summary>The selection is the same for every cast of the skill.</summary>
+	/// <summary>The skill's reach, centre to centre: its distance and a body width.</summary>
 	public void setSkill(SkillPerform skillPerform)
 	{
+		range = skillPerform.skillConfig.distance + caster.getBodyWidth();
 	}
 
 	public void selectTarget()
 	{
-		targets = select(caster, config.targetCamp, float.MaxValue);
+		targets = select(caster, config.targetCamp, range);
 		if (config.targetCount > 0 && targets.Count > config.targetCount)
 			targets.RemoveRange(config.targetCount, targets.Count - config.targetCount);
 	}

@@ -5,8 +5,9 @@ using UnityEngine;
 /// <summary>
 /// A hero or monster in battle. Its AI (or the player) picks the target and the skill; the
 /// character checks that the skill can be cast, starts the cooldowns and hands the cast to its
-/// skill actor, which settles it. It walks with its NavCtrl, stands still while stunned, asleep,
-/// frozen, stoned or banished, and stops its casts when it dies.
+/// skill actor, which settles it; its passive skills it casts on itself as it enters the scene. It
+/// walks with its NavCtrl, stands still while stunned, asleep, frozen, stoned or banished, and
+/// stops its casts when it dies.
 /// </summary>
 public class LogicCharacter : LogicUnit, ICharacter, IBriefCharacter
 {
@@ -45,6 +46,9 @@ public class LogicCharacter : LogicUnit, ICharacter, IBriefCharacter
 
 	void Start()
 	{
+		// A synced copy casts its passives as its sender's messages tell it.
+		if (!(skillActor is SyncSkillActor))
+			executePassive();
 		if (OnCreateOK != null)
 			OnCreateOK();
 	}
@@ -133,6 +137,7 @@ public class LogicCharacter : LogicUnit, ICharacter, IBriefCharacter
 			casting.Add(perform);
 			perform.OnFinish += () => casting.Remove(perform);
 		}
+		triggerPassive(PassiveTriggerEvent.CastSkill);
 		if (OnCastSkill != null)
 			OnCastSkill(target, skillColumn);
 		if (OnHeroCastSkill != null)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -15,12 +16,27 @@ public class MOBAControl : IGame
 
 	public bool autoFight { get; set; }
 	public bool autoSkill { get; set; }
-	public bool teamMode { get; set; }
 	public bool isFinish { get { return finished; } }
 	public bool isStartPlay { get { return started; } }
 	public bool isInBattle { get { return BattleChain.isBattle(); } }
 
+	/// <summary>Switched on, the team's AIs follow its leader.</summary>
+	public bool teamMode
+	{
+		get { return teamModeOn; }
+		set
+		{
+			teamModeOn = value;
+			if (value)
+			{
+				foreach (TeamMember member in team.getAliveTeamHeros())
+					member.HeroLogic.getCharAI().teamModeFollow();
+			}
+		}
+	}
+
 	private Team team;
+	private bool teamModeOn;
 	private SceneBuilder scene;
 	private int timeLimit;
 	private float startTime;
@@ -102,7 +118,10 @@ public class MOBAControl : IGame
 		autoFight = flag;
 	}
 
-	/// <summary>Sends the team to the first stage not yet done.</summary>
+	/// <summary>
+	/// Sends the team to the first stage not yet done; once all are, to the nearest enemy left (a
+	/// tower by the road).
+	/// </summary>
 	public void goNextStage()
 	{
 		if (scene == null)
@@ -116,6 +135,9 @@ public class MOBAControl : IGame
 				return;
 			}
 		}
+		List<ITarget> left = BaseTarget.select(team.getLeader().HeroLogic, TargetCampEnum.Hostile, float.MaxValue);
+		if (left.Count > 0)
+			team.teamMoveTo(left[0].getPosition());
 	}
 
 	public void castUltimateSkill(int index)

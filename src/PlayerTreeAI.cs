@@ -37,6 +37,7 @@ public class PlayerTreeAI : MonoBehaviour, ICharAI
 	private ITower guardTower;
 
 	private bool commandedMove;
+	private Vector3 commandedPosition;
 	private ICharacter followed;
 	private Vector3 followOffset;
 
@@ -46,7 +47,7 @@ public class PlayerTreeAI : MonoBehaviour, ICharAI
 		character.getNavCtrl().OnNavigationFinish = navigationFinish;
 		tree = new Behavior(Selector.of(
 			Sequence.of(Conditional.of(isHeld), BehaviorAction.of(() => BTCode.Success)),
-			Sequence.of(Conditional.of(() => commandedMove), BehaviorAction.of(() => BTCode.Success)),
+			Sequence.of(Conditional.of(() => commandedMove), BehaviorAction.of(walk)),
 			Sequence.of(Conditional.of(chooseTarget), BehaviorAction.of(chooseSkill), Selector.of(
 				Sequence.of(Conditional.of(() => character.inAttackDistance(skill, target)), BehaviorAction.of(cast)),
 				BehaviorAction.of(approach))),
@@ -183,6 +184,14 @@ public class PlayerTreeAI : MonoBehaviour, ICharAI
 		return BTCode.Success;
 	}
 
+	/// <summary>Walks on to the commanded place when a hold (a stun...) stopped the walk.</summary>
+	private BTCode walk()
+	{
+		if (!character.getNavCtrl().isNavigation())
+			character.navigationTo(commandedPosition);
+		return BTCode.Success;
+	}
+
 	private BTCode follow()
 	{
 		Vector3 place = followed.getPosition() + followOffset;
@@ -232,6 +241,7 @@ public class PlayerTreeAI : MonoBehaviour, ICharAI
 	public void commandMoveTo(Vector3 position)
 	{
 		commandedMove = true;
+		commandedPosition = position;
 		character.navigationTo(position);
 	}
 

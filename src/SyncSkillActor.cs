@@ -53,7 +53,16 @@ public class SyncSkillActor : LocalSkillActor, IArbiterPrimitive
 		if (!actors.TryGetValue(message.heroUID, out actor))
 			return;
 		actor.castId = message.skillId;
-		actor.character.startCast(SkillTable.getSkill(message.skillConfig), (SkillColumn)message.skillColumn, unit(message.skillInput.target));
+		SkillConfig skill = SkillTable.getSkill(message.skillConfig);
+		// A passive is cast as its sender's unit casts it on entering the scene: no cooldown, no cast shown.
+		if (skill.passiveFlag)
+		{
+			SkillInput input = new SkillInput();
+			input.inputTarget = unit(message.skillInput.target);
+			actor.SpawnSkillPerform(skill, (SkillColumn)message.skillColumn, input, 0);
+		}
+		else
+			actor.character.startCast(skill, (SkillColumn)message.skillColumn, unit(message.skillInput.target));
 	}
 
 	private static void feedFrom(string heroUID, string skillId, PrimitiveType type, string actId, object arg)

@@ -13,7 +13,7 @@ public class BattleRulesTests : IDisposable
     // Jobs and skills of the shipped tables: the knight (no element) and the mage (fire) hit with
     // skills 100 and 200, the archer is wind; skills 500 to 507 heal, buff, hurt and heal over
     // time, and raise an aura.
-    const int Knight = 1, Mage = 2, Archer = 3;
+    const int Knight = 1, Mage = 2, Archer = 3, Swordsman = 101, Priestess = 102;
     readonly LocalArbiter arbiter = new LocalArbiter();
 
     public BattleRulesTests()
@@ -39,14 +39,16 @@ public class BattleRulesTests : IDisposable
         return u;
     }
 
-    // The first act of the skill, as the caster's cast of it creates it (the cast still chanting).
+    // The first act of the skill (a projectile's hit), as the caster's cast of it creates it (the
+    // cast still chanting).
     ActPerform act(LogicCharacter caster, int skillId, SkillColumn column = SkillColumn.NormalAttack)
     {
         SkillPerform cast = new GameObject("cast").AddComponent<SkillPerform>();
         cast.setPrimitive(null, arbiter);
         SkillConfig skill = SkillTable.getSkill(skillId);
         cast.initSkill(caster, skill, column, new SkillInput(), 60);
-        ActPerform ap = new ActPerform(cast, null, skill.actList[0], null);
+        ActConfig first = skill.actList[0];
+        ActPerform ap = new ActPerform(cast, null, first.subActs.Count > 0 ? first.subActs[0] : first, null);
         ap.action = new SkillAct(ap);
         return ap;
     }
@@ -105,6 +107,77 @@ public class BattleRulesTests : IDisposable
         Assert.InRange(hurt, 88, 110);
         Assert.Equal(health - hurt, target.getHealth());
         Assert.Equal(hurt, caster.getDamageCount());
+    }
+
+    [Fact]
+    public void AnUppercutHoldsItsTargetForItsSecond()
+    {
+        LogicCharacter swordsman = unit(Swordsman, CampEnum.CampBlue), mage = unit(Mage, CampEnum.CampRed);
+        EngineLoop.Frame();
+        Assert.True(mage.isSkillCastable(SkillColumn.NormalAttack));
+
+        // Chant 300 ms, the throw 400 ms later, held 1000 ms.
+        swordsman.castSkillOnTarget(SkillColumn.SkillB, mage);
+        for (int f = 0; f < 45; f++)
+            EngineLoop.Frame();
+        Assert.False(mage.isSkillCastable(SkillColumn.NormalAttack));
+        for (int f = 0; f < 15; f++)
+            EngineLoop.Frame();
+        Assert.True(mage.isSkillCastable(SkillColumn.NormalAttack));
+    }
+
+    [Fact]
+    public void AFireboltHurtsWhenItArrivesAfterItsFlight()
+    {
+        LogicCharacter mage = unit(Mage, CampEnum.CampBlue), knight = unit(Knight, CampEnum.CampRed);
+        knight.transform.position = new Vector3(9, 0, 0);
+        int hurtFrame = 0, start = Time.frameCount;
+        knight.DamageListener += (attacker, column, damage) => hurtFrame = Time.frameCount - start;
+
+        mage.castSkillOnTarget(SkillColumn.NormalAttack, knight);
+        for (int f = 0; f < 60; f++)
+            EngineLoop.Frame();
+
+        // Thrown 400 ms into the cast, 9 units at 15 a second: 1 s, the 30th frame.
+        Assert.InRange(hurtFrame, 29, 31);
+        Assert.True(knight.getHealth() < knight.getMaxHealth());
+    }
+
+    [Fact]
+    public void AChargeCarriesTheKnightToItsTargetAndThrowsItBackUnlessTheHitMissed()
+    {
+        foreach (int level in new[] { 5, 50000 })
+        {
+            LogicCharacter knight = unit(Knight, CampEnum.CampBlue), mage = unit(Mage, CampEnum.CampRed, level);
+            mage.transform.position = new Vector3(6, 0, 0);
+            SkillInput input = new SkillInput();
+            input.inputTarget = mage;
+
+            new LocalSkillActor(knight).SpawnSkillPerform(SkillTable.getSkill(103), SkillColumn.SkillC, input, 0);
+            for (int f = 0; f < 45; f++)
+                EngineLoop.Frame();
+
+            Assert.InRange(knight.getPosition().x, 4, 6);
+            // Thrown back one unit by the hit; a miss (the level far above) throws nothing.
+            Assert.Equal(level == 5 ? 7 : 6, mage.getPosition().x, 3);
+        }
+    }
+
+    [Fact]
+    public void StandingFirmAPriestessGainsDefenceWhenSheIsHurt()
+    {
+        LogicCharacter priestess = unit(Priestess, CampEnum.CampBlue), knight = unit(Knight, CampEnum.CampRed);
+        float defence = attr(priestess, HeroAttribute.PhysicalDefense);
+        for (int f = 0; f < 5; f++)
+            EngineLoop.Frame();
+        Assert.Equal(defence, attr(priestess, HeroAttribute.PhysicalDefense));
+
+        knight.castSkillOnTarget(SkillColumn.NormalAttack, priestess);
+        for (int f = 0; f < 15; f++)
+            EngineLoop.Frame();
+
+        Assert.True(priestess.getHealth() < priestess.getMaxHealth());
+        Assert.Equal(defence + 20, attr(priestess, HeroAttribute.PhysicalDefense));
     }
 
     [Fact]

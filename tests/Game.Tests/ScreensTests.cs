@@ -502,7 +502,10 @@ public class ScreensTests : IDisposable
             if (gameEvent == (int)GameEventType.GameComplete)
                 won = (bool)args[0];
         };
-        game.autoFight = true;
+        // The fight screen's auto-fight switch (off as stored) turned on.
+        EngineLoop.Frame();
+        GoUtil.child(UIManager.inst.getView<AddScriptForFightUINew>().gameObject, "Panel/Autofight").SendMessage("OnClick");
+        Assert.True(game.autoFight);
         for (int frame = 0; won == null && frame < 30 * 300; frame++)
             EngineLoop.Frame();
         Assert.True(won);

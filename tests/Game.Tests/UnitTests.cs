@@ -10,7 +10,7 @@ using Xunit;
 /// </summary>
 public class UnitTests : IDisposable
 {
-    const int Knight = 1, Mage = 2;
+    const int Knight = 1, Mage = 2, Priestess = 102;
 
     public UnitTests()
     {
@@ -59,15 +59,23 @@ public class UnitTests : IDisposable
         return won;
     }
 
-    [Fact]
-    public void AKnightAndAStrongerMageWalkIntoReachAndFightUntilThePlayersTeamIsDeadAndTheGameIsLost()
+    // A level 5 knight's team (the game's) and a mage's team, 12 apart, set to fight.
+    static MOBAControl knightAgainstMage(int mageLevel, out Team blue, out Team red)
     {
-        Team blue = team(CampEnum.CampBlue, new Vector3(-6, 0, 0), Vector3.right, false, hero(Knight, 5));
-        Team red = team(CampEnum.CampRed, new Vector3(6, 0, 0), Vector3.left, false, hero(Mage, 15));
+        blue = team(CampEnum.CampBlue, new Vector3(-6, 0, 0), Vector3.right, false, hero(Knight, 5));
+        red = team(CampEnum.CampRed, new Vector3(6, 0, 0), Vector3.left, false, hero(Mage, mageLevel));
         MOBAControl game = new MOBAControl(blue, null, 0);
         PlayerGame.setCurrentGame(game, null);
         blue.startFight();
         red.startFight();
+        return game;
+    }
+
+    [Fact]
+    public void AKnightAndAStrongerMageWalkIntoReachAndFightUntilThePlayersTeamIsDeadAndTheGameIsLost()
+    {
+        Team blue, red;
+        MOBAControl game = knightAgainstMage(15, out blue, out red);
 
         bool? won = playToEnd(game, 120);
 
@@ -103,6 +111,82 @@ public class UnitTests : IDisposable
         Assert.True(tower.getDamageCount() > 0);
         Assert.False(UnitSpawner.hasAliveEnemy());
         Assert.True(blue.isTeamAlive());
+    }
+
+    [Fact]
+    public void TheRageATeamsUnitsGainFillsTheTeamsRageBar()
+    {
+        Team blue, red;
+        MOBAControl game = knightAgainstMage(5, out blue, out red);
+        float shown = 0;
+        game.teamRageListener += rage => shown = rage;
+
+        for (int frame = 0; frame < 30 * 8; frame++)
+            EngineLoop.Frame();
+
+        int rage = blue[0].HeroLogic.getRage();
+        Assert.True(rage > 0);
+        Assert.Equal(rage, game.getPlayerTeamRage());
+        Assert.Equal(game.getPlayerTeamRageNormalized(), shown);
+    }
+
+    [Fact]
+    public void TheTeamModeSwitchMakesTheTeamFollowItsLeader()
+    {
+        Team blue = team(CampEnum.CampBlue, Vector3.zero, Vector3.right, true, hero(Knight, 5), hero(Mage, 5));
+        MOBAControl game = new MOBAControl(blue, null, 0);
+        PlayerGame.setCurrentGame(game, null);
+        GameObject button = new GameObject("teamMode");
+        button.AddComponent<UIToggle>();
+        button.AddComponent<TeamMode>();
+        ICharacter leader = blue.getLeader().HeroLogic, other = blue[0] == blue.getLeader() ? blue[1].HeroLogic : blue[0].HeroLogic;
+        Vector3 stays = other.getPosition();
+
+        blue.leaderMoveTo(new Vector3(12, 0, 0));
+        for (int frame = 0; frame < 30 * 2; frame++)
+            EngineLoop.Frame();
+        Assert.Equal(stays, other.getPosition());
+
+        button.SendMessage("OnClick");
+        for (int frame = 0; frame < 30 * 4; frame++)
+            EngineLoop.Frame();
+        Assert.True(game.teamMode);
+        Assert.Equal(new Vector3(12, 0, 0), leader.getPosition());
+        Assert.InRange((other.getPosition() - leader.getPosition()).magnitude, 0, 3);
+    }
+
+    [Fact]
+    public void APrayerHealsTheAlliesInItsReachNotTheEnemyItIsCastAt()
+    {
+        Team blue = team(CampEnum.CampBlue, Vector3.zero, Vector3.right, false, hero(Priestess, 5), hero(Knight, 5));
+        Team far = team(CampEnum.CampBlue, new Vector3(30, 0, 0), Vector3.right, false, hero(Knight, 5));
+        Team red = team(CampEnum.CampRed, new Vector3(4, 0, 0), Vector3.left, false, hero(Mage, 5));
+        List<ICharacter> all = new List<ICharacter> { blue[0].HeroLogic, blue[1].HeroLogic, far[0].HeroLogic, red[0].HeroLogic };
+        foreach (ICharacter c in all)
+            c.getBattleData().changeHealth(-300);
+        SkillInput input = new SkillInput();
+        input.inputTarget = red[0].HeroLogic;
+
+        new LocalSkillActor((IAttacker)blue.getLeader().HeroLogic).SpawnSkillPerform(SkillTable.getSkill(500), SkillColumn.SkillUltimate, input, 0);
+        EngineLoop.Frame();
+
+        Assert.Equal(new[] { -200, -200, -300, -300 }, all.ConvertAll(c => c.getHealth() - c.getMaxHealth()));
+    }
+
+    [Fact]
+    public void ALeaderStunnedOnItsWayWalksOnAfterwards()
+    {
+        Team blue = team(CampEnum.CampBlue, Vector3.zero, Vector3.right, false, hero(Knight, 5));
+        ICharacter knight = blue[0].HeroLogic;
+
+        blue.leaderMoveTo(new Vector3(12, 0, 0));
+        for (int frame = 0; frame < 30; frame++)
+            EngineLoop.Frame();
+        knight.stun(1);
+        for (int frame = 0; frame < 30 * 5; frame++)
+            EngineLoop.Frame();
+
+        Assert.Equal(new Vector3(12, 0, 0), knight.getPosition());
     }
 
     static MOBAControl switchGame()
