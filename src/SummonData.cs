@@ -1,9 +1,54 @@
+using UnityEngine;
+
 /// <summary>
-/// The summon screen (the summon building's). When a summon's reveal ends it asks the summon
-/// kinds again, as their free draws and counts changed.
+/// The summon screen (the summon building's): a summon button per kind (item draws on the gold
+/// panel, diamond draws on the diamond panel), free when a free draw is ready; the server's draw
+/// plays in the result panel, whose OK puts it away. When a summon's reveal ends it asks the
+/// summon kinds again, as their free draws and counts changed.
 /// </summary>
 public class SummonData : UIViewBase
 {
+    public SummonResult result;
+    int cost;
+
+    void Awake()
+    {
+        result = GoUtil.child(gameObject, "Result").AddComponent<SummonResult>();
+        result.summonData = this;
+        result.gameObject.SetActive(false);
+        onSummon("GoldPanel/SummonBtn", SummonType.summonItem);
+        onSummon("DiamondPanel/SummonBtn", SummonType.summonDiamond);
+        UIEventListener.Get(GoUtil.child(result.gameObject, "OK")).onClick = delegate
+        {
+            result.OKbtn();
+            result.gameObject.SetActive(false);
+        };
+        Player.getSummonManager().summonChanged += showResult;
+    }
+
+    void OnDestroy()
+    {
+        Player.getSummonManager().summonChanged -= showResult;
+    }
+
+    void onSummon(string button, SummonType type)
+    {
+        UIEventListener.Get(GoUtil.child(gameObject, button)).onClick = delegate
+        {
+            SummonManager summon = Player.getSummonManager();
+            SummonInfo info = summon.getSummonInfoByType(type);
+            bool free = summon.bSummonFree(type);
+            cost = free || info == null ? 0 : info.summonPrice;
+            summon.SummonItemData((int)type, (int)(free ? FreeSummon.freeSummon : FreeSummon.costSummon));
+        };
+    }
+
+    void showResult()
+    {
+        result.gameObject.SetActive(true);
+        result.Init(cost, Player.getSummonManager().SummonItemList);
+    }
+
     public void summonResponse()
     {
         Player.getSummonManager().GetSummonData();

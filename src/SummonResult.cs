@@ -417,8 +417,8 @@ public class SummonResult : MonoBehaviour
 		StopHeroPanel();
 		heroPanel.GetComponent<UIPanel>().depth = transform.GetComponent<UIPanel>().depth + 1;
 		
-		// This object is deactivated, so no reveals continue until something reactivates it and
-		// calls Repeating.
+		// This object is deactivated, so no reveals continue until the hero panel's OK
+		// (SummonHeros) reactivates it and calls Repeating.
 		this.gameObject.SetActive(false);
 		heroPanel.SetActive(true);
 		SummonHeros summonHero = heroPanel.GetComponent<SummonHeros>();

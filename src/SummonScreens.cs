@@ -49,11 +49,21 @@ public class SummonGoods : MonoBehaviour
 
 /// <summary>
 /// The summoned hero shown large: name and stars, and for a hero the player had, the shards it
-/// turned into.
+/// turned into. Its OK puts it away and lets the summon's reveal go on.
 /// </summary>
 public class SummonHeros : MonoBehaviour
 {
     public SummonData summonData;
+
+    void Awake()
+    {
+        UIEventListener.Get(GoUtil.child(gameObject, "OK")).onClick = delegate
+        {
+            gameObject.SetActive(false);
+            summonData.result.gameObject.SetActive(true);
+            summonData.result.Repeating();
+        };
+    }
 
     public void UpDateUI(string uid, bool isHave, int count, int star)
     {

@@ -409,10 +409,10 @@ public class ScreensTests : IDisposable
     public void ASummonsResultRevealsTheThingsOneByOneAndShowsADetailWhilePressed()
     {
         new GameObject("city").AddComponent<CityManager>();
-        SummonData summon = UIManager.inst.openView<SummonData>();
-        SummonResult result = GoUtil.child(summon.gameObject, "Result").AddComponent<SummonResult>();
-        result.summonData = summon;
-        result.Init(100, new List<SummonItemInfo> { drop(DropType.equip, 1001, 1), drop(DropType.equip, 1002, 2) });
+        SummonResult result = UIManager.inst.openView<SummonData>().result;
+        SummonManager manager = Player.getSummonManager();
+        manager.SummonItemList = new List<SummonItemInfo> { drop(DropType.equip, 1001, 1), drop(DropType.equip, 1002, 2) };
+        manager.summonChanged();
         GameObject ok = GoUtil.child(result.gameObject, "OK");
         Assert.False(ok.activeSelf);
 
@@ -434,6 +434,32 @@ public class ScreensTests : IDisposable
         Assert.Equal("Iron Helmet", GoUtil.getComponent<UILabel>(detail, "NameLabel").text.Substring(8));
         grid.Find("1").gameObject.SendMessage("OnPress", false);
         Assert.False(detail.activeSelf);
+    }
+
+    [Fact]
+    public void ASummonedHerosPanelGivesWayToTheRestOfTheRevealOnItsOK()
+    {
+        CityManager.create();
+        EngineLoop.Frame();
+        Assert.True(session.waitFor(Player.getSummonManager().GetSummonData(), 5000));
+        HostInput.apply(new[] { "--tap", "City/Summon", "--click", "SummonData/DiamondPanel/SummonBtn" });
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        SummonData summon = UIManager.inst.getView<SummonData>();
+        GameObject ok = GoUtil.child(summon.result.gameObject, "OK");
+
+        // The drawn hero pauses the reveal on its own panel.
+        EngineLoop.Run(120);
+        GameObject heroPanel = GoUtil.child(summon.gameObject, "HeroPanel");
+        Assert.True(heroPanel.activeSelf);
+        Assert.False(summon.result.gameObject.activeSelf);
+        Assert.Equal("Swordsman", GoUtil.getComponent<UILabel>(heroPanel, "Name").text);
+
+        HostInput.apply(new[] { "--click", "SummonData/HeroPanel/OK" });
+        EngineLoop.Run(30);
+        Assert.False(heroPanel.activeSelf);
+        Assert.True(ok.activeSelf);
+        HostInput.apply(new[] { "--click", "SummonData/Result/OK" });
+        Assert.False(summon.result.gameObject.activeSelf);
     }
 
     static BigLevelItem stage(int levelId, bool elite, LevelStateEnum state)
