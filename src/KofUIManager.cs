@@ -3,10 +3,36 @@ using UnityEngine;
 
 /// <summary>
 /// The KOF screen: the attack (teamType 0) and defence (1) teams the player picks, as the KOF
-/// data keeps them.
+/// data keeps them. The teams last saved fill the slots when it first opens; the picking panel
+/// ("ChooseHero") has a card per hero the player can field, strongest first, and the attack
+/// team's picked heroes stand in their slots.
 /// </summary>
 public class KofUIManager : UIViewBase
 {
+    void Awake()
+    {
+        KofDataManager data = Player.getKofDataManager();
+        if (data.kOfChoosedFightInfoList.Count == 0)
+            data.GetLastFightInfoList();
+        if (data.kOfChoosedDefendInfoList.Count == 0)
+            data.GetDefendInfoList();
+        GameObject panel = GoUtil.child(gameObject, "ChooseHero");
+        KofChooseheroCtr choose = panel.AddComponent<KofChooseheroCtr>();
+        GameObject grid = GoUtil.child(panel, "Scroll View/Grid");
+        foreach (PlayerHeroData hero in data.GetHeroLists())
+        {
+            GameObject card = GoUtil.addChild(grid, LoadMgr.getUiResourceByUiEnemAndUiName(ASSETBUNDLE_UI.KOFPVP, "KofHeroItem"), hero.getJobId().ToString());
+            GoUtil.getComponent<UISprite>(card, "Icon").spriteName = hero.getIconName();
+            card.AddComponent<KofHeroItemCtr>().curHeroId = hero.getJobId();
+        }
+        grid.GetComponent<UIGrid>().Reposition();
+        foreach (KOfChoosedInfo slot in data.kOfChoosedFightInfoList)
+        {
+            if (slot.choosed)
+                choose.LoadChooseHeroPanelModel(slot.heroId, slot.index);
+        }
+    }
+
     public static List<KOfChoosedInfo> getTeam(int teamType)
     {
         KofDataManager data = Player.getKofDataManager();

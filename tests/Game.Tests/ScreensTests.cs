@@ -292,40 +292,46 @@ public class ScreensTests : IDisposable
     }
 
     [Fact]
-    public void KofHeroCardsPickIntoTheLowestFreeSlotUntilTheTeamIsFull()
+    public void KofOpensOnTheSavedTeamsWithACardPerHeroThatPicksIntoTheLowestFreeSlotUntilTheTeamIsFull()
     {
-        // The attack team as last saved: the archer (3) in slot 2, slots 1 and 3 free.
-        Player.getKofDataManager().GetLastFightInfoList();
-        GameObject screen = (GameObject)GameObject.Instantiate(Resources.Load("UI/Kof/KofUI"));
-        screen.AddComponent<KofUIManager>();
-        GameObject panel = GoUtil.child(screen, "ChooseHero");
-        panel.AddComponent<KofChooseheroCtr>();
-        Dictionary<int, KofHeroItemCtr> cards = new Dictionary<int, KofHeroItemCtr>();
         foreach (int jobId in new[] { 3, 1, 2, 101 })
         {
-            KofHeroItemCtr card = GoUtil.child(panel, "Scroll View/Grid/" + jobId).AddComponent<KofHeroItemCtr>();
-            card.curHeroId = jobId;
-            cards[jobId] = card;
+            HeroDataProto hero = new HeroDataProto();
+            hero.UID = "k" + jobId;
+            hero.jobId = jobId;
+            hero.level = 10;
+            Player.getHeroTable().addHero(hero);
         }
+        HostInput.apply(new[] { "--click", "MainUI/KofBtn" });
         EngineLoop.Frame();
-        Assert.True(GoUtil.child(cards[3].gameObject, "Choosed").activeSelf);
-        Assert.False(GoUtil.child(cards[1].gameObject, "Choosed").activeSelf);
+        GameObject panel = GoUtil.child(UIManager.inst.getView<KofUIManager>().gameObject, "ChooseHero");
+        Dictionary<int, GameObject> cards = new Dictionary<int, GameObject>();
+        foreach (Transform card in panel.transform.Find("Scroll View/Grid"))
+            cards[int.Parse(card.name)] = card.gameObject;
+        Assert.Equal(new[] { 1, 2, 3, 101 }, new SortedSet<int>(cards.Keys));
 
-        cards[1].gameObject.SendMessage("OnClick");
-        cards[2].gameObject.SendMessage("OnClick");
+        // The attack team as last saved: the archer (3) in slot 2, slots 1 and 3 free; the
+        // defence team is full.
+        Assert.True(GoUtil.child(cards[3], "Choosed").activeSelf);
+        Assert.False(GoUtil.child(cards[1], "Choosed").activeSelf);
+        Assert.Equal("3", GoUtil.child(panel, "Model2").transform.GetChild(0).name);
         KofChooseheroCtr choose = panel.GetComponent<KofChooseheroCtr>();
+        Assert.True(choose.CheckIfChooseInfoFull(1));
+
+        cards[1].SendMessage("OnClick");
+        cards[2].SendMessage("OnClick");
         Assert.Equal(1, choose.getCurChoosedIndex(0, 1));
         Assert.Equal(3, choose.getCurChoosedIndex(0, 2));
         Assert.Equal("1", GoUtil.child(panel, "Model1").transform.GetChild(0).name);
 
         // Full: a fourth pick is refused with a tip; taking the archer out frees slot 2 for it.
-        cards[101].gameObject.SendMessage("OnClick");
-        Assert.False(cards[101].curHeroIsChoiced);
+        cards[101].SendMessage("OnClick");
+        Assert.False(cards[101].GetComponent<KofHeroItemCtr>().curHeroIsChoiced);
         Assert.Equal("队伍已满", tip());
-        cards[3].gameObject.SendMessage("OnClick");
-        cards[101].gameObject.SendMessage("OnClick");
+        cards[3].SendMessage("OnClick");
+        cards[101].SendMessage("OnClick");
         Assert.Equal(2, choose.getCurChoosedIndex(0, 101));
-        Assert.False(screen.GetComponent<KofUIManager>().JudgeHeroChoice(0, 3));
+        Assert.False(UIManager.inst.getView<KofUIManager>().JudgeHeroChoice(0, 3));
     }
 
     static TaskControl taskRow(TaskUIManager list, int id, int groupId, int state, int condx)
