@@ -65,6 +65,7 @@ public class GameMain : MonoBehaviour
 
         Player.getSignManager().trySignInFo();
         Player.getResourcesBackManager().tryGetAccumulatedResInfo();
+        Player.getExploreManager().tryGetExploreData();
     }
 
     // --- 2. Network: the server from the setting, connect, log in (waits for the reply; offline without one) ---

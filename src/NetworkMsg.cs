@@ -223,6 +223,11 @@ public static class NetworkMsg
         return send(MessageCommand.GetMyRobRecordCommand, new GetMyRobRecordReq(), typeof(GetMyRobRecordResp), handler);
     }
 
+    public static Request getExplore(NetworkSession.NetworkMsgHandler handler)
+    {
+        return send(MessageCommand.GetExploreCommand, new GetExploreReq(), typeof(GetExploreResp), handler);
+    }
+
     public static Request getPVEHelperReq(NetworkSession.NetworkMsgHandler handler)
     {
         return send(MessageCommand.GetPVEHelperCommand, new GetPVEHelperReq(), typeof(GetPVEHelperResp), handler);

@@ -53,6 +53,7 @@ namespace GameServerStub
             server.on(MessageCommand.FightLootCommand, typeof(FightLootReq), fightLoot);
             server.on(MessageCommand.WBReviveCommand, typeof(WBReviveReq), worldBossRevive);
             server.on(MessageCommand.GetMyRobRecordCommand, typeof(GetMyRobRecordReq), robRecords);
+            server.on(MessageCommand.GetExploreCommand, typeof(GetExploreReq), explores);
             server.on(MessageCommand.GetAccumulatedResInfoCommand, typeof(GetAccumulatedResInfoReq), getResourceBack);
             server.on(MessageCommand.GetAccumulatedResAwardCommand, typeof(GetAccumulatedResAwardReq), takeResourceBack);
         }
@@ -311,6 +312,13 @@ namespace GameServerStub
         {
             GetMyRobRecordResp resp = new GetMyRobRecordResp();
             resp.battleRecord.AddRange(player.world.robRecords);
+            return new Reply(resp);
+        }
+
+        static Reply explores(PlayerState player, object request, Connection connection)
+        {
+            GetExploreResp resp = new GetExploreResp();
+            resp.explores.AddRange(player.world.explores);
             return new Reply(resp);
         }
 

@@ -89,6 +89,7 @@ namespace GameServerStub
         public PveData pve = new PveData();
         public List<ResourceBack> resourceBack = new List<ResourceBack>();
         public List<RobRecordProto> robRecords = new List<RobRecordProto>();
+        public List<ExploreMapProto> explores = new List<ExploreMapProto>();
 
         static readonly JsonSerializerOptions options = new JsonSerializerOptions
         {

@@ -242,27 +242,43 @@ public class ScreensTests : IDisposable
     }
 
     [Fact]
-    public void AnExploreRowShowsANormalMapsStarsAndASpecialMapsEntryCost()
+    public void TheExploreRowsShowEachMapLockedGoingOrDoneAsTheServerHasThem()
+    {
+        Assert.True(session.waitFor(Player.getExploreManager().tryGetExploreData(), 5000));
+        HostInput.apply(new[] { "--click", "MainUI/ExploreBtn" });
+        EngineLoop.Frame();
+        GameObject grid = GoUtil.child(UIManager.inst.getView<ExploreUIManager>().gameObject, "Scroll View/Grid");
+
+        // Old Forest (map 1, reached): its stars, and its expedition is done.
+        GameObject forest = GoUtil.child(grid, "1");
+        int stars = Player.getPVEManager().getMapStars(LevelTypeEnum.IZonesLevelNormal, 1);
+        Assert.Equal(Text.getText("ExploreOdds") + stars + "/18", GoUtil.getComponent<UILabel>(forest, "odds").text);
+        Assert.False(GoUtil.child(forest, "Unlock").activeSelf);
+        Assert.Equal(Text.getText("ExploreEnd"), GoUtil.getComponent<UILabel>(forest, "going").text);
+        Assert.True(GoUtil.child(forest, "Select").activeSelf);
+
+        // Misty Marsh (map 2): past the campaign's reach, locked, nothing sent.
+        GameObject marsh = GoUtil.child(grid, "2");
+        Assert.True(GoUtil.child(marsh, "Unlock").activeSelf);
+        Assert.False(GoUtil.child(marsh, "going").activeSelf);
+
+        // The Rift (special, id 100 and up): no stars; its expedition is going, which hides what
+        // entering costs.
+        GameObject rift = GoUtil.child(grid, "101");
+        Assert.True(rift.GetComponent<ExploreEnterInfo>().bSpecial);
+        Assert.Equal("", GoUtil.getComponent<UILabel>(rift, "odds").text);
+        Assert.Equal(Text.getText("ExploreIng"), GoUtil.getComponent<UILabel>(rift, "going").text);
+        Assert.False(GoUtil.child(rift, "item").activeSelf);
+    }
+
+    [Fact]
+    public void ASpecialExploreMapsRowWithNoExpeditionShowsWhatEnteringCosts()
     {
         ExploreEnterInfo row = ((GameObject)GameObject.Instantiate(Resources.Load("UI/Explore/ExploreEnter"))).AddComponent<ExploreEnterInfo>();
-        ExploreInfo forest = ExploreConfig.getExploreInfo(1);
-        row.UpdateUI(forest, true, 1);
-        int stars = Player.getPVEManager().getMapStars(LevelTypeEnum.IZonesLevelNormal, 1);
-        Assert.Equal(Text.getText("ExploreOdds") + stars + "/18", GoUtil.getComponent<UILabel>(row.gameObject, "odds").text);
-        Assert.False(GoUtil.child(row.gameObject, "Unlock").activeSelf);
-        Assert.False(GoUtil.child(row.gameObject, "item").activeSelf);
-        Assert.True(GoUtil.child(row.gameObject, "Select").activeSelf);
-
-        // A special map (id 100 and up) shows what entering costs instead of stars.
-        ExploreInfo special = new ExploreInfo();
-        special.name = "Rift";
-        special.mapid = 101;
-        special.award = UIFunc.getTaskAward("4,0,30");
-        row.UpdateUI(special, false, 101);
-        Assert.True(row.bSpecial);
+        row.UpdateUI(ExploreConfig.getExploreInfo(101), false, 1);
         Assert.True(GoUtil.child(row.gameObject, "item").activeSelf);
         Assert.Equal("30", GoUtil.getComponent<UILabel>(row.gameObject, "item/Label").text);
-        Assert.Equal("", GoUtil.getComponent<UILabel>(row.gameObject, "odds").text);
+        Assert.False(GoUtil.child(row.gameObject, "going").activeSelf);
         Assert.False(GoUtil.child(row.gameObject, "Select").activeSelf);
     }
 
