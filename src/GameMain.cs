@@ -45,7 +45,7 @@ public class GameMain : MonoBehaviour
         TimeCount.Instance.update(Time.unscaledDeltaTime);
     }
 
-    // --- 3. Managers: friend pushes, quest badges and push, summon badges, then each one's data ---
+    // --- 3. Managers: friend pushes, quest badges and push, summon badges, the raids push, then each one's data ---
     public static void startManagers()
     {
         FriendManager friend = Player.getFriendManager();
@@ -63,6 +63,7 @@ public class GameMain : MonoBehaviour
         summon.registerBaseRedDot();
         summon.GetSummonData();
 
+        Player.getPlunderManager().registerRobbedPost();
         Player.getSignManager().trySignInFo();
         Player.getResourcesBackManager().tryGetAccumulatedResInfo();
         Player.getExploreManager().tryGetExploreData();

@@ -30,6 +30,7 @@ namespace xclient
             { MessageCommand.BecomeFriendsCommand, typeof(BecomeFriendResp) },
             { MessageCommand.DefriendCommmand, typeof(DefriendResp) },
             { MessageCommand.FriendInviteCommand, typeof(FriendInviteResp) },
+            { MessageCommand.RobbedPostCommand, typeof(RobbedPostResp) },
         };
 
         // The skill actors' messages (GenSkillActor sends them, SyncSkillActor listens): the server

@@ -14,6 +14,22 @@ public class PlunderManager
     public bool RecordHint;
     public event Action recordChanged;
 
+    /// <summary>
+    /// The server tells of each raid on the player not seen yet (1209): the records' red dot
+    /// lights, on the plunder screen too when it is open.
+    /// </summary>
+    public void registerRobbedPost()
+    {
+        NetworkMsg.registerServerInformHandler(MessageCommand.RobbedPostCommand, delegate (object packet)
+        {
+            RobbedPostResp raid = (RobbedPostResp)packet;
+            Log.trace("net", "robbed by " + raid.robberName + " of item " + raid.robbedItemId);
+            RecordHint = true;
+            if (PlunderUIManager.instance != null)
+                PlunderUIManager.instance.updateRecordHint();
+        });
+    }
+
     /// <summary>Asks for the defence records; recordChanged tells when they are in.</summary>
     public void tryRecordInFo()
     {

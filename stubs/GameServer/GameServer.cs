@@ -143,6 +143,13 @@ namespace GameServerStub
                 }
                 else
                 {
+                    // What the player missed goes out with the first answer after the login: by
+                    // then the client listens for its pushes.
+                    if (frame.command != MessageCommand.LoginCommand && !connection.greeted)
+                    {
+                        connection.greeted = true;
+                        Handlers.greet(connection.player, connection);
+                    }
                     reply = command.handler(connection.player, frame.decode(command.requestType), connection);
                 }
             }
@@ -183,6 +190,7 @@ namespace GameServerStub
         readonly GameServer server;
         readonly Socket socket;
         public PlayerState player;
+        public bool greeted;
 
         public Connection(GameServer server, Socket socket)
         {

@@ -312,7 +312,17 @@ namespace GameServerStub
         {
             GetMyRobRecordResp resp = new GetMyRobRecordResp();
             resp.battleRecord.AddRange(player.world.robRecords);
+            player.world.robbed.Clear();
             return new Reply(resp);
+        }
+
+        // The raids the player has not seen, one push each.
+        public static void greet(PlayerState player, Connection connection)
+        {
+            foreach (RobbedPostResp raid in player.world.robbed)
+            {
+                connection.push(MessageCommand.RobbedPostCommand, raid);
+            }
         }
 
         static Reply explores(PlayerState player, object request, Connection connection)

@@ -89,6 +89,8 @@ namespace GameServerStub
         public PveData pve = new PveData();
         public List<ResourceBack> resourceBack = new List<ResourceBack>();
         public List<RobRecordProto> robRecords = new List<RobRecordProto>();
+        // The raids among them the player has not seen: told at the login, seen once the records are read.
+        public List<RobbedPostResp> robbed = new List<RobbedPostResp>();
         public List<ExploreMapProto> explores = new List<ExploreMapProto>();
 
         static readonly JsonSerializerOptions options = new JsonSerializerOptions

@@ -277,6 +277,12 @@ public class ManagerTests : IDisposable
     }
 
     [Fact]
+    public void ARaidThePlayerHasNotSeenIsToldAtTheLoginAndLightsTheRecordsDot()
+    {
+        Assert.True(Player.getPlunderManager().RecordHint);
+    }
+
+    [Fact]
     public void KofListsThePlayersHeroesStrongestFirst()
     {
         foreach (HeroDataProto hero in new[] { hero("mage10", 2, 10), hero("knight5", 1, 5), hero("knight20", 1, 20) })

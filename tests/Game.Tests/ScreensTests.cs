@@ -283,15 +283,17 @@ public class ScreensTests : IDisposable
     }
 
     [Fact]
-    public void TheDefenceRecordsListTheRaidsOnThePlayerWithTheItemTaken()
+    public void ThePlunderRecordsOpenOnTheRaidsOnThePlayerPutOutTheirDotAndClose()
     {
-        PlunderUIManager plunder = UIManager.inst.openView<PlunderUIManager>();
+        // A raid not seen yet, as the server tells at the login.
         Player.getPlunderManager().RecordHint = true;
-        GameObject window = (GameObject)GameObject.Instantiate(Resources.Load("UI/PvP/PlunderRecord"));
-        window.transform.parent = plunder.transform;
-        window.AddComponent<PlunderRecordData>();
-        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        HostInput.apply(new[] { "--click", "MainUI/PlunderBtn" });
+        PlunderUIManager plunder = UIManager.inst.getView<PlunderUIManager>();
+        Assert.True(GoUtil.child(plunder.gameObject, "RecordHint").activeSelf);
 
+        HostInput.apply(new[] { "--click", "PlunderUIManager/RecordBtn" });
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        GameObject window = GoUtil.child(plunder.gameObject, "PlunderRecord");
         Transform grid = window.transform.Find("Scroll View/Grid");
         Assert.Equal(2, grid.childCount);
         GameObject lost = grid.GetChild(0).gameObject;
@@ -302,9 +304,12 @@ public class ScreensTests : IDisposable
         Assert.False(GoUtil.child(grid.GetChild(1).gameObject, "item").activeSelf);
         Assert.False(GoUtil.child(lost, "WatchButton").activeSelf);
 
-        // Seen: the red dot goes.
+        // Seen: the red dot goes; the close button shrinks the window away.
         Assert.False(Player.getPlunderManager().RecordHint);
         Assert.False(GoUtil.child(plunder.gameObject, "RecordHint").activeSelf);
+        HostInput.apply(new[] { "--click", "PlunderUIManager/PlunderRecord/CloseBtn" });
+        EngineLoop.Run(10);
+        Assert.False(window.activeSelf);
     }
 
     [Fact]
