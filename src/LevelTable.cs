@@ -3,9 +3,10 @@ using System.Xml;
 using UnityEngine;
 
 /// <summary>
-/// The campaign levels, from config/Common/level: rows id level type cover pos way, where type is
-/// a LevelTypeEnum number, cover the MobTable id shown on the map and pos/way the map positions
-/// "x,y,z". Level ids follow PVELevelId: 1mmii normal, 2mmii elite (map mm, index ii).
+/// The campaign levels, from config/Common/level: rows id level type cover pos way drop, where
+/// type is a LevelTypeEnum number, cover the MobTable id shown on the map, pos/way the map
+/// positions "x,y,z" and drop the ids of the items its loot may hold. Level ids follow
+/// PVELevelId: 1mmii normal, 2mmii elite (map mm, index ii).
 /// </summary>
 public static class LevelTable
 {
@@ -26,6 +27,7 @@ public static class LevelTable
             config.coverMob0 = XmlLoad.convertInt(ele.GetAttribute("cover"));
             config.position = XmlLoad.converVector(ele.GetAttribute("pos"));
             config.wayposition = XmlLoad.converVector(ele.GetAttribute("way"));
+            config.drops = XmlLoad.convertIntArray(ele.GetAttribute("drop"));
             levelTable.Add(config.id, config);
         }
     }
@@ -36,6 +38,18 @@ public static class LevelTable
         LevelConfig config;
         levelTable.TryGetValue(levelId, out config);
         return config;
+    }
+
+    /// <summary>The levels whose loot may hold the item, in id order.</summary>
+    public static List<int> getDropLevels(int itemId)
+    {
+        List<int> levels = new List<int>();
+        foreach (LevelConfig config in levelTable.Values)
+        {
+            if (System.Array.IndexOf(config.drops, itemId) >= 0)
+                levels.Add(config.id);
+        }
+        return levels;
     }
 
     /// <summary>
@@ -62,4 +76,5 @@ public class LevelConfig
     public int coverMob0;
     public Vector3 position;
     public Vector3 wayposition;
+    public int[] drops;
 }

@@ -169,6 +169,22 @@ public class ScreensTests : IDisposable
         Assert.Equal("Grapple", GoUtil.getComponent<UILabel>(info, "RightPanel/HeroSkillInfo/SkillNameLabel").text);
     }
 
+    [Fact]
+    public void AnEquipmentsDropListHasARowPerLevelWhoseLootHoldsItThatLeadsToTheStage()
+    {
+        HostInput.apply(new[] { "--click", "MainUI/EquipAtlasBtn" });
+        EngineLoop.Run(20);
+        HostInput.apply(new[] { "--click", "AtlasUIPanel/AtlasPanel/Scroll View/Table/1001", "--click", "AtlasUIPanel/EquipInfoPanel/DropButton" });
+        EngineLoop.Frame();
+        GameObject grid = GoUtil.child(UIManager.inst.getView<EquipDropListUI>().gameObject, "Scroll View/Grid");
+        Assert.Equal(new List<string> { "10102", "20103" }, shownItems(grid.transform));
+        Assert.Equal("Elite 1-3", GoUtil.getComponent<UILabel>(grid, "20103/Name").text);
+
+        HostInput.apply(new[] { "--click", "EquipDropListUI/Scroll View/Grid/20103" });
+        Assert.True(BattleUIMgr.instance.isElite);
+        Assert.Equal(20103, BattleUIMgr.instance.infoLevelId);
+    }
+
     // The world-boss fight's screen with its boss body (a mage of level 30 standing in for it), no team.
     static LogicCharacter worldBossFight(out WorldBossPanel panel)
     {
