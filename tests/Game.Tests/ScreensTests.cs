@@ -146,7 +146,7 @@ public class ScreensTests : IDisposable
 
         // Class 5 (mages) leaves the mages shown; 0 shows all again.
         GoUtil.child(atlas.gameObject, "AtlasPanel/SwitchBtn/5").SendMessage("OnClick");
-        Assert.Equal(new List<string> { "105", "2" }, shownItems(table));
+        Assert.Equal(new List<string> { "8", "2" }, shownItems(table));
         GoUtil.child(atlas.gameObject, "AtlasPanel/SwitchBtn/0").SendMessage("OnClick");
         Assert.Equal(7, shownItems(table).Count);
 
@@ -331,7 +331,7 @@ public class ScreensTests : IDisposable
     [Fact]
     public void KofOpensOnTheSavedTeamsWithACardPerHeroThatPicksIntoTheLowestFreeSlotUntilTheTeamIsFull()
     {
-        foreach (int jobId in new[] { 3, 1, 2, 101 })
+        foreach (int jobId in new[] { 3, 1, 2, 4 })
         {
             HeroDataProto hero = new HeroDataProto();
             hero.UID = "k" + jobId;
@@ -345,7 +345,7 @@ public class ScreensTests : IDisposable
         Dictionary<int, GameObject> cards = new Dictionary<int, GameObject>();
         foreach (Transform card in panel.transform.Find("Scroll View/Grid"))
             cards[int.Parse(card.name)] = card.gameObject;
-        Assert.Equal(new[] { 1, 2, 3, 101 }, new SortedSet<int>(cards.Keys));
+        Assert.Equal(new[] { 1, 2, 3, 4 }, new SortedSet<int>(cards.Keys));
 
         // The attack team as last saved: the archer (3) in slot 2, slots 1 and 3 free; the
         // defence team is full.
@@ -362,12 +362,12 @@ public class ScreensTests : IDisposable
         Assert.Equal("1", GoUtil.child(panel, "Model1").transform.GetChild(0).name);
 
         // Full: a fourth pick is refused with a tip; taking the archer out frees slot 2 for it.
-        cards[101].SendMessage("OnClick");
-        Assert.False(cards[101].GetComponent<KofHeroItemCtr>().curHeroIsChoiced);
+        cards[4].SendMessage("OnClick");
+        Assert.False(cards[4].GetComponent<KofHeroItemCtr>().curHeroIsChoiced);
         Assert.Equal("队伍已满", tip());
         cards[3].SendMessage("OnClick");
-        cards[101].SendMessage("OnClick");
-        Assert.Equal(2, choose.getCurChoosedIndex(0, 101));
+        cards[4].SendMessage("OnClick");
+        Assert.Equal(2, choose.getCurChoosedIndex(0, 4));
         Assert.False(UIManager.inst.getView<KofUIManager>().JudgeHeroChoice(0, 3));
     }
 

@@ -23,7 +23,7 @@ public class TableTests
 
         Assert.Equal("hero_mage", HeroResource.getHeroIconName(2));
         // Hero portraits and skill icons share the icon table.
-        Assert.Equal("hero_swordsman", HeroResource.getHeroIconName(101));
+        Assert.Equal("hero_swordsman", HeroResource.getHeroIconName(4));
         Assert.Equal("skill_shieldbash", IconTable.getIcon(101));
         Assert.Equal(ElementType.Fire, JobTable.getJobById(2).element);
         Assert.Equal(ItemType.Card, ItemTable.getItemById(2701).itemType);
