@@ -56,6 +56,7 @@ namespace GameServerStub
             server.on(MessageCommand.FightLootCommand, typeof(FightLootReq), fightLoot);
             server.on(MessageCommand.WBReviveCommand, typeof(WBReviveReq), worldBossRevive);
             server.on(MessageCommand.GetMyRobRecordCommand, typeof(GetMyRobRecordReq), robRecords);
+            server.on(MessageCommand.GetExploreCommand, typeof(GetExploreReq), explores);
             server.on(MessageCommand.GetAccumulatedResInfoCommand, typeof(GetAccumulatedResInfoReq), getResourceBack);
             server.on(MessageCommand.GetAccumulatedResAwardCommand, typeof(GetAccumulatedResAwardReq), takeResourceBack);
         }
@@ -438,6 +439,23 @@ namespace GameServerStub
         {
             GetMyRobRecordResp resp = new GetMyRobRecordResp();
             resp.battleRecord.AddRange(player.world.robRecords);
+            player.world.robbed.Clear();
+            return new Reply(resp);
+        }
+
+        // The raids the player has not seen, one push each.
+        public static void greet(PlayerState player, Connection connection)
+        {
+            foreach (RobbedPostResp raid in player.world.robbed)
+            {
+                connection.push(MessageCommand.RobbedPostCommand, raid);
+            }
+        }
+
+        static Reply explores(PlayerState player, object request, Connection connection)
+        {
+            GetExploreResp resp = new GetExploreResp();
+            resp.explores.AddRange(player.world.explores);
             return new Reply(resp);
         }
 

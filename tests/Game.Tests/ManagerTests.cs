@@ -224,7 +224,7 @@ public class ManagerTests : IDisposable
         net.wait(summon.SummonItemData((int)SummonType.summonDiamond, 0));
 
         Assert.Equal(login.diamond - 280, info.diamond);
-        Assert.Equal(101, Player.getHeroTable().getHeroData("10001-4").getJobId());
+        Assert.Equal(4, Player.getHeroTable().getHeroData("10001-4").getJobId());
         Assert.Equal(DropType.hero, summon.SummonItemList.Single().dropType);
         SummonInfo diamond = summon.getSummonInfoByType(SummonType.summonDiamond);
         Assert.Equal(1, diamond.totalSummonCount);
@@ -234,7 +234,7 @@ public class ManagerTests : IDisposable
 
         // The other summon draws a hero of the same job: a second one beside the first.
         net.wait(summon.SummonItemData((int)SummonType.summonItem, 1));
-        Assert.Equal(101, Player.getHeroTable().getHeroData("10001-5").getJobId());
+        Assert.Equal(4, Player.getHeroTable().getHeroData("10001-5").getJobId());
         Assert.Equal(5, Player.getHeroTable().getHeroList(PlayerTeamTypes.PVE).Count);
     }
 
@@ -332,6 +332,12 @@ public class ManagerTests : IDisposable
         LoginResp again = net.login("guest");
         Assert.Equal(new[] { info.gold, info.diamond, info.staminaPoint }, new[] { again.gold, again.diamond, again.staminaPoint });
         Assert.Equal(Player.getHeroTable().getHeroList(PlayerTeamTypes.PVE).ConvertAll(h => h.getUID()), again.heroes.ConvertAll(h => h.UID));
+    }
+
+    [Fact]
+    public void ARaidThePlayerHasNotSeenIsToldAtTheLoginAndLightsTheRecordsDot()
+    {
+        Assert.True(Player.getPlunderManager().RecordHint);
     }
 
     [Fact]

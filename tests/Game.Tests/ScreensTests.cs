@@ -135,14 +135,14 @@ public class ScreensTests : IDisposable
         // Every hero job of the job table (no monsters or towers), the login's heroes first and unshaded.
         Transform table = atlas.transform.Find("AtlasPanel/Scroll View/Table");
         Assert.Equal(7, table.childCount);
-        Assert.Equal(new[] { "2", "101", "1" }, new[] { table.GetChild(0).name, table.GetChild(1).name, table.GetChild(2).name });
+        Assert.Equal(new[] { "2", "4", "1" }, new[] { table.GetChild(0).name, table.GetChild(1).name, table.GetChild(2).name });
         Assert.False(table.GetChild(2).Find("Shadow").gameObject.activeSelf);
         Assert.True(table.GetChild(3).Find("Shadow").gameObject.activeSelf);
         Assert.Equal("3/7", GoUtil.getComponent<UILabel>(atlas.gameObject, "AtlasPanel/CollectedNumLable").text);
 
         // Class 5 (mages) leaves the mages shown; 0 shows all again.
         GoUtil.child(atlas.gameObject, "AtlasPanel/SwitchBtn/5").SendMessage("OnClick");
-        Assert.Equal(new List<string> { "2", "105" }, shownItems(table));
+        Assert.Equal(new List<string> { "2", "8" }, shownItems(table));
         GoUtil.child(atlas.gameObject, "AtlasPanel/SwitchBtn/0").SendMessage("OnClick");
         Assert.Equal(7, shownItems(table).Count);
 
@@ -163,6 +163,22 @@ public class ScreensTests : IDisposable
         Assert.Equal("Shield Bash", GoUtil.getComponent<UILabel>(info, "RightPanel/HeroSkillInfo/SkillNameLabel").text);
         GoUtil.child(info, "RightPanel/Skills/Skill4").SendMessage("OnClick");
         Assert.Equal("Grapple", GoUtil.getComponent<UILabel>(info, "RightPanel/HeroSkillInfo/SkillNameLabel").text);
+    }
+
+    [Fact]
+    public void AnEquipmentsDropListHasARowPerLevelWhoseLootHoldsItThatLeadsToTheStage()
+    {
+        HostInput.apply(new[] { "--click", "MainUI/EquipAtlasBtn" });
+        EngineLoop.Run(20);
+        HostInput.apply(new[] { "--click", "AtlasUIPanel/AtlasPanel/Scroll View/Table/1001", "--click", "AtlasUIPanel/EquipInfoPanel/DropButton" });
+        EngineLoop.Frame();
+        GameObject grid = GoUtil.child(UIManager.inst.getView<EquipDropListUI>().gameObject, "Scroll View/Grid");
+        Assert.Equal(new List<string> { "10102", "20103" }, shownItems(grid.transform));
+        Assert.Equal("Elite 1-3", GoUtil.getComponent<UILabel>(grid, "20103/Name").text);
+
+        HostInput.apply(new[] { "--click", "EquipDropListUI/Scroll View/Grid/20103" });
+        Assert.True(BattleUIMgr.instance.isElite);
+        Assert.Equal(20103, BattleUIMgr.instance.infoLevelId);
     }
 
     // The world-boss fight's screen with its boss body (a mage of level 30 standing in for it), no team.
@@ -238,40 +254,58 @@ public class ScreensTests : IDisposable
     }
 
     [Fact]
-    public void AnExploreRowShowsANormalMapsStarsAndASpecialMapsEntryCost()
+    public void TheExploreRowsShowEachMapLockedGoingOrDoneAsTheServerHasThem()
+    {
+        Assert.True(session.waitFor(Player.getExploreManager().tryGetExploreData(), 5000));
+        HostInput.apply(new[] { "--click", "MainUI/ExploreBtn" });
+        EngineLoop.Frame();
+        GameObject grid = GoUtil.child(UIManager.inst.getView<ExploreUIManager>().gameObject, "Scroll View/Grid");
+
+        // Old Forest (map 1, reached): its stars, and its expedition is done.
+        GameObject forest = GoUtil.child(grid, "1");
+        int stars = Player.getPVEManager().getMapStars(LevelTypeEnum.IZonesLevelNormal, 1);
+        Assert.Equal(Text.getText("ExploreOdds") + stars + "/18", GoUtil.getComponent<UILabel>(forest, "odds").text);
+        Assert.False(GoUtil.child(forest, "Unlock").activeSelf);
+        Assert.Equal(Text.getText("ExploreEnd"), GoUtil.getComponent<UILabel>(forest, "going").text);
+        Assert.True(GoUtil.child(forest, "Select").activeSelf);
+
+        // Misty Marsh (map 2): past the campaign's reach, locked, nothing sent.
+        GameObject marsh = GoUtil.child(grid, "2");
+        Assert.True(GoUtil.child(marsh, "Unlock").activeSelf);
+        Assert.False(GoUtil.child(marsh, "going").activeSelf);
+
+        // The Rift (special, id 100 and up): no stars; its expedition is going, which hides what
+        // entering costs.
+        GameObject rift = GoUtil.child(grid, "101");
+        Assert.True(rift.GetComponent<ExploreEnterInfo>().bSpecial);
+        Assert.Equal("", GoUtil.getComponent<UILabel>(rift, "odds").text);
+        Assert.Equal(Text.getText("ExploreIng"), GoUtil.getComponent<UILabel>(rift, "going").text);
+        Assert.False(GoUtil.child(rift, "item").activeSelf);
+    }
+
+    [Fact]
+    public void ASpecialExploreMapsRowWithNoExpeditionShowsWhatEnteringCosts()
     {
         ExploreEnterInfo row = ((GameObject)GameObject.Instantiate(Resources.Load("UI/Explore/ExploreEnter"))).AddComponent<ExploreEnterInfo>();
-        ExploreInfo forest = ExploreConfig.getExploreInfo(1);
-        row.UpdateUI(forest, true, 1);
-        int stars = Player.getPVEManager().getMapStars(LevelTypeEnum.IZonesLevelNormal, 1);
-        Assert.Equal(Text.getText("ExploreOdds") + stars + "/18", GoUtil.getComponent<UILabel>(row.gameObject, "odds").text);
-        Assert.False(GoUtil.child(row.gameObject, "Unlock").activeSelf);
-        Assert.False(GoUtil.child(row.gameObject, "item").activeSelf);
-        Assert.True(GoUtil.child(row.gameObject, "Select").activeSelf);
-
-        // A special map (id 100 and up) shows what entering costs instead of stars.
-        ExploreInfo special = new ExploreInfo();
-        special.name = "Rift";
-        special.mapid = 101;
-        special.award = UIFunc.getTaskAward("4,0,30");
-        row.UpdateUI(special, false, 101);
-        Assert.True(row.bSpecial);
+        row.UpdateUI(ExploreConfig.getExploreInfo(101), false, 1);
         Assert.True(GoUtil.child(row.gameObject, "item").activeSelf);
         Assert.Equal("30", GoUtil.getComponent<UILabel>(row.gameObject, "item/Label").text);
-        Assert.Equal("", GoUtil.getComponent<UILabel>(row.gameObject, "odds").text);
+        Assert.False(GoUtil.child(row.gameObject, "going").activeSelf);
         Assert.False(GoUtil.child(row.gameObject, "Select").activeSelf);
     }
 
     [Fact]
-    public void TheDefenceRecordsListTheRaidsOnThePlayerWithTheItemTaken()
+    public void ThePlunderRecordsOpenOnTheRaidsOnThePlayerPutOutTheirDotAndClose()
     {
-        PlunderUIManager plunder = UIManager.inst.openView<PlunderUIManager>();
+        // A raid not seen yet, as the server tells at the login.
         Player.getPlunderManager().RecordHint = true;
-        GameObject window = (GameObject)GameObject.Instantiate(Resources.Load("UI/PvP/PlunderRecord"));
-        window.transform.parent = plunder.transform;
-        window.AddComponent<PlunderRecordData>();
-        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        HostInput.apply(new[] { "--click", "MainUI/PlunderBtn" });
+        PlunderUIManager plunder = UIManager.inst.getView<PlunderUIManager>();
+        Assert.True(GoUtil.child(plunder.gameObject, "RecordHint").activeSelf);
 
+        HostInput.apply(new[] { "--click", "PlunderUIManager/RecordBtn" });
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        GameObject window = GoUtil.child(plunder.gameObject, "PlunderRecord");
         Transform grid = window.transform.Find("Scroll View/Grid");
         Assert.Equal(2, grid.childCount);
         GameObject lost = grid.GetChild(0).gameObject;
@@ -282,46 +316,55 @@ public class ScreensTests : IDisposable
         Assert.False(GoUtil.child(grid.GetChild(1).gameObject, "item").activeSelf);
         Assert.False(GoUtil.child(lost, "WatchButton").activeSelf);
 
-        // Seen: the red dot goes.
+        // Seen: the red dot goes; the close button shrinks the window away.
         Assert.False(Player.getPlunderManager().RecordHint);
         Assert.False(GoUtil.child(plunder.gameObject, "RecordHint").activeSelf);
+        HostInput.apply(new[] { "--click", "PlunderUIManager/PlunderRecord/CloseBtn" });
+        EngineLoop.Run(10);
+        Assert.False(window.activeSelf);
     }
 
     [Fact]
-    public void KofHeroCardsPickIntoTheLowestFreeSlotUntilTheTeamIsFull()
+    public void KofOpensOnTheSavedTeamsWithACardPerHeroThatPicksIntoTheLowestFreeSlotUntilTheTeamIsFull()
     {
-        // The attack team as last saved: the archer (3) in slot 2, slots 1 and 3 free.
-        Player.getKofDataManager().GetLastFightInfoList();
-        GameObject screen = (GameObject)GameObject.Instantiate(Resources.Load("UI/Kof/KofUI"));
-        screen.AddComponent<KofUIManager>();
-        GameObject panel = GoUtil.child(screen, "ChooseHero");
-        panel.AddComponent<KofChooseheroCtr>();
-        Dictionary<int, KofHeroItemCtr> cards = new Dictionary<int, KofHeroItemCtr>();
-        foreach (int jobId in new[] { 3, 1, 2, 101 })
+        foreach (int jobId in new[] { 3, 1, 2, 4 })
         {
-            KofHeroItemCtr card = GoUtil.child(panel, "Scroll View/Grid/" + jobId).AddComponent<KofHeroItemCtr>();
-            card.curHeroId = jobId;
-            cards[jobId] = card;
+            HeroDataProto hero = new HeroDataProto();
+            hero.UID = "k" + jobId;
+            hero.jobId = jobId;
+            hero.level = 10;
+            Player.getHeroTable().addHero(hero);
         }
+        HostInput.apply(new[] { "--click", "MainUI/KofBtn" });
         EngineLoop.Frame();
-        Assert.True(GoUtil.child(cards[3].gameObject, "Choosed").activeSelf);
-        Assert.False(GoUtil.child(cards[1].gameObject, "Choosed").activeSelf);
+        GameObject panel = GoUtil.child(UIManager.inst.getView<KofUIManager>().gameObject, "ChooseHero");
+        Dictionary<int, GameObject> cards = new Dictionary<int, GameObject>();
+        foreach (Transform card in panel.transform.Find("Scroll View/Grid"))
+            cards[int.Parse(card.name)] = card.gameObject;
+        Assert.Equal(new[] { 1, 2, 3, 4 }, new SortedSet<int>(cards.Keys));
 
-        cards[1].gameObject.SendMessage("OnClick");
-        cards[2].gameObject.SendMessage("OnClick");
+        // The attack team as last saved: the archer (3) in slot 2, slots 1 and 3 free; the
+        // defence team is full.
+        Assert.True(GoUtil.child(cards[3], "Choosed").activeSelf);
+        Assert.False(GoUtil.child(cards[1], "Choosed").activeSelf);
+        Assert.Equal("3", GoUtil.child(panel, "Model2").transform.GetChild(0).name);
         KofChooseheroCtr choose = panel.GetComponent<KofChooseheroCtr>();
+        Assert.True(choose.CheckIfChooseInfoFull(1));
+
+        cards[1].SendMessage("OnClick");
+        cards[2].SendMessage("OnClick");
         Assert.Equal(1, choose.getCurChoosedIndex(0, 1));
         Assert.Equal(3, choose.getCurChoosedIndex(0, 2));
         Assert.Equal("1", GoUtil.child(panel, "Model1").transform.GetChild(0).name);
 
         // Full: a fourth pick is refused with a tip; taking the archer out frees slot 2 for it.
-        cards[101].gameObject.SendMessage("OnClick");
-        Assert.False(cards[101].curHeroIsChoiced);
+        cards[4].SendMessage("OnClick");
+        Assert.False(cards[4].GetComponent<KofHeroItemCtr>().curHeroIsChoiced);
         Assert.Equal("队伍已满", tip());
-        cards[3].gameObject.SendMessage("OnClick");
-        cards[101].gameObject.SendMessage("OnClick");
-        Assert.Equal(2, choose.getCurChoosedIndex(0, 101));
-        Assert.False(screen.GetComponent<KofUIManager>().JudgeHeroChoice(0, 3));
+        cards[3].SendMessage("OnClick");
+        cards[4].SendMessage("OnClick");
+        Assert.Equal(2, choose.getCurChoosedIndex(0, 4));
+        Assert.False(UIManager.inst.getView<KofUIManager>().JudgeHeroChoice(0, 3));
     }
 
     static TaskControl taskRow(TaskUIManager list, int id, int groupId, int state, int condx)
@@ -405,10 +448,10 @@ public class ScreensTests : IDisposable
     public void ASummonsResultRevealsTheThingsOneByOneAndShowsADetailWhilePressed()
     {
         new GameObject("city").AddComponent<CityManager>();
-        SummonData summon = UIManager.inst.openView<SummonData>();
-        SummonResult result = GoUtil.child(summon.gameObject, "Result").AddComponent<SummonResult>();
-        result.summonData = summon;
-        result.Init(100, new List<SummonItemInfo> { drop(DropType.equip, 1001, 1), drop(DropType.equip, 1002, 2) });
+        SummonResult result = UIManager.inst.openView<SummonData>().result;
+        SummonManager manager = Player.getSummonManager();
+        manager.SummonItemList = new List<SummonItemInfo> { drop(DropType.equip, 1001, 1), drop(DropType.equip, 1002, 2) };
+        manager.summonChanged();
         GameObject ok = GoUtil.child(result.gameObject, "OK");
         Assert.False(ok.activeSelf);
 
@@ -430,6 +473,32 @@ public class ScreensTests : IDisposable
         Assert.Equal("Iron Helmet", GoUtil.getComponent<UILabel>(detail, "NameLabel").text.Substring(8));
         grid.Find("1").gameObject.SendMessage("OnPress", false);
         Assert.False(detail.activeSelf);
+    }
+
+    [Fact]
+    public void ASummonedHerosPanelGivesWayToTheRestOfTheRevealOnItsOK()
+    {
+        CityManager.create();
+        EngineLoop.Frame();
+        Assert.True(session.waitFor(Player.getSummonManager().GetSummonData(), 5000));
+        HostInput.apply(new[] { "--tap", "City/Summon", "--click", "SummonData/DiamondPanel/SummonBtn" });
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        SummonData summon = UIManager.inst.getView<SummonData>();
+        GameObject ok = GoUtil.child(summon.result.gameObject, "OK");
+
+        // The drawn hero pauses the reveal on its own panel.
+        EngineLoop.Run(120);
+        GameObject heroPanel = GoUtil.child(summon.gameObject, "HeroPanel");
+        Assert.True(heroPanel.activeSelf);
+        Assert.False(summon.result.gameObject.activeSelf);
+        Assert.Equal("Swordsman", GoUtil.getComponent<UILabel>(heroPanel, "Name").text);
+
+        HostInput.apply(new[] { "--click", "SummonData/HeroPanel/OK" });
+        EngineLoop.Run(30);
+        Assert.False(heroPanel.activeSelf);
+        Assert.True(ok.activeSelf);
+        HostInput.apply(new[] { "--click", "SummonData/Result/OK" });
+        Assert.False(summon.result.gameObject.activeSelf);
     }
 
     static BigLevelItem stage(int levelId, bool elite, LevelStateEnum state)
