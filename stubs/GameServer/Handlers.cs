@@ -13,8 +13,10 @@ namespace GameServerStub
         public const int Drawn = 3;
         public const int NormalLevel = 1;
         public const int DiamondCost = 4;
-        // Common quests (quest.xml cond 100) count what their condx names: 1 time online, 2 summons.
-        public const int SummonQuest = 2;
+        // Common quests (quest.xml cond 100) count what their condx names, as TaskControl.GoBtnCommon
+        // leads to it: 1 time online, 4 summons, 8 won normal levels.
+        public const int SummonQuest = 4;
+        public const int WonLevelQuest = 8;
 
         public static void register(GameServer server)
         {
@@ -431,6 +433,7 @@ namespace GameServerStub
             {
                 resp.battleLoot = pay(player, levelLoot(player.world.pve, req.levelId));
                 advance(player, connection, req.levelId / 10000 == 2 ? TaskCompleteType.PassEliteCustoms : TaskCompleteType.PassCustoms, req.levelId);
+                advance(player, connection, TaskCompleteType.Common, WonLevelQuest);
             }
             return new Reply(resp);
         }

@@ -173,9 +173,9 @@ public class ManagerTests : IDisposable
     public void QuestPointsOpenAChestThatTheDailyBadgeCountsUntilItIsOpened()
     {
         TaskManager task = Player.getTaskManager();
-        Assert.Equal(0, badge(102));
+        // The claimable daily quest lights the badge; its 20 points then reach the first chest.
+        Assert.Equal(1, badge(102));
 
-        // The online quest's 20 points reach the first chest.
         task.tryGetTaskReward(1001, 1);
         drain();
         Assert.Equal(20, task.taskPoints);
