@@ -58,6 +58,12 @@ public class AddScriptForFightUINew : UIViewBase
         unRegistEvent();
     }
 
+    // Leaving the fight screen leaves the fight.
+    void OnDestroy()
+    {
+        PlayerGame.leaveLevel();
+    }
+
     /// <summary>
     /// All components are attached here, so the fields below stay null until the view has been
     /// opened.
@@ -109,6 +115,10 @@ public class AddScriptForFightUINew : UIViewBase
         dataPanel = root.getGameObject("Data Panel");
         dataPanel.AddComponent<DataPanelNew>();
         dataPanel.transform.FindChild("closebutton").gameObject.AddComponent<DataUINew>();
+        // Hidden, as the prefab holds them, until the fight ends.
+        winPanel.SetActive(false);
+        losePanel.SetActive(false);
+        dataPanel.SetActive(false);
         
         // "Panel" is the panel switched on at the start of this method, so the fight panel is
         // found before the prologue check below may hide it again.

@@ -3,9 +3,9 @@ using System.Xml;
 using UnityEngine;
 
 /// <summary>
-/// The campaign levels, from config/Common/level: rows id level type cover pos way, where type is
-/// a LevelTypeEnum number, cover the MobTable id shown on the map and pos/way the map positions
-/// "x,y,z". Level ids follow PVELevelId: 1mmii normal, 2mmii elite (map mm, index ii).
+/// The campaign levels, from config/Common/level: rows id name cost level type cover pos way, where
+/// cost is the stamina a fight or sweep takes, type a LevelTypeEnum number, cover the MobTable id
+/// shown on the map and pos/way the map positions "x,y,z". Level ids follow PVELevelId: 1mmii normal, 2mmii elite (map mm, index ii).
 /// </summary>
 public static class LevelTable
 {
@@ -21,6 +21,8 @@ public static class LevelTable
                 continue;
             LevelConfig config = new LevelConfig();
             config.id = XmlLoad.convertID(ele.GetAttribute("id"));
+            config.name = ele.GetAttribute("name");
+            config.cost = XmlLoad.convertInt(ele.GetAttribute("cost"));
             config.level = XmlLoad.convertInt(ele.GetAttribute("level"));
             config.levelType = (LevelTypeEnum)XmlLoad.convertInt(ele.GetAttribute("type"));
             config.coverMob0 = XmlLoad.convertInt(ele.GetAttribute("cover"));
@@ -36,6 +38,19 @@ public static class LevelTable
         LevelConfig config;
         levelTable.TryGetValue(levelId, out config);
         return config;
+    }
+
+    /// <summary>The levels of one map of that kind (normal or elite), in order.</summary>
+    public static List<int> getMapLevelIds(LevelTypeEnum type, int mapId)
+    {
+        List<int> ids = new List<int>();
+        foreach (int id in levelTable.Keys)
+        {
+            PVELevelId parsed = PVELevelId.parse(id);
+            if (parsed.levelType == type && parsed.mapId == mapId)
+                ids.Add(id);
+        }
+        return ids;
     }
 
     /// <summary>
@@ -56,6 +71,8 @@ public static class LevelTable
 public class LevelConfig
 {
     public int id;
+    public string name;
+    public int cost;
     /// <summary>The player level the level needs.</summary>
     public int level;
     public LevelTypeEnum levelType;

@@ -4,10 +4,11 @@ using UnityEngine;
 /// <summary>
 /// The running lane-battle game that star criteria (IStarCriteria.init) are bound to and check
 /// against. It holds the player's team and the level's stages: it starts the stages, sends the
-/// team from stage to stage (by itself in auto fight, once the stage it went to is done), and ends
+/// team from stage to stage and to the towers (by itself in auto fight, once a fight is over), and ends
 /// the game: lost when the player's team is all dead or the battle time runs out, won when no
 /// enemy is left alive and every stage is done. The end is published as
-/// GameEventType.GameComplete on its EventBus.
+/// GameEventType.GameComplete on its EventBus; a won game's stars are judged by the level's
+/// pass, star2 and star3 rules.
 /// </summary>
 public class MOBAControl : IGame
 {
@@ -27,7 +28,8 @@ public class MOBAControl : IGame
 	private bool started;
 	private bool finished;
 	private bool win;
-	private IStageTrigger currentStage;
+	// The level's pass, star2 and star3 rules (null for none).
+	private IStarCriteria[] starCriteria = new IStarCriteria[3];
 	private bool paused;
 	private float speed = 1;
 	private EventBus eventBus = new EventBus();
@@ -46,22 +48,28 @@ public class MOBAControl : IGame
 		};
 		UnitSpawner.SpyTarget += (target, unitEvent) =>
 		{
-			if (unitEvent != UnitSpawner.UnitEvent.Dead || target.camp != CampEnum.CampRed)
-				return;
-			checkWin();
-			if (!finished && autoFight && currentStage != null && currentStage.isFinish())
-				goNextStage();
+			if (unitEvent == UnitSpawner.UnitEvent.Dead && target.camp == CampEnum.CampRed)
+				checkWin();
 		};
+		if (scene != null)
+		{
+			starCriteria[0] = StarCriteria.create(scene.levelConfig.pass, this);
+			starCriteria[1] = StarCriteria.create(scene.levelConfig.star2, this);
+			starCriteria[2] = StarCriteria.create(scene.levelConfig.star3, this);
+		}
 	}
 
 	/// <summary>
-	/// Starts the clock and every stage of the level (their mobs take their places), and sends the
-	/// team to the first.
+	/// Starts the clock (the game is lost when the time limit runs out) and every stage of the
+	/// level (their mobs take their places), and sends the team to the first.
 	/// </summary>
 	public void startPlay()
 	{
 		started = true;
 		startTime = Time.time;
+		if (timeLimit > 0)
+			gameTimer(timeLimit * 1000, p => finishGame(false));
+		GameEvent.GameEventListener += onBattleState;
 		if (UIManager.inst != null)
 			UIManager.inst.openView<AddScriptForFightUINew>();
 		eventBus.publish((int)GameEventType.GameStart);
@@ -88,11 +96,25 @@ public class MOBAControl : IGame
 		finishGame(true);
 	}
 
+	// In auto fight the team goes on when a fight is over, once the blow that ended it is done.
+	private void onBattleState(int gameEvent, object[] args)
+	{
+		if (autoFight && gameEvent == DefineGameEvent.EVENT_BATTLE_STATE && !(bool)args[0])
+		{
+			gameTimer(0, p =>
+			{
+				if (!finished)
+					goNextStage();
+			});
+		}
+	}
+
 	private void finishGame(bool win)
 	{
 		if (finished)
 			return;
 		finished = true;
+		GameEvent.GameEventListener -= onBattleState;
 		this.win = win;
 		eventBus.publish((int)GameEventType.GameComplete, win);
 	}
@@ -102,20 +124,32 @@ public class MOBAControl : IGame
 		autoFight = flag;
 	}
 
-	/// <summary>Sends the team to the first stage not yet done.</summary>
+	/// <summary>
+	/// Sends the team to the nearest of the first stage not yet done and the enemy towers still
+	/// standing, those by the stages already done too.
+	/// </summary>
 	public void goNextStage()
 	{
 		if (scene == null)
 			return;
+		Vector3 from = team.getLeader().HeroLogic.getPosition();
+		Vector3? to = null;
 		foreach (IStageTrigger stage in scene.mobaStage.stageTriggers)
 		{
 			if (!stage.isFinish())
 			{
-				currentStage = stage;
-				team.teamMoveTo((stage as MonoBehaviour).transform.position);
-				return;
+				to = (stage as MonoBehaviour).transform.position;
+				break;
 			}
 		}
+		foreach (ITarget target in UnitSpawner.getAllTarget())
+		{
+			if (target is ITower && target.Alive && target.camp == CampEnum.CampRed
+				&& (to == null || (target.getPosition() - from).magnitude < (to.Value - from).magnitude))
+				to = target.getPosition();
+		}
+		if (to != null)
+			team.teamMoveTo(to.Value);
 	}
 
 	public void castUltimateSkill(int index)
@@ -227,17 +261,33 @@ public class MOBAControl : IGame
 		return started && !finished && !isInBattle;
 	}
 
-	/// <summary>The first star is the win; the level's other two are not judged here.</summary>
+	/// <summary>
+	/// The first star is the win within the level's pass rule, the others their rules met as
+	/// well; a star the level gives no rule for comes with the win.
+	/// </summary>
 	public void checkStar(out bool star1, out bool star2, out bool star3)
 	{
-		star1 = win;
-		star2 = false;
-		star3 = false;
+		star1 = win && meets(0);
+		star2 = star1 && meets(1);
+		star3 = star1 && meets(2);
 	}
 
+	private bool meets(int star)
+	{
+		return starCriteria[star] == null || starCriteria[star].check();
+	}
+
+	/// <summary>Each star's rule as the player reads it ("" for none).</summary>
 	public void getStarText(out string star1, out string star2, out string star3)
 	{
-		star1 = star2 = star3 = string.Empty;
+		star1 = starText(0);
+		star2 = starText(1);
+		star3 = starText(2);
+	}
+
+	private string starText(int star)
+	{
+		return starCriteria[star] == null ? string.Empty : starCriteria[star].getText();
 	}
 
 	public void noneBattleMode()

@@ -195,10 +195,8 @@ public static class NetworkMsg
         return send(MessageCommand.GetLevelStarAwardCommand, req, typeof(GetLevelStarAwardResp), handler);
     }
 
-    public static Request fightLevel(int levelId, NetworkSession.NetworkMsgHandler handler)
+    public static Request fightLevel(FightLevelReq req, NetworkSession.NetworkMsgHandler handler)
     {
-        FightLevelReq req = new FightLevelReq();
-        req.levelId = levelId;
         return send(MessageCommand.FightLevelCommand, req, typeof(FightLevelResp), handler);
     }
 

@@ -11,6 +11,8 @@ public static class PlayerGame
 
     private static IGame currentGame;
     private static LevelDetailConfig currentLevel;
+    // What the scene held before the level's fight; the rest is the fight's (null out of a fight).
+    private static HashSet<GameObject> sceneBeforeFight;
 
     /// <summary>level is null for a fight without a level (a test fight).</summary>
     public static void setCurrentGame(IGame game, LevelDetailConfig level)
@@ -19,22 +21,61 @@ public static class PlayerGame
         currentLevel = level;
     }
 
+    /// <summary>The heroes the player sends into a campaign fight.</summary>
+    public static List<PlayerHeroData> getPVETeam()
+    {
+        return Player.getHeroTable().getHeroList(PlayerTeamTypes.PVE);
+    }
+
     /// <summary>
     /// Plays a campaign level the server let the player fight: its scene placed, the player's
-    /// PVE heroes as the team, the fight screen opened.
+    /// PVE heroes as the team (with the helper's hero, if one was chosen) under the battle
+    /// camera, the level's pass rule as the time limit, the fight screen opened.
     /// </summary>
-    public static MOBAControl startLevel(int levelId)
+    public static MOBAControl startLevel(int levelId, HelperInfo helper)
     {
+        sceneBeforeFight = new HashSet<GameObject>(GameObject.FindObjectsOfType<GameObject>());
+        UnitSpawner.init();
+        UnitSpawner.battleMode(true);
         LevelDetailConfig level = LevelDetailConfig.loadDetail(levelId);
         placeScene(level);
         SceneBuilder.init(level);
         Team team = new Team(Vector3.right, Vector3.zero, true, CampEnum.CampBlue);
-        team.init(new List<HeroData>(Player.getHeroTable().getHeroList(PlayerTeamTypes.PVE)));
+        team.init(new List<HeroData>(getPVETeam()));
         team.createTeam();
-        MOBAControl game = new MOBAControl(team, SceneBuilder.Instance, 0);
+        if (helper != null)
+        {
+            ICharacter hero = UnitSpawner.createChar(PlayerHeroData.createPlayerHeroData(helper.heroJobId, helper.heroLevel, helper.heroEvolve),
+                Vector3.zero, team.teamQuaternion(), CampEnum.CampBlue, false);
+            hero.BattleHeroType = BattleHeroEnum.HelperHero;
+            team.addExtra(hero, TeamMember.MemberType.Helper);
+        }
+        CameraFollow.followTarget(team.getLeader().HeroLogic.getTransform(), level.cameraDefault ?? BattleConfig.cameraDefault);
+        team.onTeamleaderChange += () => CameraFollow.followTarget(team.getLeader().HeroLogic.getTransform());
+        bool timed = level.pass != null && level.pass.starType == GameStarEnum.PassTimeLimite;
+        MOBAControl game = new MOBAControl(team, SceneBuilder.Instance, timed ? StringUtil.integer(level.pass.param[0]) : 0);
         setCurrentGame(game, level);
         game.startPlay();
         return game;
+    }
+
+    /// <summary>
+    /// Leaves the level's fight, as the client's change of scene does: what the fight put in the
+    /// scene goes, with its timers, buffs and auras.
+    /// </summary>
+    public static void leaveLevel()
+    {
+        if (sceneBeforeFight == null)
+            return;
+        BSTimer.clear();
+        BuffDriver.Instance.clear();
+        AuraPool.clear();
+        foreach (GameObject obj in GameObject.FindObjectsOfType<GameObject>())
+        {
+            if (obj.transform.parent == null && !sceneBeforeFight.Contains(obj))
+                GameObject.Destroy(obj);
+        }
+        sceneBeforeFight = null;
     }
 
     /// <summary>
@@ -109,21 +150,38 @@ public static class PlayerGame
         return ui;
     }
 
-    // The fight's result to the server: won or not, the battle time, the dungeon's waves or the
-    // heroes the trial killed; the reply's loot is taken into the player. reqOK is false when the
-    // server did not take the result.
+    // The fight's result to the server: the stars won (0 for a loss), the battle time, the
+    // dungeon's waves or the heroes the trial killed; the reply's loot is taken into the player,
+    // and a won campaign level's stars and progress. reqOK is false when the server did not take
+    // the result.
     private static void reportFight(int dungeonFlush, List<int> heroTrialKill, Action<BattleLoot, bool> callback)
     {
+        bool star1, star2, star3;
+        currentGame.checkStar(out star1, out star2, out star3);
         FightLootReq req = new FightLootReq();
         req.levelId = getCurrentLevelId();
         req.battleTime = currentGame.battleTimeUsed();
-        req.battleResult = currentGame.isWin() ? 1 : 0;
+        req.battleResult = (star1 ? 1 : 0) + (star2 ? 1 : 0) + (star3 ? 1 : 0);
         req.dungeonFlush = dungeonFlush;
         req.heroTrialKill.AddRange(heroTrialKill);
         NetworkMsg.getFightLootReq(req, delegate (object resp, int errCode)
         {
+            if (errCode == 0 && req.battleResult > 0)
+                levelWon(req.levelId, req.battleResult);
             callback(errCode == 0 ? readBattleLoot(((FightLootResp)resp).battleLoot) : null, errCode == 0);
         });
+    }
+
+    // A won campaign level: the progress reaches it, and it keeps its best stars.
+    private static void levelWon(int levelId, int stars)
+    {
+        PVEManager pve = Player.getPVEManager();
+        LevelTypeEnum type = PVELevelId.parse(levelId).levelType;
+        if (type == LevelTypeEnum.IZonesLevelNormal && levelId > pve.finalNormalLevel)
+            pve.finalNormalLevel = levelId;
+        else if (type == LevelTypeEnum.IZonesLevelElite && levelId > pve.finalEliteLevel)
+            pve.finalEliteLevel = levelId;
+        pve.setLevelStar(levelId, stars);
     }
 
     public static void completeGame(Action<BattleLoot, bool> callback)

@@ -3,10 +3,17 @@ using UnityEngine;
 /// <summary>
 /// The win panel of a campaign fight: the loot (gold, diamonds, battle points, one icon per drop
 /// in "ItemGrid") and the first-win mark; "NoReward" shows when the server did not take the
-/// result. The other modes' result panels show their loot the same way.
+/// result. Its close button leaves the fight for the screen below (the campaign map). The other
+/// modes' result panels show their loot the same way.
 /// </summary>
 public class WinPanelNew : MonoBehaviour
 {
+    void Awake()
+    {
+        UIEventListener.Get(GoUtil.child(gameObject, "Panel/closebutton")).onClick = go =>
+            UIManager.inst.closeWindowReq(AddScriptForFightUINew.Instance.gameObject);
+    }
+
     public void setData(BattleLoot loot, bool reqOK)
     {
         GoUtil.child(gameObject, "NoReward").SetActive(!reqOK);

@@ -97,6 +97,18 @@ namespace GameServerStub
             return loot;
         }
 
+        // The list's entry that matches, made and added when there is none.
+        static T entry<T>(List<T> list, Predicate<T> match, Func<T> make) where T : class
+        {
+            T found = list.Find(match);
+            if (found == null)
+            {
+                found = make();
+                list.Add(found);
+            }
+            return found;
+        }
+
         static ItemCostProto diamondCost(PlayerState player, int count)
         {
             player.diamond -= count;
@@ -294,15 +306,25 @@ namespace GameServerStub
             return new Reply(resp);
         }
 
-        // A won fight gives what a sweep of the level gives; a lost one nothing.
+        // A won fight (battleResult: the stars won, 0 for a loss) gives what a sweep of the level
+        // gives, keeps the level's best stars and moves the progress on to it; a lost one nothing.
         static Reply fightLoot(PlayerState player, object request, Connection connection)
         {
             FightLootReq req = (FightLootReq)request;
             FightLootResp resp = new FightLootResp();
             resp.levelId = req.levelId;
-            if (req.battleResult == 1)
+            if (req.battleResult > 0)
             {
-                resp.battleLoot = loot(player.world.pve.sweepLoot);
+                PveData pve = player.world.pve;
+                resp.battleLoot = loot(pve.sweepLoot);
+                bool normal = req.levelId / 10000 == NormalLevel;
+                List<LevelInfoProto> levels = normal ? pve.normalLevels : pve.eliteLevels;
+                LevelInfoProto level = entry(levels, l => l.levelId == req.levelId, () => new LevelInfoProto { levelId = req.levelId });
+                level.star = Math.Max(level.star, req.battleResult);
+                if (normal)
+                    pve.finalNormalLevelId = Math.Max(pve.finalNormalLevelId, req.levelId);
+                else
+                    pve.finalEliteLevelId = Math.Max(pve.finalEliteLevelId, req.levelId);
             }
             return new Reply(resp);
         }
@@ -330,7 +352,8 @@ namespace GameServerStub
         }
 
         // Level ids are 10000 (normal) or 20000 (elite) + map * 100 + index; a map's chest opens
-        // at 6, 12 or 18 stars.
+        // at 6, 12 or 18 stars, counted on its elite levels and on the normal ones they follow
+        // (every third index).
         static Reply starAward(PlayerState player, object request, Connection connection)
         {
             GetLevelStarAwardReq req = (GetLevelStarAwardReq)request;
@@ -339,19 +362,13 @@ namespace GameServerStub
             int stars = 0;
             foreach (LevelInfoProto level in normal ? pve.normalLevels : pve.eliteLevels)
             {
-                if (level.levelId / 100 % 100 == req.areaId)
+                if (level.levelId / 100 % 100 == req.areaId && level.levelId % 100 % 3 == 0)
                 {
                     stars += level.star;
                 }
             }
             List<LevelStarAwardInfoProto> awards = normal ? pve.normalStarAwards : pve.eliteStarAwards;
-            LevelStarAwardInfoProto info = awards.Find(a => a.areaId == req.areaId);
-            if (info == null)
-            {
-                info = new LevelStarAwardInfoProto();
-                info.areaId = req.areaId;
-                awards.Add(info);
-            }
+            LevelStarAwardInfoProto info = entry(awards, a => a.areaId == req.areaId, () => new LevelStarAwardInfoProto { areaId = req.areaId });
             bool taken = req.star == 6 ? info.star6 : req.star == 12 ? info.star12 : req.star == 18 ? info.star18 : true;
             GetLevelStarAwardResp resp = new GetLevelStarAwardResp();
             resp.type = req.type;

@@ -31,9 +31,6 @@ public class ScreensTests : IDisposable
         Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
         EngineLoop.Reset();
         BSRandom.seed(3);
-        UnitSpawner.init();
-        UnitSpawner.battleMode(true);
-        AuraPool.clear();
         UIManager.create();
         UIManager.inst.openMainView();
         EngineLoop.Frame();
@@ -43,6 +40,7 @@ public class ScreensTests : IDisposable
     {
         BuffDriver.Instance.clear();
         BSTimer.clear();
+        AuraPool.clear();
         EngineLoop.Reset();
         PlayerGame.setCurrentGame(null, null);
         session.close();
@@ -50,41 +48,73 @@ public class ScreensTests : IDisposable
         NetworkSession.instance = new NetworkSession();
     }
 
-    // A strong knight against a weak mage in level 10101; the fight screen opens as it starts.
-    static MOBAControl startFight(int knightLevel, int mageLevel)
+    // The player's heroes: a knight and a mage of that level.
+    static void heroes(int level)
     {
-        Team blue = UnitTests.team(CampEnum.CampBlue, new Vector3(-6, 0, 0), Vector3.right, true, UnitTests.hero(Knight, knightLevel));
-        Team red = UnitTests.team(CampEnum.CampRed, new Vector3(6, 0, 0), Vector3.left, false, UnitTests.hero(Mage, mageLevel));
-        MOBAControl game = new MOBAControl(blue, null, 0);
-        PlayerGame.setCurrentGame(game, LevelDetailConfig.loadDetail(10101));
-        red.startFight();
-        game.startPlay();
-        // Hidden in the fight prefab until shown.
-        AddScriptForFightUINew view = UIManager.inst.getView<AddScriptForFightUINew>();
-        view.winPanel.SetActive(false);
-        view.losePanel.SetActive(false);
-        view.dataPanel.SetActive(false);
-        EngineLoop.Frame();
-        return game;
+        foreach (int job in new[] { Knight, Mage })
+        {
+            HeroDataProto hero = new HeroDataProto();
+            hero.UID = "h" + job;
+            hero.jobId = job;
+            hero.level = level;
+            hero.evolve = 1;
+            Player.getHeroTable().addHero(hero);
+        }
     }
 
-    static void playToEnd(MOBAControl game)
+    static GameObject map(string path)
     {
-        for (int frame = 0; !game.isFinish && frame < 30 * 120; frame++)
+        return GoUtil.child(BattleUIMgr.instance.gameObject, path);
+    }
+
+    // The stage's battle info opened from its node on the map (opened as the city gate does).
+    void battleInfo(int levelId)
+    {
+        BattleUIMgr.GotoDefault();
+        EngineLoop.Frame();
+        map("Map/Levels/" + levelId).SendMessage("OnClick");
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+    }
+
+    // The stage fought from its battle info: the request sent, the fight as the server's yes
+    // started it.
+    MOBAControl fight(int levelId, out FightLevelReq sent)
+    {
+        battleInfo(levelId);
+        map("BattleInfoPanel/FightBtn").SendMessage("OnClick");
+        sent = (FightLevelReq)session.queue.pendingMsg.Last.Value.message;
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        return Assert.IsType<MOBAControl>(PlayerGame.getCurrentGame());
+    }
+
+    // Played by the team on its own (the auto-fight switch tapped) to the result the server
+    // answered.
+    FightLootReq playToEnd(MOBAControl game)
+    {
+        EngineLoop.Frame();
+        GoUtil.child(AddScriptForFightUINew.Instance.gameObject, "Panel/Autofight").SendMessage("OnClick");
+        Assert.True(game.autoFight);
+        for (int frame = 0; !game.isFinish && frame < 30 * 300; frame++)
             EngineLoop.Frame();
         Assert.True(game.isFinish);
+        FightLootReq result = (FightLootReq)session.queue.pendingMsg.Last.Value.message;
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        return result;
     }
 
     [Fact]
     public void AWonFightReportsToTheServerAndTheWinPanelShowsTheLoot()
     {
-        MOBAControl game = startFight(60, 5);
+        heroes(60);
+        FightLevelReq sent;
+        MOBAControl game = fight(10101, out sent);
         AddScriptForFightUINew view = UIManager.inst.getView<AddScriptForFightUINew>();
-        Assert.False(UIManager.inst.isMainUITop());
+        EngineLoop.Frame();
+        Assert.False(view.winPanel.activeSelf);
+        Assert.False(view.dataPanel.activeSelf);
 
         playToEnd(game);
         Assert.True(game.isWin());
-        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
 
         // The level's loot (what a sweep gives: 600 gold and 30 experience), not a first win.
         Assert.True(view.winPanel.activeSelf);
@@ -103,16 +133,23 @@ public class ScreensTests : IDisposable
     }
 
     [Fact]
-    public void ALostFightShowsTheLosePanel()
+    public void ALostFightShowsTheLosePanelAndItsButtonLeadsHomeWithoutTheFight()
     {
-        MOBAControl game = startFight(5, 15);
+        heroes(1);
+        FightLevelReq sent;
+        MOBAControl game = fight(10101, out sent);
         AddScriptForFightUINew view = UIManager.inst.getView<AddScriptForFightUINew>();
-        playToEnd(game);
+        Assert.Equal(0, playToEnd(game).battleResult);
         Assert.False(game.isWin());
-        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
         Assert.True(view.losePanel.activeSelf);
         Assert.Equal(Text.getText("battleLoseTip"), GoUtil.getComponent<UILabel>(view.losePanel, "LoseTip").text);
         Assert.False(view.winPanel.activeSelf);
+
+        GoUtil.child(view.losePanel, "ExitButton").SendMessage("OnClick");
+        EngineLoop.Frame();
+        Assert.True(UIManager.inst.isMainUITop());
+        Assert.Empty(GameObject.FindObjectsOfType<StageAnchor>());
+        Assert.Empty(GameObject.FindObjectsOfType<LogicCharacter>());
     }
 
     static List<string> shownItems(Transform table)
@@ -172,6 +209,7 @@ public class ScreensTests : IDisposable
     // The world-boss fight's screen with its boss body (a mage of level 30 standing in for it), no team.
     static LogicCharacter worldBossFight(out WorldBossPanel panel)
     {
+        UnitSpawner.init();
         MOBAControl game = new MOBAControl(new Team(), null, 0);
         PlayerGame.setCurrentGame(game, LevelDetailConfig.loadDetail(30001));
         game.startPlay();
@@ -440,75 +478,139 @@ public class ScreensTests : IDisposable
         Assert.False(detail.activeSelf);
     }
 
-    static BigLevelItem stage(int levelId, bool elite, LevelStateEnum state)
-    {
-        GameObject node = (GameObject)GameObject.Instantiate(Resources.Load("UI/BattleUI/P_bigLevel"));
-        node.transform.parent = BattleUIMgr.instance.transform;
-        BigLevelItem item = node.AddComponent<BigLevelItem>();
-        item.levelId = levelId;
-        item.posLevelId = levelId;
-        item.isElite = elite;
-        item.LevelState = state;
-        return item;
-    }
-
     static string tip()
     {
         return UIManager.inst.getView<CommonTipView>().transform.Find("TipLabel").GetComponent<UILabel>().text;
     }
 
-    [Fact]
-    public void ACampaignStageOpensItsBattleInfoOnceReachedAndTipsWhyNotBefore()
+    static LevelStateEnum state(int levelId)
     {
-        // Cleared up to 10103: 10104 is next, 10105 not reached; elite stages follow the normal ones.
-        BattleUIMgr.GotoNormalMap();
-        BigLevelItem passed = stage(10101, false, LevelStateEnum.Passed);
-        BigLevelItem ahead = stage(10105, false, LevelStateEnum.Locked);
-        BigLevelItem elite = stage(20106, true, LevelStateEnum.Locked);
-        EngineLoop.Frame();
-        Assert.Equal(new Vector3(-300, -100, -10), passed.transform.localPosition);
-
-        passed.gameObject.SendMessage("OnClick");
-        Assert.Equal(10101, BattleUIMgr.instance.infoLevelId);
-        ahead.gameObject.SendMessage("OnClick");
-        Assert.Equal(Text.getText("CannotForward"), tip());
-        elite.gameObject.SendMessage("OnClick");
-        Assert.Equal(Text.getText("CorrespondingLevel"), tip());
-        Assert.Equal(10101, BattleUIMgr.instance.infoLevelId);
+        return map("Map/Levels/" + levelId).GetComponent<BigLevelItem>().LevelState;
     }
 
     [Fact]
-    public void TheFightButtonOfAReachedStagesBattleInfoStartsTheLevelWithThePlayersHeroesAndPlaysItToTheEnd()
+    public void TheMapShowsTheCurrentMapsStagesAndTipsWhyAStageCannotBeFoughtYet()
     {
-        foreach (int job in new[] { Knight, Mage })
-        {
-            HeroDataProto hero = new HeroDataProto();
-            hero.UID = "h" + job;
-            hero.jobId = job;
-            hero.level = 60;
-            hero.evolve = 1;
-            Player.getHeroTable().addHero(hero);
-        }
-        BattleUIMgr.GotoNormalMap();
-        BigLevelItem passed = stage(10101, false, LevelStateEnum.Passed);
+        // Cleared up to 10103: 10104 is next, 10105 not reached; elite stages follow the normal ones.
+        BattleUIMgr.GotoDefault();
         EngineLoop.Frame();
-        passed.gameObject.SendMessage("OnClick");
-        GoUtil.child(BattleUIMgr.instance.gameObject, "BattleInfoPanel/FightBtn").SendMessage("OnClick");
-        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        Assert.Equal(6, map("Map/Levels").transform.childCount);
+        Assert.Equal(LevelStateEnum.Passed, state(10103));
+        Assert.Equal(LevelStateEnum.OnTip, state(10104));
+        Assert.Equal(LevelStateEnum.Locked, state(10105));
+        Assert.Equal(new Vector3(-300, -100, -10), map("Map/Levels/10101").transform.localPosition);
+        Assert.True(map("Map/Levels/10103/starGrid").transform.GetChild(1).gameObject.activeSelf);
+        Assert.False(map("Map/Levels/10103/starGrid").transform.GetChild(2).gameObject.activeSelf);
+        Assert.Equal("2/18", map("StarChest/Stars").GetComponent<UILabel>().text);
 
-        MOBAControl game = Assert.IsType<MOBAControl>(PlayerGame.getCurrentGame());
-        Assert.Equal(10101, PlayerGame.getCurrentLevelId());
-        Assert.Equal(90, Player.getPlayBaseInfo().staminaPoint);
-        Assert.True(UIManager.inst.getView<AddScriptForFightUINew>().gameObject.activeSelf);
-        bool? won = null;
-        game.getEventBus().eventListener += (gameEvent, args) =>
+        map("Map/Levels/10105").SendMessage("OnClick");
+        Assert.Equal(Text.getText("CannotForward"), tip());
+        Assert.False(map("BattleInfoPanel").activeSelf);
+
+        map("EliteBtn").SendMessage("OnClick");
+        EngineLoop.Frame();
+        Assert.True(BattleUIMgr.instance.isElite);
+        Assert.Equal(LevelStateEnum.OnTip, state(20103));
+        map("Map/Levels/20106").SendMessage("OnClick");
+        Assert.Equal(Text.getText("CorrespondingLevel"), tip());
+        map("Map/Levels/20103").SendMessage("OnClick");
+        Assert.Equal(20103, BattleUIMgr.instance.infoLevelId);
+    }
+
+    static int shownStars(string node)
+    {
+        return map(node + "/starGrid").GetComponent<UIGrid>().GetChildList().Count;
+    }
+
+    [Fact]
+    public void TheNextStageIsWonFromTheMapWithItsStarsAndTheStagesAfterItPlayInTurnUpToTheMapsChest()
+    {
+        heroes(60);
+        FightLevelReq sent;
+        MOBAControl game = fight(10104, out sent);
+        Assert.Equal(new List<string> { "h1", "h2" }, sent.teamHeros);
+        // The battle camera on the team's leader.
+        EngineLoop.Frame();
+        Vector3 leader = game.getTeamLeader().getTransform().position;
+        Assert.True((Camera.main.transform.position - (leader + new Vector3(0, 10, -12))).magnitude < 0.01f);
+
+        // Won in time with every hero alive: three stars and the time go to the server.
+        FightLootReq result = playToEnd(game);
+        Assert.Equal(3, result.battleResult);
+        Assert.Equal(game.battleTimeUsed(), result.battleTime);
+        Assert.True(result.battleTime > 0);
+
+        // Back on the map the stage shows its stars and the next one is open; the fight is gone.
+        AddScriptForFightUINew view = AddScriptForFightUINew.Instance;
+        GoUtil.child(view.winPanel, "Panel/closebutton").SendMessage("OnClick");
+        EngineLoop.Frame();
+        Assert.True(view == null);
+        Assert.Empty(GameObject.FindObjectsOfType<LogicCharacter>());
+        Assert.Equal(10104, Player.getPVEManager().finalNormalLevel);
+        Assert.Equal(LevelStateEnum.Passed, state(10104));
+        Assert.Equal(3, shownStars("Map/Levels/10104"));
+        Assert.Equal(LevelStateEnum.OnTip, state(10105));
+
+        // The stages after it play in turn; 10103 won again with three stars fills the chest's six.
+        foreach (int levelId in new[] { 10105, 10106, 10103 })
         {
-            if (gameEvent == (int)GameEventType.GameComplete)
-                won = (bool)args[0];
-        };
-        game.autoFight = true;
-        for (int frame = 0; won == null && frame < 30 * 300; frame++)
+            Assert.Equal(3, playToEnd(fight(levelId, out sent)).battleResult);
+            GoUtil.child(AddScriptForFightUINew.Instance.winPanel, "Panel/closebutton").SendMessage("OnClick");
             EngineLoop.Frame();
-        Assert.True(won);
+        }
+        Assert.Equal("6/18", map("StarChest/Stars").GetComponent<UILabel>().text);
+        int diamonds = Player.getPlayBaseInfo().diamond;
+        map("StarChest/6").SendMessage("OnClick");
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        Assert.Equal(diamonds + 20, Player.getPlayBaseInfo().diamond);
+        Assert.True(map("StarChest/6/Taken").activeSelf);
+
+        // The server kept the progress and the stars.
+        Player.getPVEManager().tryGetPVEData();
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        Assert.Equal(10106, Player.getPVEManager().finalNormalLevel);
+        Assert.Equal(3, Player.getPVEManager().getLevelInfo(10103).star);
+    }
+
+    [Fact]
+    public void AStagesBattleInfoShowsItsLevelSweepsItWithThreeStarsAndFightsWithTheChosenHelperOrTipsWhyNot()
+    {
+        heroes(60);
+        battleInfo(10103);
+        Assert.Equal("Ogre Den", map("BattleInfoPanel/Name").GetComponent<UILabel>().text);
+        Assert.Equal("6", map("BattleInfoPanel/Stamina").GetComponent<UILabel>().text);
+        Assert.True(map("BattleInfoPanel/Stars/2").activeSelf);
+        Assert.False(map("BattleInfoPanel/Stars/3").activeSelf);
+        map("BattleInfoPanel/SweepBtn").SendMessage("OnClick");
+        Assert.Equal(Text.getText("sweepNeedThreeStars"), tip());
+
+        // 10101 has three: a sweep takes its stamina and shows its loot.
+        map("Map/Levels/10101").SendMessage("OnClick");
+        int stamina = Player.getPlayBaseInfo().staminaPoint;
+        map("BattleInfoPanel/SweepBtn").SendMessage("OnClick");
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        Assert.Equal(stamina - 6, Player.getPlayBaseInfo().staminaPoint);
+        Assert.Equal("600", map("BattleInfoPanel/SweepResult/Gold").GetComponent<UILabel>().text);
+
+        // The helper chosen from those the server offers fights along with the team.
+        Assert.Equal(2, map("BattleInfoPanel/Helpers").transform.childCount);
+        map("BattleInfoPanel/Helpers/Corin").SendMessage("OnClick");
+        Assert.Equal("Corin", map("BattleInfoPanel/Helper").GetComponent<UILabel>().text);
+        map("BattleInfoPanel/FightBtn").SendMessage("OnClick");
+        FightLevelReq sent = (FightLevelReq)session.queue.pendingMsg.Last.Value.message;
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        Assert.Equal(new List<string> { "h1", "h2" }, sent.teamHeros);
+        Assert.Equal("Corin", sent.helperId);
+        Assert.Equal("101", sent.helperHeroUId);
+        ICharacter helper = (ICharacter)PlayerGame.getCurrentGame().getHero(2);
+        Assert.Equal(BattleHeroEnum.HelperHero, helper.BattleHeroType);
+        Assert.Equal(101, helper.getHeroData().getJobId());
+
+        // Out of stamina: the fight is refused with why.
+        Player.getPVEManager().tryGetSweepData(10101, Player.getPlayBaseInfo().staminaPoint / 6);
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        map("BattleInfoPanel/FightBtn").SendMessage("OnClick");
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        Assert.Equal(Text.getText("LackStamina"), tip());
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Xml;
 using UnityEngine;
@@ -6,6 +7,21 @@ using Xunit;
 
 public class TableTests
 {
+    [Fact]
+    public void EveryCampaignLevelHasItsLayoutWithStagesAndATimeLimit()
+    {
+        TableLoader.loadAll();
+        List<int> levels = LevelTable.getMapLevelIds(LevelTypeEnum.IZonesLevelNormal, 1);
+        levels.AddRange(LevelTable.getMapLevelIds(LevelTypeEnum.IZonesLevelElite, 1));
+        Assert.Equal(8, levels.Count);
+        foreach (int id in levels)
+        {
+            LevelDetailConfig level = LevelDetailConfig.loadDetail(id);
+            Assert.NotEmpty(level.stageList);
+            Assert.Equal(GameStarEnum.PassTimeLimite, level.pass.starType);
+        }
+    }
+
     [Fact]
     public void StartLoadsEveryShippedTable()
     {
@@ -79,7 +95,7 @@ public class TableTests
         Assert.Equal(GameType.Normal, level.gameType);
         Assert.Equal(GameStarEnum.PassTimeLimite, level.star2.starType);
         Assert.Equal(new[] { "120" }, level.star2.param);
-        Assert.Null(level.pass);
+        Assert.Equal(new[] { "300" }, level.pass.param);
         Assert.Equal("birth", level.birth);
         Assert.Equal(3, level.stageList.Count);
         Assert.Equal("Hold the line!", level.getStageConfig("s2").helperConfig.chat);

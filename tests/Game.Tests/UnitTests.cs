@@ -103,6 +103,55 @@ public class UnitTests : IDisposable
         Assert.True(tower.getDamageCount() > 0);
         Assert.False(UnitSpawner.hasAliveEnemy());
         Assert.True(blue.isTeamAlive());
+        // Won in time (120 s) with every hero alive: all three stars.
+        bool star1, star2, star3;
+        game.checkStar(out star1, out star2, out star3);
+        Assert.True(star1 && star2 && star3);
+    }
+
+    // Level 10101's scene with a team of that level (knight, mage, archer) at its start.
+    static MOBAControl level10101(int heroLevel, int timeLimit, out Team blue)
+    {
+        LevelDetailConfig level = LevelDetailConfig.loadDetail(10101);
+        PlayerGame.placeScene(level);
+        SceneBuilder.init(level);
+        blue = team(CampEnum.CampBlue, Vector3.zero, Vector3.right, true, hero(Knight, heroLevel), hero(Mage, heroLevel), hero(3, heroLevel));
+        MOBAControl game = new MOBAControl(blue, SceneBuilder.Instance, timeLimit);
+        PlayerGame.setCurrentGame(game, level);
+        return game;
+    }
+
+    [Fact]
+    public void ATeamSentOnByHandReachesTheTowersOfTheStagesItHasDoneAndWinsWithoutTheStarOfAHeroLost()
+    {
+        Team blue;
+        MOBAControl game = level10101(30, 0, out blue);
+        game.startPlay();
+        // The next-stage arrow pressed whenever the team stands idle.
+        for (int frame = 0; !game.isFinish && frame < 30 * 300; frame++)
+        {
+            EngineLoop.Frame();
+            if (game.couldNavigation())
+                game.goNextStage();
+        }
+
+        Assert.True(game.isWin());
+        Assert.False(UnitSpawner.getTower("t2").Alive);
+        Assert.True(blue.getAliveTeamHeros().Count < 3);
+        bool star1, star2, star3;
+        game.checkStar(out star1, out star2, out star3);
+        Assert.True(star1 && star2);
+        Assert.False(star3);
+    }
+
+    [Fact]
+    public void ALevelNotWonWithinItsTimeLimitIsLost()
+    {
+        Team blue;
+        MOBAControl game = level10101(60, 3, out blue);
+        Assert.False(playToEnd(game, 10));
+        Assert.InRange(Time.time, 3f, 3.1f);
+        Assert.True(blue.isTeamAlive());
     }
 
     static MOBAControl switchGame()
