@@ -577,7 +577,7 @@ public class ScreensTests : IDisposable
     {
         heroes(60);
         battleInfo(10103);
-        Assert.Equal("Ogre Den", map("BattleInfoPanel/Name").GetComponent<UILabel>().text);
+        Assert.Equal("Forest Road", map("BattleInfoPanel/Name").GetComponent<UILabel>().text);
         Assert.Equal("6", map("BattleInfoPanel/Stamina").GetComponent<UILabel>().text);
         Assert.True(map("BattleInfoPanel/Stars/2").activeSelf);
         Assert.False(map("BattleInfoPanel/Stars/3").activeSelf);
