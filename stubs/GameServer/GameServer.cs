@@ -1,5 +1,6 @@
 // Stands in for the game server: listens on 127.0.0.1, reads the client's frames, answers each
-// request from the player's state and can push messages to the client.
+// request from the player's state and can push messages to the client; a skill actor's sync
+// message (NetworkSession.syncTypes) it passes on to the other logged-in players.
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -36,12 +37,38 @@ namespace GameServerStub
         readonly Dictionary<int, Command> commands = new Dictionary<int, Command>();
         readonly List<Connection> connections = new List<Connection>();
         TcpListener listener;
+        // The quests' conditions (quest.xml), which the requests the server handles advance.
+        public readonly TaskDataManager quests = new TaskDataManager();
 
         public GameServer(string worldText)
         {
             this.worldText = worldText;
+            // The client's tables, whose rules the answers follow.
+            TableLoader.loadAll();
+            quests.Init();
             on(MessageCommand.LoginCommand, typeof(LoginReq), login);
             Handlers.register(this);
+            foreach (Type type in xclient.NetworkSession.syncTypes)
+            {
+                int command = xclient.NetworkSession.syncCommand(type);
+                on(command, type, (player, message, connection) => relay(connection, command, message));
+            }
+        }
+
+        // A skill actor's message goes on, as it came, to the other logged-in players.
+        Reply relay(Connection from, int command, object message)
+        {
+            lock (connections)
+            {
+                foreach (Connection c in connections)
+                {
+                    if (c.player != null && c.player != from.player)
+                    {
+                        c.push(command, message);
+                    }
+                }
+            }
+            return new Reply(null);
         }
 
         public void on(int command, Type requestType, Handler handler)
@@ -127,18 +154,50 @@ namespace GameServerStub
             connection.send(frame.command, frame.requestId, reply);
         }
 
-        Reply login(PlayerState unused, object request, Connection connection)
+        // The state of the world's player with that platform id, made from the world data at its
+        // first need; null for one the world does not hold.
+        PlayerState state(string platformId)
         {
-            string platformId = ((LoginReq)request).platformId;
             PlayerState player;
             if (!players.TryGetValue(platformId, out player))
             {
                 player = PlayerState.create(worldText, platformId);
-                if (player == null)
+                if (player != null)
                 {
-                    return new Reply(null, Errors.Refused);
+                    players[platformId] = player;
                 }
-                players[platformId] = player;
+            }
+            return player;
+        }
+
+        /// <summary>The state of the world's player with that user id; null for the other players.</summary>
+        public PlayerState player(int userId)
+        {
+            PlayerData data = WorldData.parse(worldText).players.Find(p => p.userId == userId);
+            return data == null ? null : state(data.platformId);
+        }
+
+        /// <summary>Pushes a message to every connection logged in as that player.</summary>
+        public void push(PlayerState player, int command, object message)
+        {
+            lock (connections)
+            {
+                foreach (Connection c in connections)
+                {
+                    if (c.player == player)
+                    {
+                        c.push(command, message);
+                    }
+                }
+            }
+        }
+
+        Reply login(PlayerState unused, object request, Connection connection)
+        {
+            PlayerState player = state(((LoginReq)request).platformId);
+            if (player == null)
+            {
+                return new Reply(null, Errors.Refused);
             }
             connection.player = player;
             PlayerData p = player.data;
@@ -152,13 +211,15 @@ namespace GameServerStub
             resp.friendPoint = player.friendNumMax;
             resp.guildId = p.guildId;
             resp.vipLevel = p.vipLevel;
+            resp.heroes.AddRange(p.heroes);
+            Console.WriteLine("login " + p.platformId + ": " + resp.gold + " gold, " + resp.diamond + " diamonds, " + resp.staminaPoint + " stamina, heroes " + string.Join(" ", p.heroes.ConvertAll(h => h.UID)));
             return new Reply(resp);
         }
     }
 
     public class Connection
     {
-        readonly GameServer server;
+        public readonly GameServer server;
         readonly Socket socket;
         public PlayerState player;
 

@@ -48,20 +48,6 @@ public class ScreensTests : IDisposable
         NetworkSession.instance = new NetworkSession();
     }
 
-    // The player's heroes: a knight and a mage of that level.
-    static void heroes(int level)
-    {
-        foreach (int job in new[] { Knight, Mage })
-        {
-            HeroDataProto hero = new HeroDataProto();
-            hero.UID = "h" + job;
-            hero.jobId = job;
-            hero.level = level;
-            hero.evolve = 1;
-            Player.getHeroTable().addHero(hero);
-        }
-    }
-
     static GameObject map(string path)
     {
         return GoUtil.child(BattleUIMgr.instance.gameObject, path);
@@ -105,7 +91,6 @@ public class ScreensTests : IDisposable
     [Fact]
     public void AWonFightReportsToTheServerAndTheWinPanelShowsTheLoot()
     {
-        heroes(60);
         FightLevelReq sent;
         MOBAControl game = fight(10101, out sent);
         AddScriptForFightUINew view = UIManager.inst.getView<AddScriptForFightUINew>();
@@ -133,13 +118,17 @@ public class ScreensTests : IDisposable
     }
 
     [Fact]
-    public void ALostFightShowsTheLosePanelAndItsButtonLeadsHomeWithoutTheFight()
+    public void AFightGivenUpShowsTheLosePanelAndItsButtonLeadsHomeWithoutTheFight()
     {
-        heroes(1);
         FightLevelReq sent;
         MOBAControl game = fight(10101, out sent);
         AddScriptForFightUINew view = UIManager.inst.getView<AddScriptForFightUINew>();
-        Assert.Equal(0, playToEnd(game).battleResult);
+        EngineLoop.Frame();
+        GoUtil.child(view.fightPanel, "WorldBoss/menu").SendMessage("OnClick");
+        GoUtil.child(view.operationPanel, "exit").SendMessage("OnClick");
+        FightLootReq result = (FightLootReq)session.queue.pendingMsg.Last.Value.message;
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        Assert.Equal(0, result.battleResult);
         Assert.False(game.isWin());
         Assert.True(view.losePanel.activeSelf);
         Assert.Equal(Text.getText("battleLoseTip"), GoUtil.getComponent<UILabel>(view.losePanel, "LoseTip").text);
@@ -166,24 +155,20 @@ public class ScreensTests : IDisposable
     [Fact]
     public void TheHeroAtlasListsOwnedHeroesFirstFiltersByClassAndShowsAHerosInfo()
     {
-        HeroDataProto archer = new HeroDataProto();
-        archer.UID = "a1";
-        archer.jobId = 3;
-        Player.getHeroTable().addHero(archer);
         AtlasUIPanel atlas = UIManager.inst.openView<AtlasUIPanel>((int)AtlasUIEnum.Hero);
         EngineLoop.Run(20);
 
-        // Every hero job of the job table (no monsters or towers), the owned archer first and unshaded.
+        // Every hero job of the job table (no monsters or towers), the login's heroes first and unshaded.
         Transform table = atlas.transform.Find("AtlasPanel/Scroll View/Table");
         Assert.Equal(7, table.childCount);
-        Assert.Equal("3", table.GetChild(0).name);
-        Assert.False(table.GetChild(0).Find("Shadow").gameObject.activeSelf);
-        Assert.True(table.GetChild(1).Find("Shadow").gameObject.activeSelf);
-        Assert.Equal("1/7", GoUtil.getComponent<UILabel>(atlas.gameObject, "AtlasPanel/CollectedNumLable").text);
+        Assert.Equal(new[] { "2", "101", "1" }, new[] { table.GetChild(0).name, table.GetChild(1).name, table.GetChild(2).name });
+        Assert.False(table.GetChild(2).Find("Shadow").gameObject.activeSelf);
+        Assert.True(table.GetChild(3).Find("Shadow").gameObject.activeSelf);
+        Assert.Equal("3/7", GoUtil.getComponent<UILabel>(atlas.gameObject, "AtlasPanel/CollectedNumLable").text);
 
         // Class 5 (mages) leaves the mages shown; 0 shows all again.
         GoUtil.child(atlas.gameObject, "AtlasPanel/SwitchBtn/5").SendMessage("OnClick");
-        Assert.Equal(new List<string> { "105", "2" }, shownItems(table));
+        Assert.Equal(new List<string> { "2", "105" }, shownItems(table));
         GoUtil.child(atlas.gameObject, "AtlasPanel/SwitchBtn/0").SendMessage("OnClick");
         Assert.Equal(7, shownItems(table).Count);
 
@@ -403,39 +388,35 @@ public class ScreensTests : IDisposable
         Assert.False(UIManager.inst.isMainUITop());
     }
 
-    static CityEvent building(BuildingEnum type)
-    {
-        GameObject obj = new GameObject(type.ToString());
-        obj.AddComponent<CityBuilding>().BuildingType = type;
-        BuildingInfo info = new BuildingInfo(type, obj.name, type.ToString(), 10, Color.white, 1);
-        info.obj = obj;
-        CityManager.Instance.buildingInfoList.Add(info);
-        return obj.AddComponent<CityEvent>();
-    }
-
     [Fact]
     public void TappingACityBuildingOpensItsScreenOrTipsThatItIsNotOpen()
     {
-        new GameObject("city").AddComponent<CityManager>();
-        CityEvent gate = building(BuildingEnum.Gate);
-        CityEvent tower = building(BuildingEnum.GodsTower);
+        CityManager.create();
         EngineLoop.Frame();
         CityTouch touch = CityManager.Instance.cityTouch;
 
         // A finger down on one building and up on another is no tap.
-        touch.fingerDownDetector.Raise(Vector2.zero, gate.gameObject);
-        touch.fingerUpDetector.Raise(Vector2.zero, tower.gameObject);
+        touch.fingerDownDetector.Raise(Vector2.zero, GameObject.Find("City/Gate"));
+        touch.fingerUpDetector.Raise(Vector2.zero, GameObject.Find("City/GodsTower"));
         Assert.True(UIManager.inst.isMainUITop());
 
-        touch.fingerDownDetector.Raise(Vector2.zero, tower.gameObject);
-        touch.fingerUpDetector.Raise(Vector2.zero, tower.gameObject);
+        HostInput.apply(new[] { "--tap", "City/GodsTower" });
         Assert.Equal(Text.getText("commonUnOpened"), tip());
         Assert.True(UIManager.inst.isMainUITop());
 
-        touch.fingerDownDetector.Raise(Vector2.zero, gate.gameObject);
-        touch.fingerUpDetector.Raise(Vector2.zero, gate.gameObject);
+        HostInput.apply(new[] { "--tap", "City/Gate" });
         Assert.True(BattleUIMgr.instance.gameObject.activeSelf);
         Assert.False(UIManager.inst.isMainUITop());
+    }
+
+    [Fact]
+    public void AMainViewButtonClickedThroughTheHostOpensItsScreen()
+    {
+        Player.getTaskManager().tryGetTaskData();
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        HostInput.apply(new[] { "--click", "MainUI/TaskBtn", "--frames", "1" });
+        Assert.False(UIManager.inst.isMainUITop());
+        Assert.Contains("TaskUIManager/List/Scroll View/Grid/task1002/Name  \"Daily Summon\"", HostInput.screen());
     }
 
     static SummonItemInfo drop(int dropType, int itemId, int count)
@@ -483,6 +464,18 @@ public class ScreensTests : IDisposable
         return UIManager.inst.getView<CommonTipView>().transform.Find("TipLabel").GetComponent<UILabel>().text;
     }
 
+    [Fact]
+    public void TheServerRefusesAFightForAStageNotReachedAndTheRefusalIsTipped()
+    {
+        BattleUIMgr.GotoLevelIdAndTipOn(10105);
+        GoUtil.child(BattleUIMgr.instance.gameObject, "BattleInfoPanel/FightBtn").SendMessage("OnClick");
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+
+        Assert.Null(PlayerGame.getCurrentGame());
+        Assert.Equal(96, Player.getPlayBaseInfo().staminaPoint);
+        Assert.Equal(Text.getText("levelUnOpen"), tip());
+    }
+
     static LevelStateEnum state(int levelId)
     {
         return map("Map/Levels/" + levelId).GetComponent<BigLevelItem>().LevelState;
@@ -525,10 +518,9 @@ public class ScreensTests : IDisposable
     [Fact]
     public void TheNextStageIsWonFromTheMapWithItsStarsAndTheStagesAfterItPlayInTurnUpToTheMapsChest()
     {
-        heroes(60);
         FightLevelReq sent;
         MOBAControl game = fight(10104, out sent);
-        Assert.Equal(new List<string> { "h1", "h2" }, sent.teamHeros);
+        Assert.Equal(new List<string> { "10001-1", "10001-2", "10001-3" }, sent.teamHeros);
         // The battle camera on the team's leader.
         EngineLoop.Frame();
         Vector3 leader = game.getTeamLeader().getTransform().position;
@@ -575,7 +567,6 @@ public class ScreensTests : IDisposable
     [Fact]
     public void AStagesBattleInfoShowsItsLevelSweepsItWithThreeStarsAndFightsWithTheChosenHelperOrTipsWhyNot()
     {
-        heroes(60);
         battleInfo(10103);
         Assert.Equal("Forest Road", map("BattleInfoPanel/Name").GetComponent<UILabel>().text);
         Assert.Equal("6", map("BattleInfoPanel/Stamina").GetComponent<UILabel>().text);
@@ -599,10 +590,10 @@ public class ScreensTests : IDisposable
         map("BattleInfoPanel/FightBtn").SendMessage("OnClick");
         FightLevelReq sent = (FightLevelReq)session.queue.pendingMsg.Last.Value.message;
         Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
-        Assert.Equal(new List<string> { "h1", "h2" }, sent.teamHeros);
+        Assert.Equal(new List<string> { "10001-1", "10001-2", "10001-3" }, sent.teamHeros);
         Assert.Equal("Corin", sent.helperId);
         Assert.Equal("101", sent.helperHeroUId);
-        ICharacter helper = (ICharacter)PlayerGame.getCurrentGame().getHero(2);
+        ICharacter helper = (ICharacter)PlayerGame.getCurrentGame().getHero(3);
         Assert.Equal(BattleHeroEnum.HelperHero, helper.BattleHeroType);
         Assert.Equal(101, helper.getHeroData().getJobId());
 

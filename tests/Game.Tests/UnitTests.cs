@@ -149,8 +149,9 @@ public class UnitTests : IDisposable
     {
         Team blue;
         MOBAControl game = level10101(60, 3, out blue);
+        float start = Time.time;
         Assert.False(playToEnd(game, 10));
-        Assert.InRange(Time.time, 3f, 3.1f);
+        Assert.InRange(Time.time - start, 3f, 3.1f);
         Assert.True(blue.isTeamAlive());
     }
 
