@@ -103,7 +103,7 @@ public class BattleUIMgr : UIViewBase
             node.transform.parent = nodes;
             // Its three stars, as the prefab holds them.
             for (int star = 1; star <= 3; star++)
-                GoUtil.child(node, "starGrid/" + star);
+                GoUtil.getComponent<UISprite>(node, "starGrid/" + star);
             BigLevelItem item = node.AddComponent<BigLevelItem>();
             item.levelId = levelId;
             item.posLevelId = levelId;
@@ -115,7 +115,7 @@ public class BattleUIMgr : UIViewBase
         LevelStarAwardInfo chests = pve.getMapStarAwardInfo(type, mapId());
         bool[] taken = { chests.star6, chests.star12, chests.star18 };
         for (int i = 0; i < chestStars.Length; i++)
-            GoUtil.child(gameObject, "StarChest/" + chestStars[i] + "/Taken").SetActive(taken[i]);
+            GoUtil.getComponent<UISprite>(gameObject, "StarChest/" + chestStars[i] + "/Taken").gameObject.SetActive(taken[i]);
         if (infoLevelId != 0)
             showBattleInfo();
     }
@@ -149,7 +149,7 @@ public class BattleUIMgr : UIViewBase
         GoUtil.getComponent<UILabel>(info, "Name").text = level.name;
         GoUtil.getComponent<UILabel>(info, "Stamina").text = level.cost.ToString();
         for (int star = 1; star <= 3; star++)
-            GoUtil.child(info, "Stars/" + star).SetActive(progress != null && star <= progress.star);
+            GoUtil.getComponent<UISprite>(info, "Stars/" + star).gameObject.SetActive(progress != null && star <= progress.star);
         GoUtil.getComponent<UILabel>(info, "Helper").text = helper == null ? string.Empty : helper.playerName;
     }
 
