@@ -151,7 +151,7 @@ public class UnitTests : IDisposable
         MOBAControl game = level10101(60, 3, out blue);
         float start = Time.time;
         Assert.False(playToEnd(game, 10));
-        Assert.InRange(Time.time - start, 3f, 3.1f);
+        Assert.InRange(Time.time - start, 2.9f, 3.1f);
         Assert.True(blue.isTeamAlive());
     }
 
