@@ -29,6 +29,7 @@ public class BattleRulesTests : IDisposable
     {
         BuffDriver.Instance.clear();
         EngineLoop.Reset();
+        PlayerGame.setCurrentGame(null, null);
     }
 
     static LogicCharacter unit(int jobId, CampEnum camp, int level = 5)
