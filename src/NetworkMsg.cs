@@ -201,10 +201,8 @@ public static class NetworkMsg
         return send(MessageCommand.GetLevelStarAwardCommand, req, typeof(GetLevelStarAwardResp), handler);
     }
 
-    public static Request fightLevel(int levelId, NetworkSession.NetworkMsgHandler handler)
+    public static Request fightLevel(FightLevelReq req, NetworkSession.NetworkMsgHandler handler)
     {
-        FightLevelReq req = new FightLevelReq();
-        req.levelId = levelId;
         return send(MessageCommand.FightLevelCommand, req, typeof(FightLevelResp), handler);
     }
 
@@ -221,6 +219,11 @@ public static class NetworkMsg
     public static Request getMyRobRecord(NetworkSession.NetworkMsgHandler handler)
     {
         return send(MessageCommand.GetMyRobRecordCommand, new GetMyRobRecordReq(), typeof(GetMyRobRecordResp), handler);
+    }
+
+    public static Request getExplore(NetworkSession.NetworkMsgHandler handler)
+    {
+        return send(MessageCommand.GetExploreCommand, new GetExploreReq(), typeof(GetExploreResp), handler);
     }
 
     public static Request getPVEHelperReq(NetworkSession.NetworkMsgHandler handler)

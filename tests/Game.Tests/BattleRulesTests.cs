@@ -13,7 +13,7 @@ public class BattleRulesTests : IDisposable
     // Jobs and skills of the shipped tables: the knight (no element) and the mage (fire) hit with
     // skills 100 and 200, the archer is wind; skills 500 to 507 heal, buff, hurt and heal over
     // time, and raise an aura.
-    const int Knight = 1, Mage = 2, Archer = 3, Swordsman = 101, Priestess = 102;
+    const int Knight = 1, Mage = 2, Archer = 3, Swordsman = 4, Priestess = 5;
     readonly LocalArbiter arbiter = new LocalArbiter();
 
     public BattleRulesTests()
@@ -29,6 +29,7 @@ public class BattleRulesTests : IDisposable
     {
         BuffDriver.Instance.clear();
         EngineLoop.Reset();
+        PlayerGame.setCurrentGame(null, null);
     }
 
     static LogicCharacter unit(int jobId, CampEnum camp, int level = 5)

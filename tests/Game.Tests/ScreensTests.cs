@@ -31,9 +31,6 @@ public class ScreensTests : IDisposable
         Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
         EngineLoop.Reset();
         BSRandom.seed(3);
-        UnitSpawner.init();
-        UnitSpawner.battleMode(true);
-        AuraPool.clear();
         UIManager.create();
         UIManager.inst.openMainView();
         EngineLoop.Frame();
@@ -43,6 +40,7 @@ public class ScreensTests : IDisposable
     {
         BuffDriver.Instance.clear();
         BSTimer.clear();
+        AuraPool.clear();
         EngineLoop.Reset();
         PlayerGame.setCurrentGame(null, null);
         session.close();
@@ -50,47 +48,64 @@ public class ScreensTests : IDisposable
         NetworkSession.instance = new NetworkSession();
     }
 
-    // A strong knight against a weak mage in level 10101; the fight screen opens as it starts.
-    static MOBAControl startFight(int knightLevel, int mageLevel)
+    static GameObject map(string path)
     {
-        Team blue = UnitTests.team(CampEnum.CampBlue, new Vector3(-6, 0, 0), Vector3.right, true, UnitTests.hero(Knight, knightLevel));
-        Team red = UnitTests.team(CampEnum.CampRed, new Vector3(6, 0, 0), Vector3.left, false, UnitTests.hero(Mage, mageLevel));
-        MOBAControl game = new MOBAControl(blue, null, 0);
-        PlayerGame.setCurrentGame(game, LevelDetailConfig.loadDetail(10101));
-        red.startFight();
-        game.startPlay();
-        // Hidden in the fight prefab until shown.
-        AddScriptForFightUINew view = UIManager.inst.getView<AddScriptForFightUINew>();
-        view.winPanel.SetActive(false);
-        view.losePanel.SetActive(false);
-        view.dataPanel.SetActive(false);
-        EngineLoop.Frame();
-        return game;
+        return GoUtil.child(BattleUIMgr.instance.gameObject, path);
     }
 
-    static void playToEnd(MOBAControl game)
+    // The stage's battle info opened from its node on the map (opened as the city gate does).
+    void battleInfo(int levelId)
     {
-        for (int frame = 0; !game.isFinish && frame < 30 * 120; frame++)
+        BattleUIMgr.GotoDefault();
+        EngineLoop.Frame();
+        map("Map/Levels/" + levelId).SendMessage("OnClick");
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+    }
+
+    // The stage fought from its battle info: the request sent, the fight as the server's yes
+    // started it.
+    MOBAControl fight(int levelId, out FightLevelReq sent)
+    {
+        battleInfo(levelId);
+        map("BattleInfoPanel/FightBtn").SendMessage("OnClick");
+        sent = (FightLevelReq)session.queue.pendingMsg.Last.Value.message;
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        return Assert.IsType<MOBAControl>(PlayerGame.getCurrentGame());
+    }
+
+    // Played by the team on its own (the auto-fight switch tapped) to the result the server
+    // answered.
+    FightLootReq playToEnd(MOBAControl game)
+    {
+        EngineLoop.Frame();
+        GoUtil.child(AddScriptForFightUINew.Instance.gameObject, "Panel/Autofight").SendMessage("OnClick");
+        Assert.True(game.autoFight);
+        for (int frame = 0; !game.isFinish && frame < 30 * 300; frame++)
             EngineLoop.Frame();
         Assert.True(game.isFinish);
+        FightLootReq result = (FightLootReq)session.queue.pendingMsg.Last.Value.message;
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        return result;
     }
 
     [Fact]
     public void AWonFightReportsToTheServerAndTheWinPanelShowsTheLoot()
     {
-        MOBAControl game = startFight(60, 5);
+        FightLevelReq sent;
+        MOBAControl game = fight(10101, out sent);
         AddScriptForFightUINew view = UIManager.inst.getView<AddScriptForFightUINew>();
-        Assert.False(UIManager.inst.isMainUITop());
+        EngineLoop.Frame();
+        Assert.False(view.winPanel.activeSelf);
+        Assert.False(view.dataPanel.activeSelf);
 
         playToEnd(game);
         Assert.True(game.isWin());
-        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
 
-        // The level's loot (what a sweep gives: 600 gold and 30 experience), not a first win.
+        // The level's loot (what a sweep gives: 600 gold, 30 experience and the item it drops), not a first win.
         Assert.True(view.winPanel.activeSelf);
         Assert.False(view.losePanel.activeSelf);
         Assert.Equal("600", GoUtil.getComponent<UILabel>(view.winPanel, "Gold").text);
-        Assert.Equal(1, GoUtil.child(view.winPanel, "ItemGrid").transform.childCount);
+        Assert.Equal(2, GoUtil.child(view.winPanel, "ItemGrid").transform.childCount);
         Assert.False(GoUtil.child(view.winPanel, "NoReward").activeSelf);
         Assert.False(GoUtil.child(view.winPanel, "FirstWin").activeSelf);
 
@@ -103,16 +118,27 @@ public class ScreensTests : IDisposable
     }
 
     [Fact]
-    public void ALostFightShowsTheLosePanel()
+    public void AFightGivenUpShowsTheLosePanelAndItsButtonLeadsHomeWithoutTheFight()
     {
-        MOBAControl game = startFight(5, 15);
+        FightLevelReq sent;
+        MOBAControl game = fight(10101, out sent);
         AddScriptForFightUINew view = UIManager.inst.getView<AddScriptForFightUINew>();
-        playToEnd(game);
-        Assert.False(game.isWin());
+        EngineLoop.Frame();
+        GoUtil.child(view.fightPanel, "WorldBoss/menu").SendMessage("OnClick");
+        GoUtil.child(view.operationPanel, "exit").SendMessage("OnClick");
+        FightLootReq result = (FightLootReq)session.queue.pendingMsg.Last.Value.message;
         Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        Assert.Equal(0, result.battleResult);
+        Assert.False(game.isWin());
         Assert.True(view.losePanel.activeSelf);
         Assert.Equal(Text.getText("battleLoseTip"), GoUtil.getComponent<UILabel>(view.losePanel, "LoseTip").text);
         Assert.False(view.winPanel.activeSelf);
+
+        GoUtil.child(view.losePanel, "ExitButton").SendMessage("OnClick");
+        EngineLoop.Frame();
+        Assert.True(UIManager.inst.isMainUITop());
+        Assert.Empty(GameObject.FindObjectsOfType<StageAnchor>());
+        Assert.Empty(GameObject.FindObjectsOfType<LogicCharacter>());
     }
 
     static List<string> shownItems(Transform table)
@@ -135,14 +161,14 @@ public class ScreensTests : IDisposable
         // Every hero job of the job table (no monsters or towers), the login's heroes first and unshaded.
         Transform table = atlas.transform.Find("AtlasPanel/Scroll View/Table");
         Assert.Equal(7, table.childCount);
-        Assert.Equal(new[] { "2", "101", "1" }, new[] { table.GetChild(0).name, table.GetChild(1).name, table.GetChild(2).name });
+        Assert.Equal(new[] { "2", "4", "1" }, new[] { table.GetChild(0).name, table.GetChild(1).name, table.GetChild(2).name });
         Assert.False(table.GetChild(2).Find("Shadow").gameObject.activeSelf);
         Assert.True(table.GetChild(3).Find("Shadow").gameObject.activeSelf);
         Assert.Equal("3/7", GoUtil.getComponent<UILabel>(atlas.gameObject, "AtlasPanel/CollectedNumLable").text);
 
         // Class 5 (mages) leaves the mages shown; 0 shows all again.
         GoUtil.child(atlas.gameObject, "AtlasPanel/SwitchBtn/5").SendMessage("OnClick");
-        Assert.Equal(new List<string> { "2", "105" }, shownItems(table));
+        Assert.Equal(new List<string> { "2", "8" }, shownItems(table));
         GoUtil.child(atlas.gameObject, "AtlasPanel/SwitchBtn/0").SendMessage("OnClick");
         Assert.Equal(7, shownItems(table).Count);
 
@@ -165,9 +191,26 @@ public class ScreensTests : IDisposable
         Assert.Equal("Grapple", GoUtil.getComponent<UILabel>(info, "RightPanel/HeroSkillInfo/SkillNameLabel").text);
     }
 
+    [Fact]
+    public void AnEquipmentsDropListHasARowPerLevelWhoseLootHoldsItThatLeadsToTheStage()
+    {
+        HostInput.apply(new[] { "--click", "MainUI/EquipAtlasBtn" });
+        EngineLoop.Run(20);
+        HostInput.apply(new[] { "--click", "AtlasUIPanel/AtlasPanel/Scroll View/Table/1001", "--click", "AtlasUIPanel/EquipInfoPanel/DropButton" });
+        EngineLoop.Frame();
+        GameObject grid = GoUtil.child(UIManager.inst.getView<EquipDropListUI>().gameObject, "Scroll View/Grid");
+        Assert.Equal(new List<string> { "10102", "20103" }, shownItems(grid.transform));
+        Assert.Equal("Elite 1-3", GoUtil.getComponent<UILabel>(grid, "20103/Name").text);
+
+        HostInput.apply(new[] { "--click", "EquipDropListUI/Scroll View/Grid/20103" });
+        Assert.True(BattleUIMgr.instance.isElite);
+        Assert.Equal(20103, BattleUIMgr.instance.infoLevelId);
+    }
+
     // The world-boss fight's screen with its boss body (a mage of level 30 standing in for it), no team.
     static LogicCharacter worldBossFight(out WorldBossPanel panel)
     {
+        UnitSpawner.init();
         MOBAControl game = new MOBAControl(new Team(), null, 0);
         PlayerGame.setCurrentGame(game, LevelDetailConfig.loadDetail(30001));
         game.startPlay();
@@ -238,40 +281,58 @@ public class ScreensTests : IDisposable
     }
 
     [Fact]
-    public void AnExploreRowShowsANormalMapsStarsAndASpecialMapsEntryCost()
+    public void TheExploreRowsShowEachMapLockedGoingOrDoneAsTheServerHasThem()
+    {
+        Assert.True(session.waitFor(Player.getExploreManager().tryGetExploreData(), 5000));
+        HostInput.apply(new[] { "--click", "MainUI/ExploreBtn" });
+        EngineLoop.Frame();
+        GameObject grid = GoUtil.child(UIManager.inst.getView<ExploreUIManager>().gameObject, "Scroll View/Grid");
+
+        // Old Forest (map 1, reached): its stars, and its expedition is done.
+        GameObject forest = GoUtil.child(grid, "1");
+        int stars = Player.getPVEManager().getMapStars(LevelTypeEnum.IZonesLevelNormal, 1);
+        Assert.Equal(Text.getText("ExploreOdds") + stars + "/18", GoUtil.getComponent<UILabel>(forest, "odds").text);
+        Assert.False(GoUtil.child(forest, "Unlock").activeSelf);
+        Assert.Equal(Text.getText("ExploreEnd"), GoUtil.getComponent<UILabel>(forest, "going").text);
+        Assert.True(GoUtil.child(forest, "Select").activeSelf);
+
+        // Misty Marsh (map 2): past the campaign's reach, locked, nothing sent.
+        GameObject marsh = GoUtil.child(grid, "2");
+        Assert.True(GoUtil.child(marsh, "Unlock").activeSelf);
+        Assert.False(GoUtil.child(marsh, "going").activeSelf);
+
+        // The Rift (special, id 100 and up): no stars; its expedition is going, which hides what
+        // entering costs.
+        GameObject rift = GoUtil.child(grid, "101");
+        Assert.True(rift.GetComponent<ExploreEnterInfo>().bSpecial);
+        Assert.Equal("", GoUtil.getComponent<UILabel>(rift, "odds").text);
+        Assert.Equal(Text.getText("ExploreIng"), GoUtil.getComponent<UILabel>(rift, "going").text);
+        Assert.False(GoUtil.child(rift, "item").activeSelf);
+    }
+
+    [Fact]
+    public void ASpecialExploreMapsRowWithNoExpeditionShowsWhatEnteringCosts()
     {
         ExploreEnterInfo row = ((GameObject)GameObject.Instantiate(Resources.Load("UI/Explore/ExploreEnter"))).AddComponent<ExploreEnterInfo>();
-        ExploreInfo forest = ExploreConfig.getExploreInfo(1);
-        row.UpdateUI(forest, true, 1);
-        int stars = Player.getPVEManager().getMapStars(LevelTypeEnum.IZonesLevelNormal, 1);
-        Assert.Equal(Text.getText("ExploreOdds") + stars + "/18", GoUtil.getComponent<UILabel>(row.gameObject, "odds").text);
-        Assert.False(GoUtil.child(row.gameObject, "Unlock").activeSelf);
-        Assert.False(GoUtil.child(row.gameObject, "item").activeSelf);
-        Assert.True(GoUtil.child(row.gameObject, "Select").activeSelf);
-
-        // A special map (id 100 and up) shows what entering costs instead of stars.
-        ExploreInfo special = new ExploreInfo();
-        special.name = "Rift";
-        special.mapid = 101;
-        special.award = UIFunc.getTaskAward("4,0,30");
-        row.UpdateUI(special, false, 101);
-        Assert.True(row.bSpecial);
+        row.UpdateUI(ExploreConfig.getExploreInfo(101), false, 1);
         Assert.True(GoUtil.child(row.gameObject, "item").activeSelf);
         Assert.Equal("30", GoUtil.getComponent<UILabel>(row.gameObject, "item/Label").text);
-        Assert.Equal("", GoUtil.getComponent<UILabel>(row.gameObject, "odds").text);
+        Assert.False(GoUtil.child(row.gameObject, "going").activeSelf);
         Assert.False(GoUtil.child(row.gameObject, "Select").activeSelf);
     }
 
     [Fact]
-    public void TheDefenceRecordsListTheRaidsOnThePlayerWithTheItemTaken()
+    public void ThePlunderRecordsOpenOnTheRaidsOnThePlayerPutOutTheirDotAndClose()
     {
-        PlunderUIManager plunder = UIManager.inst.openView<PlunderUIManager>();
+        // A raid not seen yet, as the server tells at the login.
         Player.getPlunderManager().RecordHint = true;
-        GameObject window = (GameObject)GameObject.Instantiate(Resources.Load("UI/PvP/PlunderRecord"));
-        window.transform.parent = plunder.transform;
-        window.AddComponent<PlunderRecordData>();
-        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        HostInput.apply(new[] { "--click", "MainUI/PlunderBtn" });
+        PlunderUIManager plunder = UIManager.inst.getView<PlunderUIManager>();
+        Assert.True(GoUtil.child(plunder.gameObject, "RecordHint").activeSelf);
 
+        HostInput.apply(new[] { "--click", "PlunderUIManager/RecordBtn" });
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        GameObject window = GoUtil.child(plunder.gameObject, "PlunderRecord");
         Transform grid = window.transform.Find("Scroll View/Grid");
         Assert.Equal(2, grid.childCount);
         GameObject lost = grid.GetChild(0).gameObject;
@@ -282,46 +343,55 @@ public class ScreensTests : IDisposable
         Assert.False(GoUtil.child(grid.GetChild(1).gameObject, "item").activeSelf);
         Assert.False(GoUtil.child(lost, "WatchButton").activeSelf);
 
-        // Seen: the red dot goes.
+        // Seen: the red dot goes; the close button shrinks the window away.
         Assert.False(Player.getPlunderManager().RecordHint);
         Assert.False(GoUtil.child(plunder.gameObject, "RecordHint").activeSelf);
+        HostInput.apply(new[] { "--click", "PlunderUIManager/PlunderRecord/CloseBtn" });
+        EngineLoop.Run(10);
+        Assert.False(window.activeSelf);
     }
 
     [Fact]
-    public void KofHeroCardsPickIntoTheLowestFreeSlotUntilTheTeamIsFull()
+    public void KofOpensOnTheSavedTeamsWithACardPerHeroThatPicksIntoTheLowestFreeSlotUntilTheTeamIsFull()
     {
-        // The attack team as last saved: the archer (3) in slot 2, slots 1 and 3 free.
-        Player.getKofDataManager().GetLastFightInfoList();
-        GameObject screen = (GameObject)GameObject.Instantiate(Resources.Load("UI/Kof/KofUI"));
-        screen.AddComponent<KofUIManager>();
-        GameObject panel = GoUtil.child(screen, "ChooseHero");
-        panel.AddComponent<KofChooseheroCtr>();
-        Dictionary<int, KofHeroItemCtr> cards = new Dictionary<int, KofHeroItemCtr>();
-        foreach (int jobId in new[] { 3, 1, 2, 101 })
+        foreach (int jobId in new[] { 3, 1, 2, 4 })
         {
-            KofHeroItemCtr card = GoUtil.child(panel, "Scroll View/Grid/" + jobId).AddComponent<KofHeroItemCtr>();
-            card.curHeroId = jobId;
-            cards[jobId] = card;
+            HeroDataProto hero = new HeroDataProto();
+            hero.UID = "k" + jobId;
+            hero.jobId = jobId;
+            hero.level = 10;
+            Player.getHeroTable().addHero(hero);
         }
+        HostInput.apply(new[] { "--click", "MainUI/KofBtn" });
         EngineLoop.Frame();
-        Assert.True(GoUtil.child(cards[3].gameObject, "Choosed").activeSelf);
-        Assert.False(GoUtil.child(cards[1].gameObject, "Choosed").activeSelf);
+        GameObject panel = GoUtil.child(UIManager.inst.getView<KofUIManager>().gameObject, "ChooseHero");
+        Dictionary<int, GameObject> cards = new Dictionary<int, GameObject>();
+        foreach (Transform card in panel.transform.Find("Scroll View/Grid"))
+            cards[int.Parse(card.name)] = card.gameObject;
+        Assert.Equal(new[] { 1, 2, 3, 4 }, new SortedSet<int>(cards.Keys));
 
-        cards[1].gameObject.SendMessage("OnClick");
-        cards[2].gameObject.SendMessage("OnClick");
+        // The attack team as last saved: the archer (3) in slot 2, slots 1 and 3 free; the
+        // defence team is full.
+        Assert.True(GoUtil.child(cards[3], "Choosed").activeSelf);
+        Assert.False(GoUtil.child(cards[1], "Choosed").activeSelf);
+        Assert.Equal("3", GoUtil.child(panel, "Model2").transform.GetChild(0).name);
         KofChooseheroCtr choose = panel.GetComponent<KofChooseheroCtr>();
+        Assert.True(choose.CheckIfChooseInfoFull(1));
+
+        cards[1].SendMessage("OnClick");
+        cards[2].SendMessage("OnClick");
         Assert.Equal(1, choose.getCurChoosedIndex(0, 1));
         Assert.Equal(3, choose.getCurChoosedIndex(0, 2));
         Assert.Equal("1", GoUtil.child(panel, "Model1").transform.GetChild(0).name);
 
         // Full: a fourth pick is refused with a tip; taking the archer out frees slot 2 for it.
-        cards[101].gameObject.SendMessage("OnClick");
-        Assert.False(cards[101].curHeroIsChoiced);
+        cards[4].SendMessage("OnClick");
+        Assert.False(cards[4].GetComponent<KofHeroItemCtr>().curHeroIsChoiced);
         Assert.Equal("队伍已满", tip());
-        cards[3].gameObject.SendMessage("OnClick");
-        cards[101].gameObject.SendMessage("OnClick");
-        Assert.Equal(2, choose.getCurChoosedIndex(0, 101));
-        Assert.False(screen.GetComponent<KofUIManager>().JudgeHeroChoice(0, 3));
+        cards[3].SendMessage("OnClick");
+        cards[4].SendMessage("OnClick");
+        Assert.Equal(2, choose.getCurChoosedIndex(0, 4));
+        Assert.False(UIManager.inst.getView<KofUIManager>().JudgeHeroChoice(0, 3));
     }
 
     static TaskControl taskRow(TaskUIManager list, int id, int groupId, int state, int condx)
@@ -405,10 +475,10 @@ public class ScreensTests : IDisposable
     public void ASummonsResultRevealsTheThingsOneByOneAndShowsADetailWhilePressed()
     {
         new GameObject("city").AddComponent<CityManager>();
-        SummonData summon = UIManager.inst.openView<SummonData>();
-        SummonResult result = GoUtil.child(summon.gameObject, "Result").AddComponent<SummonResult>();
-        result.summonData = summon;
-        result.Init(100, new List<SummonItemInfo> { drop(DropType.equip, 1001, 1), drop(DropType.equip, 1002, 2) });
+        SummonResult result = UIManager.inst.openView<SummonData>().result;
+        SummonManager manager = Player.getSummonManager();
+        manager.SummonItemList = new List<SummonItemInfo> { drop(DropType.equip, 1001, 1), drop(DropType.equip, 1002, 2) };
+        manager.summonChanged();
         GameObject ok = GoUtil.child(result.gameObject, "OK");
         Assert.False(ok.activeSelf);
 
@@ -432,16 +502,30 @@ public class ScreensTests : IDisposable
         Assert.False(detail.activeSelf);
     }
 
-    static BigLevelItem stage(int levelId, bool elite, LevelStateEnum state)
+    [Fact]
+    public void ASummonedHerosPanelGivesWayToTheRestOfTheRevealOnItsOK()
     {
-        GameObject node = (GameObject)GameObject.Instantiate(Resources.Load("UI/BattleUI/P_bigLevel"));
-        node.transform.parent = BattleUIMgr.instance.transform;
-        BigLevelItem item = node.AddComponent<BigLevelItem>();
-        item.levelId = levelId;
-        item.posLevelId = levelId;
-        item.isElite = elite;
-        item.LevelState = state;
-        return item;
+        CityManager.create();
+        EngineLoop.Frame();
+        Assert.True(session.waitFor(Player.getSummonManager().GetSummonData(), 5000));
+        HostInput.apply(new[] { "--tap", "City/Summon", "--click", "SummonData/DiamondPanel/SummonBtn" });
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        SummonData summon = UIManager.inst.getView<SummonData>();
+        GameObject ok = GoUtil.child(summon.result.gameObject, "OK");
+
+        // The drawn hero pauses the reveal on its own panel.
+        EngineLoop.Run(120);
+        GameObject heroPanel = GoUtil.child(summon.gameObject, "HeroPanel");
+        Assert.True(heroPanel.activeSelf);
+        Assert.False(summon.result.gameObject.activeSelf);
+        Assert.Equal("Swordsman", GoUtil.getComponent<UILabel>(heroPanel, "Name").text);
+
+        HostInput.apply(new[] { "--click", "SummonData/HeroPanel/OK" });
+        EngineLoop.Run(30);
+        Assert.False(heroPanel.activeSelf);
+        Assert.True(ok.activeSelf);
+        HostInput.apply(new[] { "--click", "SummonData/Result/OK" });
+        Assert.False(summon.result.gameObject.activeSelf);
     }
 
     static string tip()
@@ -450,27 +534,7 @@ public class ScreensTests : IDisposable
     }
 
     [Fact]
-    public void ACampaignStageOpensItsBattleInfoOnceReachedAndTipsWhyNotBefore()
-    {
-        // Cleared up to 10103: 10104 is next, 10105 not reached; elite stages follow the normal ones.
-        BattleUIMgr.GotoNormalMap();
-        BigLevelItem passed = stage(10101, false, LevelStateEnum.Passed);
-        BigLevelItem ahead = stage(10105, false, LevelStateEnum.Locked);
-        BigLevelItem elite = stage(20106, true, LevelStateEnum.Locked);
-        EngineLoop.Frame();
-        Assert.Equal(new Vector3(-300, -100, -10), passed.transform.localPosition);
-
-        passed.gameObject.SendMessage("OnClick");
-        Assert.Equal(10101, BattleUIMgr.instance.infoLevelId);
-        ahead.gameObject.SendMessage("OnClick");
-        Assert.Equal(Text.getText("CannotForward"), tip());
-        elite.gameObject.SendMessage("OnClick");
-        Assert.Equal(Text.getText("CorrespondingLevel"), tip());
-        Assert.Equal(10101, BattleUIMgr.instance.infoLevelId);
-    }
-
-    [Fact]
-    public void TheServerRefusesAFightForAStageNotReached()
+    public void TheServerRefusesAFightForAStageNotReachedAndTheRefusalIsTipped()
     {
         BattleUIMgr.GotoLevelIdAndTipOn(10105);
         GoUtil.child(BattleUIMgr.instance.gameObject, "BattleInfoPanel/FightBtn").SendMessage("OnClick");
@@ -478,36 +542,135 @@ public class ScreensTests : IDisposable
 
         Assert.Null(PlayerGame.getCurrentGame());
         Assert.Equal(96, Player.getPlayBaseInfo().staminaPoint);
+        Assert.Equal(Text.getText("levelUnOpen"), tip());
+    }
+
+    static LevelStateEnum state(int levelId)
+    {
+        return map("Map/Levels/" + levelId).GetComponent<BigLevelItem>().LevelState;
     }
 
     [Fact]
-    public void TheFightButtonOfAReachedStagesBattleInfoStartsTheLevelWithThePlayersHeroesAndPlaysItToTheEnd()
+    public void TheMapShowsTheCurrentMapsStagesAndTipsWhyAStageCannotBeFoughtYet()
     {
-        BattleUIMgr.GotoNormalMap();
-        BigLevelItem passed = stage(10101, false, LevelStateEnum.Passed);
+        // Cleared up to 10103: 10104 is next, 10105 not reached; elite stages follow the normal ones.
+        BattleUIMgr.GotoDefault();
         EngineLoop.Frame();
-        passed.gameObject.SendMessage("OnClick");
-        GoUtil.child(BattleUIMgr.instance.gameObject, "BattleInfoPanel/FightBtn").SendMessage("OnClick");
-        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        Assert.Equal(6, map("Map/Levels").transform.childCount);
+        Assert.Equal(LevelStateEnum.Passed, state(10103));
+        Assert.Equal(LevelStateEnum.OnTip, state(10104));
+        Assert.Equal(LevelStateEnum.Locked, state(10105));
+        Assert.Equal(new Vector3(-300, -100, -10), map("Map/Levels/10101").transform.localPosition);
+        Assert.True(map("Map/Levels/10103/starGrid").transform.GetChild(1).gameObject.activeSelf);
+        Assert.False(map("Map/Levels/10103/starGrid").transform.GetChild(2).gameObject.activeSelf);
+        Assert.Equal("2/18", map("StarChest/Stars").GetComponent<UILabel>().text);
 
-        MOBAControl game = Assert.IsType<MOBAControl>(PlayerGame.getCurrentGame());
-        Assert.Equal(10101, PlayerGame.getCurrentLevelId());
-        Assert.Equal(90, Player.getPlayBaseInfo().staminaPoint);
-        // The login's three heroes.
-        Assert.Equal(3, PlayerGame.getCurrentTeam().getTeamHeros().Count);
-        Assert.True(UIManager.inst.getView<AddScriptForFightUINew>().gameObject.activeSelf);
-        bool? won = null;
-        game.getEventBus().eventListener += (gameEvent, args) =>
-        {
-            if (gameEvent == (int)GameEventType.GameComplete)
-                won = (bool)args[0];
-        };
-        // The fight screen's auto-fight switch (off as stored) turned on.
+        map("Map/Levels/10105").SendMessage("OnClick");
+        Assert.Equal(Text.getText("CannotForward"), tip());
+        Assert.False(map("BattleInfoPanel").activeSelf);
+
+        map("EliteBtn").SendMessage("OnClick");
         EngineLoop.Frame();
-        GoUtil.child(UIManager.inst.getView<AddScriptForFightUINew>().gameObject, "Panel/Autofight").SendMessage("OnClick");
-        Assert.True(game.autoFight);
-        for (int frame = 0; won == null && frame < 30 * 300; frame++)
+        Assert.True(BattleUIMgr.instance.isElite);
+        Assert.Equal(LevelStateEnum.OnTip, state(20103));
+        map("Map/Levels/20106").SendMessage("OnClick");
+        Assert.Equal(Text.getText("CorrespondingLevel"), tip());
+        map("Map/Levels/20103").SendMessage("OnClick");
+        Assert.Equal(20103, BattleUIMgr.instance.infoLevelId);
+    }
+
+    static int shownStars(string node)
+    {
+        return map(node + "/starGrid").GetComponent<UIGrid>().GetChildList().Count;
+    }
+
+    [Fact]
+    public void TheNextStageIsWonFromTheMapWithItsStarsAndTheStagesAfterItPlayInTurnUpToTheMapsChest()
+    {
+        FightLevelReq sent;
+        MOBAControl game = fight(10104, out sent);
+        Assert.Equal(new List<string> { "10001-1", "10001-2", "10001-3" }, sent.teamHeros);
+        // The battle camera on the team's leader.
+        EngineLoop.Frame();
+        Vector3 leader = game.getTeamLeader().getTransform().position;
+        Assert.True((Camera.main.transform.position - (leader + new Vector3(0, 10, -12))).magnitude < 0.01f);
+
+        // Won in time with every hero alive: three stars and the time go to the server.
+        FightLootReq result = playToEnd(game);
+        Assert.Equal(3, result.battleResult);
+        Assert.Equal(game.battleTimeUsed(), result.battleTime);
+        Assert.True(result.battleTime > 0);
+
+        // Back on the map the stage shows its stars and the next one is open; the fight is gone.
+        AddScriptForFightUINew view = AddScriptForFightUINew.Instance;
+        GoUtil.child(view.winPanel, "Panel/closebutton").SendMessage("OnClick");
+        EngineLoop.Frame();
+        Assert.True(view == null);
+        Assert.Empty(GameObject.FindObjectsOfType<LogicCharacter>());
+        Assert.Equal(10104, Player.getPVEManager().finalNormalLevel);
+        Assert.Equal(LevelStateEnum.Passed, state(10104));
+        Assert.Equal(3, shownStars("Map/Levels/10104"));
+        Assert.Equal(LevelStateEnum.OnTip, state(10105));
+
+        // The stages after it play in turn; 10103 won again with three stars fills the chest's six.
+        foreach (int levelId in new[] { 10105, 10106, 10103 })
+        {
+            Assert.Equal(3, playToEnd(fight(levelId, out sent)).battleResult);
+            GoUtil.child(AddScriptForFightUINew.Instance.winPanel, "Panel/closebutton").SendMessage("OnClick");
             EngineLoop.Frame();
-        Assert.True(won);
+        }
+        Assert.Equal("6/18", map("StarChest/Stars").GetComponent<UILabel>().text);
+        int diamonds = Player.getPlayBaseInfo().diamond;
+        map("StarChest/6").SendMessage("OnClick");
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        Assert.Equal(diamonds + 20, Player.getPlayBaseInfo().diamond);
+        Assert.True(map("StarChest/6/Taken").activeSelf);
+
+        // The server kept the progress and the stars.
+        Player.getPVEManager().tryGetPVEData();
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        Assert.Equal(10106, Player.getPVEManager().finalNormalLevel);
+        Assert.Equal(3, Player.getPVEManager().getLevelInfo(10103).star);
+    }
+
+    [Fact]
+    public void AStagesBattleInfoShowsItsLevelSweepsItWithThreeStarsAndFightsWithTheChosenHelperOrTipsWhyNot()
+    {
+        battleInfo(10103);
+        Assert.Equal("Forest Road", map("BattleInfoPanel/Name").GetComponent<UILabel>().text);
+        Assert.Equal("6", map("BattleInfoPanel/Stamina").GetComponent<UILabel>().text);
+        Assert.True(map("BattleInfoPanel/Stars/2").activeSelf);
+        Assert.False(map("BattleInfoPanel/Stars/3").activeSelf);
+        map("BattleInfoPanel/SweepBtn").SendMessage("OnClick");
+        Assert.Equal(Text.getText("sweepNeedThreeStars"), tip());
+
+        // 10101 has three: a sweep takes its stamina and shows its loot.
+        map("Map/Levels/10101").SendMessage("OnClick");
+        int stamina = Player.getPlayBaseInfo().staminaPoint;
+        map("BattleInfoPanel/SweepBtn").SendMessage("OnClick");
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        Assert.Equal(stamina - 6, Player.getPlayBaseInfo().staminaPoint);
+        Assert.Equal("600", map("BattleInfoPanel/SweepResult/Gold").GetComponent<UILabel>().text);
+
+        // The helper chosen from those the server offers fights along with the team.
+        Assert.Equal(2, map("BattleInfoPanel/Helpers").transform.childCount);
+        map("BattleInfoPanel/Helpers/Corin").SendMessage("OnClick");
+        Assert.Equal("Corin", map("BattleInfoPanel/Helper").GetComponent<UILabel>().text);
+        map("BattleInfoPanel/FightBtn").SendMessage("OnClick");
+        FightLevelReq sent = (FightLevelReq)session.queue.pendingMsg.Last.Value.message;
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        Assert.Equal(new List<string> { "10001-1", "10001-2", "10001-3" }, sent.teamHeros);
+        Assert.Equal("Corin", sent.helperId);
+        Assert.Equal("4", sent.helperHeroUId);
+        ICharacter helper = (ICharacter)PlayerGame.getCurrentGame().getHero(3);
+        Assert.Equal(BattleHeroEnum.HelperHero, helper.BattleHeroType);
+        Assert.Equal(4, helper.getHeroData().getJobId());
+
+        // Out of stamina: the fight is refused with why.
+        Player.getPVEManager().tryGetSweepData(10101, Player.getPlayBaseInfo().staminaPoint / 6);
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        map("BattleInfoPanel/FightBtn").SendMessage("OnClick");
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        Assert.Equal(Text.getText("LackStamina"), tip());
     }
 }
