@@ -14,7 +14,15 @@ public class FightPanelNew : MonoBehaviour
         instance = this;
         rageSlider = GoUtil.getComponent<UISlider>(gameObject, "rage");
         if (PlayerGame.getCurrentLevelType() == LevelTypeEnum.WorldBoss)
-            gameObject.AddComponent<WorldBossPanel>();
+        {
+            // Its buttons, and its bars and revive countdown hidden until the boss and the team
+            // call for them, as the prefab holds them.
+            WorldBossPanel panel = gameObject.AddComponent<WorldBossPanel>();
+            UIEventListener.Get(GoUtil.child(gameObject, "WorldBossHp/switchbutton")).onClick = go => panel.SwitchWorldBossPart();
+            UIEventListener.Get(GoUtil.child(gameObject, "WorldBoss/LeftTime/resurgence")).onClick = go => panel.Resurgence();
+            GoUtil.child(gameObject, "WorldBossHp").SetActive(false);
+            GoUtil.child(gameObject, "WorldBoss/LeftTime").SetActive(false);
+        }
     }
 
     public static void setRageSlider(float rage)

@@ -45,7 +45,7 @@ public class GameMain : MonoBehaviour
         TimeCount.Instance.update(Time.unscaledDeltaTime);
     }
 
-    // --- 3. Managers: friend pushes, quest badges and push, summon badges, the raids push, then each one's data ---
+    // --- 3. Managers: friend pushes, quest badges and push, summon badges, the raids and world boss pushes, then each one's data ---
     public static void startManagers()
     {
         FriendManager friend = Player.getFriendManager();
@@ -64,6 +64,7 @@ public class GameMain : MonoBehaviour
         summon.GetSummonData();
 
         Player.getPlunderManager().registerRobbedPost();
+        Player.getWorldBossManager().registerWorldBossPost();
         Player.getSignManager().trySignInFo();
         Player.getResourcesBackManager().tryGetAccumulatedResInfo();
         Player.getExploreManager().tryGetExploreData();

@@ -2,10 +2,15 @@
 /// The world boss's body: it stands where its building stands and fights with its skills, which
 /// its WorldBossAI casts.
 /// </summary>
-public class LogicWorldBoss : LogicUnit, IWorldBoss
+public class LogicWorldBoss : LogicUnit, IWorldBoss, IBriefWorldBoss
 {
 	public string bossID { get; set; }
 	public WorldBossPart part { get; set; }
+
+	public HeroData getHeroData()
+	{
+		return battleData.heroData;
+	}
 
 	public override void destroy()
 	{

@@ -40,7 +40,7 @@ public class MOBAControl : IGame
 		this.team = team;
 		this.scene = scene;
 		this.timeLimit = timeLimit;
-		team.onTeamAllDead += () => finishGame(false);
+		team.onTeamAllDead += teamAllDead;
 		team.TeamRageListener += rage =>
 		{
 			if (teamRageListener != null)
@@ -81,7 +81,7 @@ public class MOBAControl : IGame
 		goNextStage();
 	}
 
-	private void checkWin()
+	protected virtual void checkWin()
 	{
 		if (UnitSpawner.hasAliveEnemy())
 			return;
@@ -109,7 +109,13 @@ public class MOBAControl : IGame
 		}
 	}
 
-	private void finishGame(bool win)
+	// The player's team has fallen: the game is lost.
+	protected virtual void teamAllDead()
+	{
+		finishGame(false);
+	}
+
+	protected virtual void finishGame(bool win)
 	{
 		if (finished)
 			return;

@@ -14,8 +14,7 @@ public class MainView : UIViewBase
         onClick("KofBtn", delegate { UIManager.inst.openView<KofUIManager>(); });
         onClick("PlunderBtn", delegate { UIManager.inst.openView<PlunderUIManager>(); });
         onClick("ExploreBtn", delegate { UIManager.inst.openView<ExploreUIManager>(); });
-        // Nothing here starts the world boss fight yet: it tips so, as a building not open does.
-        onClick("WorldBossBtn", delegate { UIManager.inst.getView<CommonTipView>().newTip(Text.getText("commonUnOpened"), 1.0f, true); });
+        onClick("WorldBossBtn", delegate { Player.getWorldBossManager().tryStartFight(); });
     }
 
     void onClick(string button, UIEventListener.VoidDelegate handler)

@@ -211,6 +211,21 @@ public static class NetworkMsg
         return send(MessageCommand.FightLootCommand, req, typeof(FightLootResp), handler);
     }
 
+    public static Request worldBossInfo(NetworkSession.NetworkMsgHandler handler)
+    {
+        return send(MessageCommand.WBGetInfoCommand, new WBGetInfoReq(), typeof(WBGetInfoResp), handler);
+    }
+
+    public static Request worldBossStart(NetworkSession.NetworkMsgHandler handler)
+    {
+        return send(MessageCommand.WBStartCommand, new WBStartReq(), typeof(WBStartResp), handler);
+    }
+
+    public static Request worldBossDamage(WBSendDamageReq req, NetworkSession.NetworkMsgHandler handler)
+    {
+        return send(MessageCommand.WBSendDamageCommand, req, typeof(WBSendDamageResp), handler);
+    }
+
     public static Request worldBossRevive(NetworkSession.NetworkMsgHandler handler)
     {
         return send(MessageCommand.WBReviveCommand, new WBReviveReq(), typeof(WBReviveResp), handler);

@@ -31,6 +31,8 @@ namespace xclient
             { MessageCommand.DefriendCommmand, typeof(DefriendResp) },
             { MessageCommand.FriendInviteCommand, typeof(FriendInviteResp) },
             { MessageCommand.RobbedPostCommand, typeof(RobbedPostResp) },
+            { MessageCommand.WBPostKilledCommand, typeof(WBPostKilledResp) },
+            { MessageCommand.WBPostEndCommand, typeof(WBPostEndResp) },
         };
 
         // The skill actors' messages (GenSkillActor sends them, SyncSkillActor listens): the server

@@ -53,7 +53,9 @@ public static class PlayerGame
         CameraFollow.followTarget(team.getLeader().HeroLogic.getTransform(), level.cameraDefault ?? BattleConfig.cameraDefault);
         team.onTeamleaderChange += () => CameraFollow.followTarget(team.getLeader().HeroLogic.getTransform());
         bool timed = level.pass != null && level.pass.starType == GameStarEnum.PassTimeLimite;
-        MOBAControl game = new MOBAControl(team, SceneBuilder.Instance, timed ? StringUtil.integer(level.pass.param[0]) : 0);
+        int timeLimit = timed ? StringUtil.integer(level.pass.param[0]) : 0;
+        MOBAControl game = level.gameType == GameType.WorldBoss ? new WorldBossGame(team, SceneBuilder.Instance, timeLimit)
+            : new MOBAControl(team, SceneBuilder.Instance, timeLimit);
         setCurrentGame(game, level);
         game.startPlay();
         return game;
@@ -81,7 +83,7 @@ public static class PlayerGame
     /// <summary>
     /// The level's scene objects, which the client's scenes hold and the level file gives no
     /// place for: one stage anchor per stage in a row along the road, each tower beside the road
-    /// half-way before its stage.
+    /// half-way before its stage, the world boss's body ahead with an arm on either side.
     /// </summary>
     public static void placeScene(LevelDetailConfig level)
     {
@@ -93,13 +95,23 @@ public static class PlayerGame
         }
         int t = 0;
         foreach (TowerConfig tower in level.towerList.Values)
+            placeBuilding(tower.Id, tower.towerType, new Vector3(14 * ++t - 7, 0, 3));
+        foreach (WorldBossConfig part in level.WorldBossList.Values)
         {
-            Building building = new GameObject(tower.Id).AddComponent<Building>();
-            building.buildingID = tower.Id;
-            building.buildingType = tower.towerType;
-            building.camp = CampEnum.CampRed;
-            building.transform.position = new Vector3(14 * ++t - 7, 0, 3);
+            if (part.part == WorldBossPart.BODY)
+                placeBuilding(part.Id, BuildingType.WorldBoss, new Vector3(8, 0, 0));
+            else
+                placeBuilding(part.Id, BuildingType.WorldBossArm, new Vector3(6, 0, part.part == WorldBossPart.LEFT ? 3 : -3));
         }
+    }
+
+    private static void placeBuilding(string id, BuildingType type, Vector3 position)
+    {
+        Building building = new GameObject(id).AddComponent<Building>();
+        building.buildingID = id;
+        building.buildingType = type;
+        building.camp = CampEnum.CampRed;
+        building.transform.position = position;
     }
 
     public static IGame getCurrentGame()

@@ -39,10 +39,13 @@ namespace GameServerStub
         TcpListener listener;
         // The quests' conditions (quest.xml), which the requests the server handles advance.
         public readonly TaskDataManager quests = new TaskDataManager();
+        // Today's world boss, whose health every player's damage lowers.
+        public readonly WorldBossData worldBoss;
 
         public GameServer(string worldText)
         {
             this.worldText = worldText;
+            worldBoss = WorldData.parse(worldText).worldBoss;
             // The client's tables, whose rules the answers follow.
             TableLoader.loadAll();
             quests.Init();
@@ -58,16 +61,7 @@ namespace GameServerStub
         // A skill actor's message goes on, as it came, to the other logged-in players.
         Reply relay(Connection from, int command, object message)
         {
-            lock (connections)
-            {
-                foreach (Connection c in connections)
-                {
-                    if (c.player != null && c.player != from.player)
-                    {
-                        c.push(command, message);
-                    }
-                }
-            }
+            pushWhere(c => c.player != null && c.player != from.player, command, message);
             return new Reply(null);
         }
 
@@ -187,11 +181,22 @@ namespace GameServerStub
         /// <summary>Pushes a message to every connection logged in as that player.</summary>
         public void push(PlayerState player, int command, object message)
         {
+            pushWhere(c => c.player == player, command, message);
+        }
+
+        /// <summary>Pushes a message to every logged-in player.</summary>
+        public void pushAll(int command, object message)
+        {
+            pushWhere(c => c.player != null, command, message);
+        }
+
+        void pushWhere(Func<Connection, bool> to, int command, object message)
+        {
             lock (connections)
             {
                 foreach (Connection c in connections)
                 {
-                    if (c.player == player)
+                    if (to(c))
                     {
                         c.push(command, message);
                     }

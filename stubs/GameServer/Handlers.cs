@@ -56,6 +56,9 @@ namespace GameServerStub
             server.on(MessageCommand.GetPVEHelperCommand, typeof(GetPVEHelperReq), helpers);
             server.on(MessageCommand.FightLevelCommand, typeof(FightLevelReq), fightLevel);
             server.on(MessageCommand.FightLootCommand, typeof(FightLootReq), fightLoot);
+            server.on(MessageCommand.WBGetInfoCommand, typeof(WBGetInfoReq), worldBossInfo);
+            server.on(MessageCommand.WBStartCommand, typeof(WBStartReq), worldBossStart);
+            server.on(MessageCommand.WBSendDamageCommand, typeof(WBSendDamageReq), worldBossDamage);
             server.on(MessageCommand.WBReviveCommand, typeof(WBReviveReq), worldBossRevive);
             server.on(MessageCommand.GetMyRobRecordCommand, typeof(GetMyRobRecordReq), robRecords);
             server.on(MessageCommand.GetExploreCommand, typeof(GetExploreReq), explores);
@@ -484,10 +487,17 @@ namespace GameServerStub
             return new Reply(resp);
         }
 
-        // A world-boss revive costs 10 diamonds, 10 more each time.
+        // A world-boss revive costs the world data's price, one step more for each the player
+        // bought today.
+        static int revivePrice(PlayerState player, WorldBossData boss)
+        {
+            return boss.revivePrice + boss.reviveStep * player.worldBossRevives;
+        }
+
         static Reply worldBossRevive(PlayerState player, object request, Connection connection)
         {
-            int price = 10 * (1 + player.worldBossRevives);
+            WorldBossData boss = connection.server.worldBoss;
+            int price = revivePrice(player, boss);
             if (player.diamond < price)
             {
                 return new Reply(null, Errors.Refused);
@@ -495,7 +505,54 @@ namespace GameServerStub
             player.worldBossRevives++;
             WBReviveResp resp = new WBReviveResp();
             resp.cost = diamondCost(player, price);
-            resp.nextCost = price + 10;
+            resp.nextCost = revivePrice(player, boss);
+            return new Reply(resp);
+        }
+
+        static Reply worldBossInfo(PlayerState player, object request, Connection connection)
+        {
+            WorldBossData boss = connection.server.worldBoss;
+            WBGetInfoResp resp = new WBGetInfoResp();
+            resp.levelId = boss.levelId;
+            resp.bossLevel = boss.level;
+            resp.parts.AddRange(boss.parts);
+            resp.reviveCost = revivePrice(player, boss);
+            return new Reply(resp);
+        }
+
+        // Once the boss's body is dead there is no fight until the next boss.
+        static Reply worldBossStart(PlayerState player, object request, Connection connection)
+        {
+            WBPartProto body = connection.server.worldBoss.parts.Find(p => p.part == (int)WorldBossPart.BODY);
+            return body.health > 0 ? new Reply(new WBStartResp()) : new Reply(null, Errors.Refused);
+        }
+
+        // The damage lowers the parts for every player; a part brought to 0 is pushed to all as
+        // killed, and the body's death as the boss's end.
+        static Reply worldBossDamage(PlayerState player, object request, Connection connection)
+        {
+            WorldBossData boss = connection.server.worldBoss;
+            foreach (WBDamageProto damage in ((WBSendDamageReq)request).damages)
+            {
+                WBPartProto part = boss.parts.Find(p => p.part == damage.part);
+                if (part == null || part.health <= 0)
+                {
+                    continue;
+                }
+                part.health = Math.Max(0, part.health - damage.damage);
+                if (part.health > 0)
+                {
+                    continue;
+                }
+                connection.server.pushAll(MessageCommand.WBPostKilledCommand, new WBPostKilledResp { part = part.part, killerName = player.data.name });
+                if (part.part == (int)WorldBossPart.BODY)
+                {
+                    connection.server.pushAll(MessageCommand.WBPostEndCommand, new WBPostEndResp { killerName = player.data.name });
+                }
+            }
+            Console.WriteLine("world boss hit by " + player.data.name + ": health " + string.Join(" ", boss.parts.ConvertAll(p => (WorldBossPart)p.part + " " + p.health)));
+            WBSendDamageResp resp = new WBSendDamageResp();
+            resp.parts.AddRange(boss.parts);
             return new Reply(resp);
         }
 

@@ -79,6 +79,15 @@ namespace GameServerStub
         public ItemDropProto awardPerTime;
     }
 
+    // Today's world boss, one for all players: the level it is fought in, its level, its parts
+    // (health now, attributes by AttributeEnum index) and the revive price: revivePrice, then
+    // reviveStep more for each revive the player bought today.
+    public class WorldBossData
+    {
+        public int levelId, level, revivePrice, reviveStep;
+        public List<WBPartProto> parts = new List<WBPartProto>();
+    }
+
     public class WorldData
     {
         public List<PlayerData> players = new List<PlayerData>();
@@ -95,6 +104,7 @@ namespace GameServerStub
         // The raids among them the player has not seen: told at the login, seen once the records are read.
         public List<RobbedPostResp> robbed = new List<RobbedPostResp>();
         public List<ExploreMapProto> explores = new List<ExploreMapProto>();
+        public WorldBossData worldBoss = new WorldBossData();
 
         static readonly JsonSerializerOptions options = new JsonSerializerOptions
         {

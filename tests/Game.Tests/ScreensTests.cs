@@ -13,16 +13,17 @@ using Xunit;
 /// </summary>
 public class ScreensTests : IDisposable
 {
-    const int Knight = 1, Mage = 2;
     readonly GameServer server;
     readonly NetworkSession session = new NetworkSession();
+    readonly int port;
 
     public ScreensTests()
     {
         server = new GameServer(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "world.json")));
         NetworkSession.instance = session;
         TableLoader.loadAll();
-        Assert.True(session.connect("127.0.0.1", server.start(0)));
+        port = server.start(0);
+        Assert.True(session.connect("127.0.0.1", port));
         LoginResp login = null;
         Assert.True(session.waitFor(NetworkMsg.login("guest", (object r, int errCode) => login = (LoginResp)r), 5000));
         Player.create(login);
@@ -207,77 +208,168 @@ public class ScreensTests : IDisposable
         Assert.Equal(20103, BattleUIMgr.instance.infoLevelId);
     }
 
-    // The world-boss fight's screen with its boss body (a mage of level 30 standing in for it), no team.
-    static LogicCharacter worldBossFight(out WorldBossPanel panel)
+    // The world boss fight as the main view's button starts it (the boss's info, then the start,
+    // from the server), run until the boss's entry into battle has shown its bars.
+    WorldBossGame worldBossFight(out WorldBossPanel panel)
     {
-        UnitSpawner.init();
-        MOBAControl game = new MOBAControl(new Team(), null, 0);
-        PlayerGame.setCurrentGame(game, LevelDetailConfig.loadDetail(30001));
-        game.startPlay();
-        EngineLoop.Frame();
-        LogicCharacter boss = new GameObject("boss").AddComponent<LogicCharacter>();
-        boss.camp = CampEnum.CampRed;
-        boss.setBattleData(new HeroBattleData(UnitTests.hero(Mage, 30)));
-        game.getEventBus().publish((int)GameEventType.SetWorldBossHP, new object[] { boss, (int)WorldBossPart.BODY });
-        game.getEventBus().publish((int)GameEventType.ShowWorldBossHP, new object[0]);
+        Player.getWorldBossManager().registerWorldBossPost();
+        HostInput.apply(new[] { "--click", "MainUI/WorldBossBtn" });
+        run(() => PlayerGame.getCurrentGame() is WorldBossGame && WorldBossPanel.Instance != null);
         panel = WorldBossPanel.Instance;
-        // Hidden in the prefab until the team dies.
-        GoUtil.child(panel.gameObject, "WorldBoss/LeftTime").SetActive(false);
-        return boss;
+        GameObject bars = GoUtil.child(panel.gameObject, "WorldBossHp");
+        run(() => bars.activeSelf);
+        return (WorldBossGame)PlayerGame.getCurrentGame();
+    }
+
+    // Frames, with the session's messages between them, until done (at most 3000).
+    void run(Func<bool> done)
+    {
+        for (int frame = 0; !done() && frame < 3000; frame++)
+        {
+            session.update();
+            EngineLoop.Frame();
+            System.Threading.Thread.Sleep(1);
+        }
+        Assert.True(done());
+    }
+
+    // The part as the server keeps it for every player.
+    WBPartProto serverPart(WorldBossPart part)
+    {
+        return server.worldBoss.parts.Find(p => p.part == (int)part);
+    }
+
+    // The part as this client placed it.
+    static LogicUnit bossPart(string id)
+    {
+        return GameObject.Find(id).GetComponent<LogicUnit>();
+    }
+
+    [Fact]
+    public void TheWorldBossButtonPlaysAFightWhoseDamageTheServerKeepsUntilTheBossDiesAndTheResultShowsIt()
+    {
+        // The boss as the other players left it: its body at a tenth of its health.
+        serverPart(WorldBossPart.BODY).health = 2000;
+        WorldBossPanel panel;
+        WorldBossGame game = worldBossFight(out panel);
+        Assert.Equal(2000, bossPart("wb_body").getHealth());
+
+        run(() => game.isFinish);
+        WorldBossManager manager = Player.getWorldBossManager();
+        Assert.Equal(0, serverPart(WorldBossPart.BODY).health);
+        Assert.NotNull(manager.getWorldBossPartKillInfo(WorldBossPart.BODY));
+        Assert.True(manager.getWorldBossDead());
+        Assert.False(GoUtil.child(panel.gameObject, "WorldBossHp").activeSelf);
+        GameObject result = GoUtil.child(AddScriptForFightUINew.Instance.gameObject, "WorldBossWin");
+        Assert.True(WorldBossWinBattle.teamDamage() >= 2000);
+        Assert.Equal(WorldBossWinBattle.teamDamage().ToString(), GoUtil.getComponent<UILabel>(result, "Damage").text);
+    }
+
+    [Fact]
+    public void ASecondPlayersDamageLowersTheSameBossAndAPartItKillsDiesHereByPush()
+    {
+        WorldBossPanel panel;
+        worldBossFight(out panel);
+        LogicUnit body = bossPart("wb_body"), left = bossPart("wb_left");
+
+        // Brom, in his own fight, hits the body for 5000 and kills the left arm.
+        NetworkSession second = new NetworkSession();
+        NetworkSession.instance = second;
+        Assert.True(second.connect("127.0.0.1", port));
+        Assert.True(second.waitFor(NetworkMsg.login("second", (resp, errCode) => { }), 5000));
+        WBSendDamageReq hits = new WBSendDamageReq();
+        hits.damages.Add(new WBDamageProto { part = (int)WorldBossPart.BODY, damage = 5000 });
+        hits.damages.Add(new WBDamageProto { part = (int)WorldBossPart.LEFT, damage = 4000 });
+        Assert.True(second.waitFor(NetworkMsg.worldBossDamage(hits, (resp, errCode) => { }), 5000));
+        second.close();
+        NetworkSession.instance = session;
+
+        run(() => !left.Alive && body.getHealth() <= body.getMaxHealth() - 5000);
     }
 
     [Fact]
     public void TheWorldBossBarShowsTheBossHealthOneTierAtATime()
     {
+        // A body so big that the team's hits don't show, which doesn't hurt the team: the test
+        // sets its health.
+        WBPartProto body = serverPart(WorldBossPart.BODY);
+        body.health = 1000000000;
+        body.attribs[(int)AttributeEnum.ATTRIB_HPMAX] = body.health;
+        body.attribs[(int)AttributeEnum.ATTRIB_ATKP] = 0;
         WorldBossPanel panel;
-        LogicCharacter boss = worldBossFight(out panel);
+        worldBossFight(out panel);
+        LogicUnit boss = bossPart("wb_body");
         UISlider bar = GoUtil.getComponent<UISlider>(panel.gameObject, "WorldBossHp/Body");
         UILabel tier = GoUtil.getComponent<UILabel>(panel.gameObject, "WorldBossHp/Body/Num");
-        Assert.True(GoUtil.child(panel.gameObject, "WorldBossHp").activeSelf);
         Assert.Equal(1f, bar.value);
         Assert.Equal(Text.getText("X") + 5, tier.text);
 
         // Five tiers of a fifth each: 90% is half of the top tier; the bar runs down to it.
         int max = boss.getMaxHealth();
-        boss.setNowHealth(max * 9 / 10);
+        boss.setNowHealth(max / 10 * 9);
         EngineLoop.Run(300);
         Assert.Equal(0.5f, bar.value, 2);
 
-        // Into another tier: the old one drains first, the next hit draws the new tier (45% is a
-        // quarter of the third).
-        boss.setNowHealth(max / 2);
-        EngineLoop.Run(300);
-        Assert.Equal(0f, bar.value, 2);
-        boss.setNowHealth(max * 45 / 100);
-        EngineLoop.Run(300);
+        // Into another tier: the old one drains first, the team's next hit draws the new tier (45%
+        // is a quarter of the third).
+        boss.setNowHealth(max / 100 * 45);
+        Assert.Equal(Text.getText("X") + 5, tier.text);
+        EngineLoop.Run(600);
         Assert.Equal(Text.getText("X") + 3, tier.text);
         Assert.Equal(0.25f, bar.value, 2);
     }
 
     [Fact]
-    public void ADeadTeamIsRevivedForDiamondsAndTheFightGoesOn()
+    public void TheSwitchSetsTheTeamOnTheNextLivingPartAndAKilledPartsPushMovesItOn()
     {
+        // The left arm was killed by another player.
+        serverPart(WorldBossPart.LEFT).health = 0;
         WorldBossPanel panel;
-        worldBossFight(out panel);
-        IGame game = PlayerGame.getCurrentGame();
-        object[] resurgence = null;
-        game.getEventBus().eventListener += (gameEvent, args) =>
-        {
-            if (gameEvent == (int)GameEventType.WorldBossResurgence)
-                resurgence = args;
-        };
-        game.getEventBus().publish((int)GameEventType.WorldBossTeamDie, new object[] { 10 });
+        WorldBossGame game = worldBossFight(out panel);
+        Assert.False(bossPart("wb_left").Alive);
+        UISprite head = GoUtil.getComponent<UISprite>(panel.gameObject, "WorldBossHp/BossHead");
+        Assert.Equal("WorldBoss_head", head.spriteName);
+
+        // The left arm is passed over for the right, on which the team turns.
+        GameObject switchButton = GoUtil.child(panel.gameObject, "WorldBossHp/switchbutton");
+        switchButton.SendMessage("OnClick");
+        Assert.Equal("WorldBoss_right", head.spriteName);
+        Assert.Equal(Text.getText("WorldBossrSwitchPartRight"), GoUtil.getComponent<UILabel>(switchButton, "Label").text);
+        LogicUnit right = bossPart("wb_right");
+        EngineLoop.Frame();
+        Assert.Same(right, ((LogicCharacter)game.getHero(0)).getTarget());
+
+        // Its death comes back from the server and the selection goes on to the body.
+        run(() => Player.getWorldBossManager().getWorldBossPartKillInfo(WorldBossPart.RIGHT) != null);
+        Assert.False(right.Alive);
+        Assert.Equal("WorldBoss_head", head.spriteName);
+    }
+
+    [Fact]
+    public void AFallenTeamRisesForDiamondsOrWhenTheCountdownEndsAndFightsOn()
+    {
+        serverPart(WorldBossPart.BODY).attribs[(int)AttributeEnum.ATTRIB_ATKP] = 10000;
+        WorldBossPanel panel;
+        WorldBossGame game = worldBossFight(out panel);
         GameObject revive = GoUtil.child(panel.gameObject, "WorldBoss/LeftTime");
-        Assert.True(revive.activeSelf);
+        run(() => revive.activeSelf);
+        Assert.Equal(0, game.getHero(0).getHealth());
         Assert.Equal("10", GoUtil.getComponent<UILabel>(revive, "resurgence/num").text);
 
         int diamonds = Player.getPlayBaseInfo().diamond;
-        panel.Resurgence();
-        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        GoUtil.child(revive, "resurgence").SendMessage("OnClick");
+        run(() => !revive.activeSelf);
         Assert.Equal(diamonds - 10, Player.getPlayBaseInfo().diamond);
         Assert.Equal(20, Player.getWorldBossManager().reviveCost);
-        Assert.False(revive.activeSelf);
-        Assert.Equal(new object[] { false, true }, resurgence);
+        Assert.True(game.getHero(0).Alive);
+        Assert.Equal(game.getHero(0).getMaxHealth(), game.getHero(0).getHealth());
+
+        // Fallen again, it rises for nothing once the countdown has run out; the fight goes on.
+        run(() => revive.activeSelf);
+        run(() => !revive.activeSelf);
+        Assert.True(game.getHero(0).Alive);
+        Assert.Equal(diamonds - 10, Player.getPlayBaseInfo().diamond);
+        Assert.False(game.isFinish);
     }
 
     [Fact]
