@@ -51,9 +51,15 @@ public class LosePanelNew : MonoBehaviour
     }
 }
 
-/// <summary>The world boss's result: the damage the team dealt.</summary>
+/// <summary>The world boss's result: the damage the team dealt; its close button leaves the fight.</summary>
 public class WorldBossWinBattle : MonoBehaviour
 {
+    void Awake()
+    {
+        UIEventListener.Get(GoUtil.child(gameObject, "Panel/closebutton")).onClick = go =>
+            UIManager.inst.closeWindowReq(AddScriptForFightUINew.Instance.gameObject);
+    }
+
     public void UpdateUI()
     {
         GoUtil.getComponent<UILabel>(gameObject, "Damage").text = teamDamage().ToString();

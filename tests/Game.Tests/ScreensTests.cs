@@ -263,6 +263,8 @@ public class ScreensTests : IDisposable
         GameObject result = GoUtil.child(AddScriptForFightUINew.Instance.gameObject, "WorldBossWin");
         // The team's damage when the boss fell: a hit may still land later in that frame.
         Assert.InRange(int.Parse(GoUtil.getComponent<UILabel>(result, "Damage").text), 2000, WorldBossWinBattle.teamDamage());
+        HostInput.apply(new[] { "--click", "FightUI_Prefab/WorldBossWin/Panel/closebutton", "--frames", "1" });
+        Assert.True(UIManager.inst.isMainUITop());
     }
 
     [Fact]
