@@ -36,7 +36,7 @@ public static class HostInput
 
     public static void frames(int count)
     {
-        for (int i = 0; i < count && !EngineLoop.quit; i++)
+        for (int i = 0; i < count; i++)
         {
             DateTime due = DateTime.Now.AddSeconds(EngineLoop.frameTime);
             EngineLoop.Frame();

@@ -1,6 +1,6 @@
 // The example that does the engine's part: it puts the start object (GameMain) in a scene and runs the frame loop
 // with a fixed Time.deltaTime, applying the user's input in the order given (HostInput); without --frames it runs
-// until the program quits. The log goes to standard output.
+// until stopped. The log goes to standard output.
 //   dotnet run --project host -- [--data DIR] [--platform ID] [--frames N] [--click PATH] [--tap PATH] [--screen] ...
 using UnityEngine;
 
@@ -17,7 +17,7 @@ public static class Program
         new GameObject("GameMain").AddComponent<GameMain>();
         if (!HostInput.apply(args))
         {
-            while (!EngineLoop.quit) HostInput.frames(1);
+            while (true) HostInput.frames(1);
         }
         return 0;
     }

@@ -1,5 +1,5 @@
-// Stand-in for UnityEngine.Application, Time and PlayerPrefs. The paths sit under EngineLoop.dataPath;
-// Quit sets EngineLoop.quit; the clock advances by EngineLoop.frameTime each frame. PlayerPrefs are kept in memory.
+// Stand-in for UnityEngine.Application, Time and PlayerPrefs. The persistent path sits under EngineLoop.dataPath;
+// the clock advances by EngineLoop.frameTime each frame. PlayerPrefs are kept in memory.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -8,11 +8,7 @@ namespace UnityEngine
 {
     public static class Application
     {
-        public static string dataPath { get { return EngineLoop.dataPath; } }
         public static string persistentDataPath { get { return Path.Combine(EngineLoop.dataPath, "persistent"); } }
-        public static string version { get { return "1.0"; } }
-
-        public static void Quit() { EngineLoop.quit = true; }
     }
 
     public static class Time

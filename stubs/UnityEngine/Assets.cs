@@ -32,8 +32,6 @@ namespace UnityEngine
             }
         }
 
-        public byte[] bytes { get { return data; } }
-
         public override string ToString() { return text; }
     }
 
@@ -113,8 +111,6 @@ namespace UnityEngine
             return null;
         }
 
-        public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
-
         public T LoadAsset<T>(string name) where T : Object { return LoadAsset(name, typeof(T)) as T; }
 
         public Object LoadAsset(string name, Type type)
@@ -124,8 +120,6 @@ namespace UnityEngine
             string file = Resources.FindFile(folder, name, true);
             return loaded[key] = Resources.AssetFor(file, name, type);
         }
-
-        public bool Contains(string name) { return Resources.FindFile(folder, name, true) != null; }
 
         /// <summary>Closes the bundle: it compares equal to null afterwards.</summary>
         public void Unload(bool unloadAllLoadedObjects)

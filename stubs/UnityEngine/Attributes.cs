@@ -1,4 +1,4 @@
-// Stand-in for Unity's inspector attributes (HideInInspector, SerializeField) and SendMessageOptions.
+// Stand-in for Unity's inspector attribute HideInInspector and SendMessageOptions.
 using System;
 
 namespace UnityEngine
@@ -7,9 +7,6 @@ namespace UnityEngine
 
     [AttributeUsage(AttributeTargets.Field)]
     public sealed class HideInInspector : Attribute { }
-
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class SerializeField : Attribute { }
 }
 
 namespace UnityEngine.EventSystems

@@ -13,9 +13,6 @@ namespace UnityEngine
         /// <summary>Time.deltaTime of every frame, in seconds.</summary>
         public static float frameTime = 1f / 30f;
 
-        /// <summary>Set by Application.Quit.</summary>
-        public static bool quit;
-
         /// <summary>The folder holding Resources/ (and the Application paths).</summary>
         public static string dataPath = AppContext.BaseDirectory;
 
@@ -50,10 +47,10 @@ namespace UnityEngine
             RunDestroys();
         }
 
-        /// <summary>Runs that many frames, stopping early once the program quits.</summary>
+        /// <summary>Runs that many frames.</summary>
         public static void Run(int frames)
         {
-            for (int i = 0; i < frames && !quit; i++) Frame();
+            for (int i = 0; i < frames; i++) Frame();
         }
 
         /// <summary>Destroys every object and clears the clock, timers, coroutines, loaded assets and PlayerPrefs.</summary>
@@ -68,7 +65,6 @@ namespace UnityEngine
             Resources.Clear();
             PlayerPrefs.DeleteAll();
             Time.Reset();
-            quit = false;
         }
 
         internal static void Register(GameObject go) { objects.Add(go); }

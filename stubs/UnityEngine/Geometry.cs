@@ -26,11 +26,6 @@ namespace UnityEngine
 
         public Plane(Vector3 inNormal, float d) { n = inNormal.normalized; dist = d; }
 
-        public Plane(Vector3 inNormal, Vector3 inPoint) { n = inNormal.normalized; dist = -Vector3.Dot(n, inPoint); }
-
-        public Vector3 normal { get { return n; } set { n = value; } }
-        public float distance { get { return dist; } set { dist = value; } }
-
         /// <summary>enter = distance along the ray to the plane; false when parallel or behind.</summary>
         public bool Raycast(Ray ray, out float enter)
         {

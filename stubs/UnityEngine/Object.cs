@@ -39,8 +39,6 @@ namespace UnityEngine
 
         public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
 
-        public static Object Instantiate(Object original, Transform parent) { return Instantiate(original, parent, false); }
-
         public static Object Instantiate(Object original, Transform parent, bool instantiateInWorldSpace)
         {
             return EngineLoop.Clone(original, parent, instantiateInWorldSpace, null);
@@ -48,29 +46,10 @@ namespace UnityEngine
 
         public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Instantiate(original, parent, false); }
 
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-        {
-            return EngineLoop.Clone(original, null, true, tr => { tr.position = position; tr.rotation = rotation; });
-        }
-
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
-        {
-            return (T)Instantiate((Object)original, position, rotation);
-        }
-
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent)
-        {
-            return EngineLoop.Clone(original, parent, true, tr => { tr.position = position; tr.rotation = rotation; });
-        }
-
         /// <summary>Destroys at the end of the frame (OnDisable, OnDestroy, children too, detached).</summary>
         public static void Destroy(Object obj) { EngineLoop.QueueDestroy(obj, 0f); }
 
-        public static void Destroy(Object obj, float t) { EngineLoop.QueueDestroy(obj, t); }
-
         public static void DestroyImmediate(Object obj) { EngineLoop.DestroyNow(obj); }
-
-        public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) { EngineLoop.DestroyNow(obj); }
 
         /// <summary>Every live component of T on an active object (or every active GameObject when T is GameObject).</summary>
         public static T[] FindObjectsOfType<T>() where T : Object
@@ -108,23 +87,11 @@ namespace UnityEngine
 
         public T GetComponent<T>() { return owner.GetComponent<T>(); }
 
-        public Component GetComponent(Type type) { return owner.GetComponent(type); }
-
         public T GetComponentInChildren<T>() { return owner.GetComponentInChildren<T>(); }
-
-        public T GetComponentInChildren<T>(bool includeInactive) { return owner.GetComponentInChildren<T>(includeInactive); }
 
         public T[] GetComponentsInChildren<T>() { return owner.GetComponentsInChildren<T>(); }
 
         public T[] GetComponentsInChildren<T>(bool includeInactive) { return owner.GetComponentsInChildren<T>(includeInactive); }
-
-        public void SendMessage(string methodName) { owner.SendMessage(methodName); }
-
-        public void SendMessage(string methodName, object value) { owner.SendMessage(methodName, value); }
-
-        public void SendMessage(string methodName, SendMessageOptions options) { owner.SendMessage(methodName, options); }
-
-        public void SendMessage(string methodName, object value, SendMessageOptions options) { owner.SendMessage(methodName, value, options); }
     }
 
     public class Behaviour : Component
@@ -151,18 +118,12 @@ namespace UnityEngine
 
         public void StopAllCoroutines() { EngineLoop.StopCoroutines(this); }
 
-        public void Invoke(string methodName, float time) { EngineLoop.AddInvoke(this, methodName, time, -1f); }
-
         public void InvokeRepeating(string methodName, float time, float repeatRate)
         {
             EngineLoop.AddInvoke(this, methodName, time, repeatRate);
         }
 
-        public void CancelInvoke() { EngineLoop.CancelInvoke(this, null); }
-
         public void CancelInvoke(string methodName) { EngineLoop.CancelInvoke(this, methodName); }
-
-        public bool IsInvoking() { return EngineLoop.IsInvoking(this, null); }
 
         public bool IsInvoking(string methodName) { return EngineLoop.IsInvoking(this, methodName); }
 

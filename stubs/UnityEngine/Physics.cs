@@ -2,15 +2,10 @@
 // CharacterController.Move just moves the transform.
 namespace UnityEngine
 {
-    public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4 }
+    public enum CollisionFlags { None = 0 }
 
     public class Collider : Behaviour
     {
-    }
-
-    public class BoxCollider : Collider
-    {
-        public Vector3 size { get; set; } = Vector3.one;
     }
 
     public class Collider2D : Behaviour
@@ -25,9 +20,6 @@ namespace UnityEngine
 
     public class CharacterController : Collider
     {
-        public float radius { get; set; } = 0.5f;
-        public float height { get; set; } = 2f;
-
         public CollisionFlags Move(Vector3 motion)
         {
             transform.position += motion;

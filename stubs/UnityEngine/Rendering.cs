@@ -1,5 +1,5 @@
 // Stand-in for Unity's rendering types: Color, Color32, Renderer, MeshRenderer, SkinnedMeshRenderer, LineRenderer,
-// Material, Shader, Texture, Camera, Light, Gizmos and LayerMask. Nothing is drawn: they hold their values.
+// Material, Shader, Texture, Camera, Gizmos and LayerMask. Nothing is drawn: they hold their values.
 using System.Collections.Generic;
 using System.Globalization;
 
@@ -14,24 +14,8 @@ namespace UnityEngine
         public Color(float r, float g, float b) : this(r, g, b, 1f) { }
 
         public static Color white { get { return new Color(1f, 1f, 1f); } }
-        public static Color red { get { return new Color(1f, 0f, 0f); } }
-        public static Color green { get { return new Color(0f, 1f, 0f); } }
-        public static Color blue { get { return new Color(0f, 0f, 1f); } }
-        public static Color yellow { get { return new Color(1f, 0.921568632f, 0.0156862754f); } }
-        public static Color cyan { get { return new Color(0f, 1f, 1f); } }
         public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f); } }
-        public static Color clear { get { return new Color(0f, 0f, 0f, 0f); } }
 
-        public static Color Lerp(Color a, Color b, float t)
-        {
-            t = Mathf.Clamp01(t);
-            return new Color(a.r + (b.r - a.r) * t, a.g + (b.g - a.g) * t, a.b + (b.b - a.b) * t, a.a + (b.a - a.a) * t);
-        }
-
-        public static Color operator *(Color a, float d) { return new Color(a.r * d, a.g * d, a.b * d, a.a * d); }
-        public static Color operator *(Color a, Color b) { return new Color(a.r * b.r, a.g * b.g, a.b * b.b, a.a * b.a); }
-        public static Color operator +(Color a, Color b) { return new Color(a.r + b.r, a.g + b.g, a.b + b.b, a.a + b.a); }
-        public static Color operator -(Color a, Color b) { return new Color(a.r - b.r, a.g - b.g, a.b - b.b, a.a - b.a); }
         public static bool operator ==(Color l, Color r)
         {
             float dr = l.r - r.r, dg = l.g - r.g, db = l.b - r.b, da = l.a - r.a;
@@ -52,20 +36,11 @@ namespace UnityEngine
 
         public Color32(byte r, byte g, byte b, byte a) { this.r = r; this.g = g; this.b = b; this.a = a; }
 
-        public static implicit operator Color32(Color c)
-        {
-            return new Color32(To(c.r), To(c.g), To(c.b), To(c.a));
-        }
-
-        static byte To(float v) { return (byte)Mathf.RoundToInt(Mathf.Clamp01(v) * 255f); }
-
         public override string ToString() { return string.Format(CultureInfo.InvariantCulture, "RGBA({0}, {1}, {2}, {3})", r, g, b, a); }
     }
 
     public class Texture : Object
     {
-        public virtual int width { get; set; }
-        public virtual int height { get; set; }
     }
 
     public class Shader : Object
@@ -88,13 +63,7 @@ namespace UnityEngine
 
         public Material(Shader shader) { this.shader = shader; name = shader == null ? "" : shader.name; }
 
-        public Material(Material source) : this(source.shader)
-        {
-            foreach (KeyValuePair<string, object> p in source.properties) properties[p.Key] = p.Value;
-        }
-
         public Shader shader { get; set; }
-        public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
 
         /// <summary>True once the property has been set on this material.</summary>
         public bool HasProperty(string propertyName) { return properties.ContainsKey(propertyName); }
@@ -102,10 +71,7 @@ namespace UnityEngine
         T Get<T>(string key) { return properties.TryGetValue(key, out object v) && v is T t ? t : default(T); }
 
         public void SetFloat(string propertyName, float value) { properties[propertyName] = value; }
-        public void SetInt(string propertyName, int value) { properties[propertyName] = value; }
-        public int GetInt(string propertyName) { return Get<int>(propertyName); }
         public void SetColor(string propertyName, Color value) { properties[propertyName] = value; }
-        public Color GetColor(string propertyName) { return Get<Color>(propertyName); }
         public void SetTexture(string propertyName, Texture value) { properties[propertyName] = value; }
         public Texture GetTexture(string propertyName) { return Get<Texture>(propertyName); }
     }
@@ -153,13 +119,6 @@ namespace UnityEngine
 
         public float fieldOfView { get; set; } = 60f;
         public float fov { get { return fieldOfView; } set { fieldOfView = value; } }
-        public float depth { get; set; }
-    }
-
-    public class Light : Behaviour
-    {
-        public Color color { get; set; } = Color.white;
-        public float range { get; set; } = 10f;
     }
 
     public static class Gizmos
@@ -172,11 +131,6 @@ namespace UnityEngine
     public struct LayerMask
     {
         static readonly List<string> names = new List<string> { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "", "" };
-
-        public int value;
-
-        public static implicit operator int(LayerMask mask) { return mask.value; }
-        public static implicit operator LayerMask(int intVal) { return new LayerMask { value = intVal }; }
 
         /// <summary>Unity's built-in layers keep their numbers; any other name gets the next free user layer.</summary>
         public static int NameToLayer(string layerName)

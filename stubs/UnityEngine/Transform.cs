@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum Space { World, Self }
+    public enum Space { Self }
 
     public class Transform : Component, IEnumerable
     {
@@ -44,8 +44,6 @@ namespace UnityEngine
 
         static float Div(float a, float b) { return b == 0f ? 0f : a / b; }
 
-        public Transform root { get { Transform t = this; while (t.parentTr != null) t = t.parentTr; return t; } }
-
         public Vector3 position
         {
             get { return parentTr == null ? localPosition : parentTr.TransformPoint(localPosition); }
@@ -60,11 +58,8 @@ namespace UnityEngine
 
         public Vector3 lossyScale { get { return parentTr == null ? localScale : Vector3.Scale(parentTr.lossyScale, localScale); } }
 
-        public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-
         public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
         public Vector3 up { get { return rotation * Vector3.up; } }
-        public Vector3 right { get { return rotation * Vector3.right; } }
 
         public Vector3 TransformPoint(Vector3 p)
         {
@@ -83,14 +78,10 @@ namespace UnityEngine
 
         public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
 
-        public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
-
         public void Translate(Vector3 translation, Space relativeTo)
         {
             position += relativeTo == Space.Self ? TransformDirection(translation) : translation;
         }
-
-        public void LookAt(Transform target) { LookAt(target.position, Vector3.up); }
 
         public void LookAt(Vector3 worldPosition) { LookAt(worldPosition, Vector3.up); }
 
