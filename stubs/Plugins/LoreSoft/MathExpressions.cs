@@ -5,12 +5,9 @@ namespace LoreSoft.MathExpressions
     /// <summary>Computes an expression from its arguments.</summary>
     public delegate double MathEvaluate(double[] numbers);
 
-    /// <summary>An operator or function of an expression: how many arguments it takes and how it computes.</summary>
+    /// <summary>An operator or function of an expression.</summary>
     public interface IExpression
     {
-        int ArgumentCount { get; }
-
-        MathEvaluate Evaluate { get; set; }
     }
 }
 

@@ -1,6 +1,5 @@
-// Stand-in for NGUI's UIEventListener and UIButton. NGUI's camera sends "OnClick" and "OnPress"
-// messages to the object under the touch; these components turn them into callbacks.
-using System.Collections.Generic;
+// Stand-in for NGUI's UIEventListener. NGUI's camera sends "OnClick" and "OnPress" messages to the object
+// under the touch; this component turns them into callbacks.
 using UnityEngine;
 
 public class UIEventListener : MonoBehaviour
@@ -30,16 +29,5 @@ public class UIEventListener : MonoBehaviour
         if (listener == null)
             listener = go.AddComponent<UIEventListener>();
         return listener;
-    }
-}
-
-public class UIButton : MonoBehaviour
-{
-    public List<EventDelegate> onClick = new List<EventDelegate>();
-
-    void OnClick()
-    {
-        if (enabled)
-            EventDelegate.Execute(onClick);
     }
 }
