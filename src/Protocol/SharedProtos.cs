@@ -129,7 +129,7 @@ namespace Protocol
 	public partial class ItemCostProto : global::ProtoBuf.IExtensible
 	{
 		/// <summary>
-		/// One cost the server took: costType is a DropType code, subType the item id.
+		/// One cost the server took: costType is a DropType code.
 		/// </summary>
 		public ItemCostProto() {}
 		
@@ -139,13 +139,6 @@ namespace Protocol
 		{
 			get { return _costType; }
 			set { _costType = value; }
-		}
-		private int _subType;
-		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"subType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public int subType
-		{
-			get { return _subType; }
-			set { _subType = value; }
 		}
 		private int _count;
 		[global::ProtoBuf.ProtoMember(3, IsRequired = true, Name=@"count", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
@@ -260,20 +253,6 @@ namespace Protocol
 		/// </summary>
 		public TeamHeroInfoProto() {}
 		
-		private string _heroUID = "";
-		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"heroUID", DataFormat = global::ProtoBuf.DataFormat.Default), global::System.ComponentModel.DefaultValue("")]
-		public string heroUID
-		{
-			get { return _heroUID; }
-			set { _heroUID = value; }
-		}
-		private int _pos;
-		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"pos", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public int pos
-		{
-			get { return _pos; }
-			set { _pos = value; }
-		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -287,13 +266,6 @@ namespace Protocol
 		/// </summary>
 		public HeroDetailDataProto() {}
 		
-		private HeroDataProto _heroData = null;
-		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"heroData", DataFormat = global::ProtoBuf.DataFormat.Default), global::System.ComponentModel.DefaultValue(null)]
-		public HeroDataProto heroData
-		{
-			get { return _heroData; }
-			set { _heroData = value; }
-		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -341,20 +313,6 @@ namespace Protocol
 		/// </summary>
 		public HeroStateProto() {}
 		
-		private string _heroUID = "";
-		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"heroUID", DataFormat = global::ProtoBuf.DataFormat.Default), global::System.ComponentModel.DefaultValue("")]
-		public string heroUID
-		{
-			get { return _heroUID; }
-			set { _heroUID = value; }
-		}
-		private int _nowHealth;
-		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"nowHealth", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public int nowHealth
-		{
-			get { return _nowHealth; }
-			set { _nowHealth = value; }
-		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -368,20 +326,6 @@ namespace Protocol
 		/// </summary>
 		public HeroTrialProto() {}
 		
-		private int _levelId;
-		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"levelId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public int levelId
-		{
-			get { return _levelId; }
-			set { _levelId = value; }
-		}
-		private int _state;
-		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"state", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public int state
-		{
-			get { return _state; }
-			set { _state = value; }
-		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -395,27 +339,6 @@ namespace Protocol
 		/// </summary>
 		public MallItemResp() {}
 		
-		private int _itemId;
-		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"itemId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public int itemId
-		{
-			get { return _itemId; }
-			set { _itemId = value; }
-		}
-		private int _count;
-		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"count", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public int count
-		{
-			get { return _count; }
-			set { _count = value; }
-		}
-		private int _price;
-		[global::ProtoBuf.ProtoMember(3, IsRequired = true, Name=@"price", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public int price
-		{
-			get { return _price; }
-			set { _price = value; }
-		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -429,20 +352,6 @@ namespace Protocol
 		/// </summary>
 		public NoticeInfoProto() {}
 		
-		private string _title = "";
-		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"title", DataFormat = global::ProtoBuf.DataFormat.Default), global::System.ComponentModel.DefaultValue("")]
-		public string title
-		{
-			get { return _title; }
-			set { _title = value; }
-		}
-		private string _content = "";
-		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"content", DataFormat = global::ProtoBuf.DataFormat.Default), global::System.ComponentModel.DefaultValue("")]
-		public string content
-		{
-			get { return _content; }
-			set { _content = value; }
-		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -456,13 +365,6 @@ namespace Protocol
 		/// </summary>
 		public OneBLInfo() {}
 		
-		private int _levelId;
-		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"levelId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public int levelId
-		{
-			get { return _levelId; }
-			set { _levelId = value; }
-		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -476,13 +378,6 @@ namespace Protocol
 		/// </summary>
 		public SimpleOneBLInfo() {}
 		
-		private int _levelId;
-		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"levelId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public int levelId
-		{
-			get { return _levelId; }
-			set { _levelId = value; }
-		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -496,20 +391,6 @@ namespace Protocol
 		/// </summary>
 		public BossPartInfo() {}
 		
-		private int _part;
-		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"part", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public int part
-		{
-			get { return _part; }
-			set { _part = value; }
-		}
-		private int _health;
-		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"health", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public int health
-		{
-			get { return _health; }
-			set { _health = value; }
-		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -523,27 +404,6 @@ namespace Protocol
 		/// </summary>
 		public DamageRankInfo() {}
 		
-		private int _rank;
-		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"rank", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public int rank
-		{
-			get { return _rank; }
-			set { _rank = value; }
-		}
-		private string _name = "";
-		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.Default), global::System.ComponentModel.DefaultValue("")]
-		public string name
-		{
-			get { return _name; }
-			set { _name = value; }
-		}
-		private int _damage;
-		[global::ProtoBuf.ProtoMember(3, IsRequired = true, Name=@"damage", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public int damage
-		{
-			get { return _damage; }
-			set { _damage = value; }
-		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
