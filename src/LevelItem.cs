@@ -60,7 +60,6 @@ public class LevelHeroPlay : MonoBehaviour
 /// <summary>Who holds a campaign stage (occupation).</summary>
 public class LevelOccupyInfo
 {
-    public int levelId;
     public string occupantNick;
 }
 

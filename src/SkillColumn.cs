@@ -2,7 +2,7 @@
 /// A unit's skill slots, used as the index into BattleSkills. NormalAttack is the basic attack;
 /// slots 1 to 4 are the four skills shown on the hero screen (MOB_SKILL_MAIN0..3 of the mob
 /// table), SkillB right after the basic attack as LocalArbiter's initial-level lookup expects;
-/// Passive is the sixth slot. col_0..col_5 name the same slots by number.
+/// Passive is the sixth slot. col_0 and col_1 name the first two slots by number.
 /// </summary>
 public enum SkillColumn
 {
@@ -15,8 +15,4 @@ public enum SkillColumn
 	Count = 6,
 	col_0 = 0,
 	col_1 = 1,
-	col_2 = 2,
-	col_3 = 3,
-	col_4 = 4,
-	col_5 = 5,
 }

@@ -136,11 +136,6 @@ public class TcpChannel : Channel
         return channel;
     }
 
-    public bool isOpen
-    {
-        get { return socket != null; }
-    }
-
     public void send(int command, int requestId, object message)
     {
         if (socket == null)
