@@ -367,11 +367,6 @@ public class LogicCharacter : LogicUnit, ICharacter, IBriefCharacter
 		return logicState;
 	}
 
-	public HeroData getHeroData()
-	{
-		return battleData.heroData;
-	}
-
 	public SkillColumn getSkillCasting()
 	{
 		return castingColumn;

@@ -124,6 +124,11 @@ public abstract class LogicUnit : BaseObject, IAttacker
 		return transform;
 	}
 
+	public HeroData getHeroData()
+	{
+		return battleData.heroData;
+	}
+
 	public int getRage()
 	{
 		return battleData.nowRage;

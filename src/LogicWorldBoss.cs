@@ -7,11 +7,6 @@ public class LogicWorldBoss : LogicUnit, IWorldBoss, IBriefWorldBoss
 	public string bossID { get; set; }
 	public WorldBossPart part { get; set; }
 
-	public HeroData getHeroData()
-	{
-		return battleData.heroData;
-	}
-
 	public override void destroy()
 	{
 		Spawner.Destroy(gameObject);

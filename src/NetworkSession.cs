@@ -31,7 +31,7 @@ namespace xclient
             { MessageCommand.DefriendCommmand, typeof(DefriendResp) },
             { MessageCommand.FriendInviteCommand, typeof(FriendInviteResp) },
             { MessageCommand.RobbedPostCommand, typeof(RobbedPostResp) },
-            { MessageCommand.WBPostKilledCommand, typeof(WBPostKilledResp) },
+            { MessageCommand.WBPostKilledCommand, typeof(KilledPost) },
             { MessageCommand.WBPostEndCommand, typeof(WBPostEndResp) },
         };
 

@@ -49,9 +49,11 @@ public class WorldBossManager
 	{
 		NetworkMsg.registerServerInformHandler(MessageCommand.WBPostKilledCommand, delegate (object packet)
 		{
-			WBPostKilledResp kill = (WBPostKilledResp)packet;
-			Log.trace("net", "world boss part " + (WorldBossPart)kill.part + " killed by " + kill.killerName);
-			killInfos[(WorldBossPart)kill.part] = new WorldBossPartKillInfo();
+			foreach (BossPartKillInfo kill in ((KilledPost)packet).bossPartKillInfo)
+			{
+				Log.trace("net", "world boss part " + (WorldBossPart)kill.part + " killed by " + kill.playerName);
+				killInfos[(WorldBossPart)kill.part] = new WorldBossPartKillInfo();
+			}
 			if (BossKillListener != null)
 				BossKillListener();
 		});
@@ -101,9 +103,9 @@ public class WorldBossManager
 		});
 	}
 
-	private void readParts(List<WBPartProto> protos)
+	private void readParts(List<BossPartInfo> protos)
 	{
-		foreach (WBPartProto proto in protos)
+		foreach (BossPartInfo proto in protos)
 		{
 			WorldBossPart part = (WorldBossPart)proto.part;
 			WorldBossPartInfo info = getWorldBossPartInfo(part);
@@ -139,7 +141,7 @@ public class WorldBossManager
 		WBSendDamageReq req = new WBSendDamageReq();
 		foreach (KeyValuePair<WorldBossPart, int> damage in damageToSend)
 		{
-			WBDamageProto proto = new WBDamageProto();
+			DamageInfo proto = new DamageInfo();
 			proto.part = (int)damage.Key;
 			proto.damage = damage.Value;
 			req.damages.Add(proto);

@@ -387,10 +387,31 @@ namespace Protocol
 	public partial class BossPartInfo : global::ProtoBuf.IExtensible
 	{
 		/// <summary>
-		/// One part of the world boss.
+		/// One part of the world boss (a WorldBossPart number): its health now and its attributes by
+		/// AttributeEnum index.
 		/// </summary>
 		public BossPartInfo() {}
-		
+
+		private int _part;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"part", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int part
+		{
+			get { return _part; }
+			set { _part = value; }
+		}
+		private int _health;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"health", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int health
+		{
+			get { return _health; }
+			set { _health = value; }
+		}
+		private readonly global::System.Collections.Generic.List<float> _attribs = new global::System.Collections.Generic.List<float>();
+		[global::ProtoBuf.ProtoMember(3, Name=@"attribs", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+		public global::System.Collections.Generic.List<float> attribs
+		{
+			get { return _attribs; }
+		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -2,37 +2,6 @@ using System;
 using ProtoBuf;
 namespace Protocol
 {
-	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"WBPartProto")]
-	public partial class WBPartProto : global::ProtoBuf.IExtensible
-	{
-		/// <summary>A part of today's world boss (a WorldBossPart number): its health now and its attributes by AttributeEnum index.</summary>
-		public WBPartProto() {}
-
-		private int _part;
-		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"part", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public int part
-		{
-			get { return _part; }
-			set { _part = value; }
-		}
-		private int _health;
-		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"health", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public int health
-		{
-			get { return _health; }
-			set { _health = value; }
-		}
-		private readonly global::System.Collections.Generic.List<float> _attribs = new global::System.Collections.Generic.List<float>();
-		[global::ProtoBuf.ProtoMember(3, Name=@"attribs", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
-		public global::System.Collections.Generic.List<float> attribs
-		{
-			get { return _attribs; }
-		}
-		private global::ProtoBuf.IExtension extensionObject;
-		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
-		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
-	}
-
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"WBGetInfoReq")]
 	public partial class WBGetInfoReq : global::ProtoBuf.IExtensible
 	{
@@ -64,9 +33,9 @@ namespace Protocol
 			get { return _bossLevel; }
 			set { _bossLevel = value; }
 		}
-		private readonly global::System.Collections.Generic.List<WBPartProto> _parts = new global::System.Collections.Generic.List<WBPartProto>();
+		private readonly global::System.Collections.Generic.List<BossPartInfo> _parts = new global::System.Collections.Generic.List<BossPartInfo>();
 		[global::ProtoBuf.ProtoMember(3, Name=@"parts", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public global::System.Collections.Generic.List<WBPartProto> parts
+		public global::System.Collections.Generic.List<BossPartInfo> parts
 		{
 			get { return _parts; }
 		}
@@ -104,39 +73,14 @@ namespace Protocol
 		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 
-	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"WBDamageProto")]
-	public partial class WBDamageProto : global::ProtoBuf.IExtensible
-	{
-		/// <summary>The damage the player's team dealt to a part (a WorldBossPart number).</summary>
-		public WBDamageProto() {}
-
-		private int _part;
-		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"part", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public int part
-		{
-			get { return _part; }
-			set { _part = value; }
-		}
-		private int _damage;
-		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"damage", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public int damage
-		{
-			get { return _damage; }
-			set { _damage = value; }
-		}
-		private global::ProtoBuf.IExtension extensionObject;
-		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
-		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
-	}
-
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"WBSendDamageReq")]
 	public partial class WBSendDamageReq : global::ProtoBuf.IExtensible
 	{
 		public WBSendDamageReq() {}
 
-		private readonly global::System.Collections.Generic.List<WBDamageProto> _damages = new global::System.Collections.Generic.List<WBDamageProto>();
+		private readonly global::System.Collections.Generic.List<DamageInfo> _damages = new global::System.Collections.Generic.List<DamageInfo>();
 		[global::ProtoBuf.ProtoMember(1, Name=@"damages", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public global::System.Collections.Generic.List<WBDamageProto> damages
+		public global::System.Collections.Generic.List<DamageInfo> damages
 		{
 			get { return _damages; }
 		}
@@ -151,36 +95,11 @@ namespace Protocol
 		/// <summary>The boss's parts as the server has them, after every player's damage.</summary>
 		public WBSendDamageResp() {}
 
-		private readonly global::System.Collections.Generic.List<WBPartProto> _parts = new global::System.Collections.Generic.List<WBPartProto>();
+		private readonly global::System.Collections.Generic.List<BossPartInfo> _parts = new global::System.Collections.Generic.List<BossPartInfo>();
 		[global::ProtoBuf.ProtoMember(1, Name=@"parts", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public global::System.Collections.Generic.List<WBPartProto> parts
+		public global::System.Collections.Generic.List<BossPartInfo> parts
 		{
 			get { return _parts; }
-		}
-		private global::ProtoBuf.IExtension extensionObject;
-		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
-		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
-	}
-
-	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"WBPostKilledResp")]
-	public partial class WBPostKilledResp : global::ProtoBuf.IExtensible
-	{
-		/// <summary>Pushed to every player when a part of the boss dies: the part and who dealt the last blow.</summary>
-		public WBPostKilledResp() {}
-
-		private int _part;
-		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"part", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		public int part
-		{
-			get { return _part; }
-			set { _part = value; }
-		}
-		private string _killerName = "";
-		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"killerName", DataFormat = global::ProtoBuf.DataFormat.Default), global::System.ComponentModel.DefaultValue("")]
-		public string killerName
-		{
-			get { return _killerName; }
-			set { _killerName = value; }
 		}
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -523,7 +523,7 @@ namespace GameServerStub
         // Once the boss's body is dead there is no fight until the next boss.
         static Reply worldBossStart(PlayerState player, object request, Connection connection)
         {
-            WBPartProto body = connection.server.worldBoss.parts.Find(p => p.part == (int)WorldBossPart.BODY);
+            BossPartInfo body = connection.server.worldBoss.parts.Find(p => p.part == (int)WorldBossPart.BODY);
             return body.health > 0 ? new Reply(new WBStartResp()) : new Reply(null, Errors.Refused);
         }
 
@@ -532,9 +532,9 @@ namespace GameServerStub
         static Reply worldBossDamage(PlayerState player, object request, Connection connection)
         {
             WorldBossData boss = connection.server.worldBoss;
-            foreach (WBDamageProto damage in ((WBSendDamageReq)request).damages)
+            foreach (DamageInfo damage in ((WBSendDamageReq)request).damages)
             {
-                WBPartProto part = boss.parts.Find(p => p.part == damage.part);
+                BossPartInfo part = boss.parts.Find(p => p.part == damage.part);
                 if (part == null || part.health <= 0)
                 {
                     continue;
@@ -544,7 +544,9 @@ namespace GameServerStub
                 {
                     continue;
                 }
-                connection.server.pushAll(MessageCommand.WBPostKilledCommand, new WBPostKilledResp { part = part.part, killerName = player.data.name });
+                KilledPost killed = new KilledPost();
+                killed.bossPartKillInfo.Add(new BossPartKillInfo { part = part.part, playerId = player.data.userId.ToString(), playerName = player.data.name });
+                connection.server.pushAll(MessageCommand.WBPostKilledCommand, killed);
                 if (part.part == (int)WorldBossPart.BODY)
                 {
                     connection.server.pushAll(MessageCommand.WBPostEndCommand, new WBPostEndResp { killerName = player.data.name });

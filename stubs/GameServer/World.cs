@@ -85,7 +85,7 @@ namespace GameServerStub
     public class WorldBossData
     {
         public int levelId, level, revivePrice, reviveStep;
-        public List<WBPartProto> parts = new List<WBPartProto>();
+        public List<BossPartInfo> parts = new List<BossPartInfo>();
     }
 
     public class WorldData

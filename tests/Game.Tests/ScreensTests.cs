@@ -234,7 +234,7 @@ public class ScreensTests : IDisposable
     }
 
     // The part as the server keeps it for every player.
-    WBPartProto serverPart(WorldBossPart part)
+    BossPartInfo serverPart(WorldBossPart part)
     {
         return server.worldBoss.parts.Find(p => p.part == (int)part);
     }
@@ -280,8 +280,8 @@ public class ScreensTests : IDisposable
         Assert.True(second.connect("127.0.0.1", port));
         Assert.True(second.waitFor(NetworkMsg.login("second", (resp, errCode) => { }), 5000));
         WBSendDamageReq hits = new WBSendDamageReq();
-        hits.damages.Add(new WBDamageProto { part = (int)WorldBossPart.BODY, damage = 5000 });
-        hits.damages.Add(new WBDamageProto { part = (int)WorldBossPart.LEFT, damage = 4000 });
+        hits.damages.Add(new DamageInfo { part = (int)WorldBossPart.BODY, damage = 5000 });
+        hits.damages.Add(new DamageInfo { part = (int)WorldBossPart.LEFT, damage = 4000 });
         Assert.True(second.waitFor(NetworkMsg.worldBossDamage(hits, (resp, errCode) => { }), 5000));
         second.close();
         NetworkSession.instance = session;
@@ -294,7 +294,7 @@ public class ScreensTests : IDisposable
     {
         // A body so big that the team's hits don't show, which doesn't hurt the team: the test
         // sets its health.
-        WBPartProto body = serverPart(WorldBossPart.BODY);
+        BossPartInfo body = serverPart(WorldBossPart.BODY);
         body.health = 1000000000;
         body.attribs[(int)AttributeEnum.ATTRIB_HPMAX] = body.health;
         body.attribs[(int)AttributeEnum.ATTRIB_ATKP] = 0;
