@@ -31,6 +31,9 @@ public class BattleUIMgr : UIViewBase
         pve.delegateSweepInfo += showSweep;
         UIEventListener.Get(GoUtil.child(gameObject, "NormalBtn")).onClick = go => GotoNormalMap();
         UIEventListener.Get(GoUtil.child(gameObject, "EliteBtn")).onClick = go => GotoEliteMap();
+        // Hidden, not destroyed: the campaign's listeners above stay on this map.
+        UIEventListener.Get(GoUtil.child(gameObject, "CloseBtn")).onClick = go =>
+            UIManager.inst.closeWindowReq(gameObject, WindowCloseEffect.none, false, true, null);
         foreach (int star in chestStars)
         {
             int chest = star;

@@ -11,7 +11,7 @@ public class EquipDropListUI : UIViewBase
     {
         int itemId = (int)paramList[0];
         GoUtil.getComponent<UILabel>(gameObject, "Title").text = ItemTable.getItemById(itemId).name;
-        UIEventListener.Get(GoUtil.child(gameObject, "CloseBtn")).onClick = delegate { UIManager.inst.closeWindowReq(gameObject); };
+        closeOn("CloseBtn");
         GameObject grid = GoUtil.child(gameObject, "Scroll View/Grid");
         foreach (int levelId in LevelTable.getDropLevels(itemId))
         {

@@ -5,6 +5,11 @@ using UnityEngine;
 /// <summary>The explore screen: a row (ExploreEnterInfo) per explore map, the first one selected.</summary>
 public class ExploreUIManager : UIViewBase
 {
+    void Awake()
+    {
+        closeOn("CloseBtn");
+    }
+
     public override IEnumerator OnViewOpen(params object[] paramList)
     {
         GameObject grid = GoUtil.child(gameObject, "Scroll View/Grid");

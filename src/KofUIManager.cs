@@ -11,6 +11,7 @@ public class KofUIManager : UIViewBase
 {
     void Awake()
     {
+        closeOn("CloseBtn");
         KofDataManager data = Player.getKofDataManager();
         if (data.kOfChoosedFightInfoList.Count == 0)
             data.GetLastFightInfoList();

@@ -12,6 +12,7 @@ public class PlunderUIManager : UIViewBase
     {
         instance = this;
         UIEventListener.Get(GoUtil.child(gameObject, "RecordBtn")).onClick = openRecords;
+        closeOn("CloseBtn");
         updateRecordHint();
     }
 

@@ -3,13 +3,15 @@ using UnityEngine;
 /// <summary>
 /// The summon screen (the summon building's): a summon button per kind (item draws on the gold
 /// panel, diamond draws on the diamond panel), free when a free draw is ready; the server's draw
-/// plays in the result panel, whose OK puts it away. When a summon's reveal ends it asks the
-/// summon kinds again, as their free draws and counts changed.
+/// plays in the result panel, whose OK puts it away and whose "Summon again" draws the same kind
+/// once more. When a summon's reveal ends it asks the summon kinds again, as their free draws and
+/// counts changed. Its "Close" puts the screen away.
 /// </summary>
 public class SummonData : UIViewBase
 {
     public SummonResult result;
     int cost;
+    SummonType drawn;
 
     void Awake()
     {
@@ -23,6 +25,8 @@ public class SummonData : UIViewBase
             result.OKbtn();
             result.gameObject.SetActive(false);
         };
+        UIEventListener.Get(GoUtil.child(result.gameObject, "Sprite")).onClick = delegate { draw(drawn); };
+        closeOn("Close");
         Player.getSummonManager().summonChanged += showResult;
     }
 
@@ -33,14 +37,17 @@ public class SummonData : UIViewBase
 
     void onSummon(string button, SummonType type)
     {
-        UIEventListener.Get(GoUtil.child(gameObject, button)).onClick = delegate
-        {
-            SummonManager summon = Player.getSummonManager();
-            SummonInfo info = summon.getSummonInfoByType(type);
-            bool free = summon.bSummonFree(type);
-            cost = free || info == null ? 0 : info.summonPrice;
-            summon.SummonItemData((int)type, (int)(free ? FreeSummon.freeSummon : FreeSummon.costSummon));
-        };
+        UIEventListener.Get(GoUtil.child(gameObject, button)).onClick = delegate { draw(type); };
+    }
+
+    void draw(SummonType type)
+    {
+        drawn = type;
+        SummonManager summon = Player.getSummonManager();
+        SummonInfo info = summon.getSummonInfoByType(type);
+        bool free = summon.bSummonFree(type);
+        cost = free || info == null ? 0 : info.summonPrice;
+        summon.SummonItemData((int)type, (int)(free ? FreeSummon.freeSummon : FreeSummon.costSummon));
     }
 
     void showResult()

@@ -101,6 +101,14 @@ public class SummonTable
     }
 
     /// <summary>
+    /// The first row of this type (its currency and price), or null when no row has it.
+    /// </summary>
+    public static SummonPrice getSummonPriceByType(int type)
+    {
+        return summonPrices.Find(price => price.summonType == type);
+    }
+
+    /// <summary>
     /// 根据类型查找物品ID
     /// </summary>
     /// <param name="type"></param>

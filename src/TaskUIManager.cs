@@ -15,6 +15,7 @@ public class TaskUIManager : UIViewBase
     void Awake()
     {
         taskManager = Player.getTaskManager();
+        closeOn("CloseBtn");
     }
 
     public override IEnumerator OnViewOpen(params object[] paramList)

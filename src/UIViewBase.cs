@@ -55,4 +55,12 @@ public class UIViewBase : MonoBehaviour
     {
         yield break;
     }
+
+    /// <summary>
+    /// The button at that path closes the view, back to what lay under it.
+    /// </summary>
+    protected void closeOn(string button)
+    {
+        UIEventListener.Get(GoUtil.child(gameObject, button)).onClick = delegate { UIManager.inst.closeWindowReq(gameObject); };
+    }
 }

@@ -203,13 +203,21 @@ namespace GameServerStub
             }
         }
 
-        static ItemCostProto diamondCost(PlayerState player, int count)
+        // Takes the count of a currency (a drop type: gold or diamonds) from the player, as the
+        // reply's cost item the client applies.
+        static ItemCostProto cost(PlayerState player, int costType, int count)
         {
-            player.diamond -= count;
+            player.data.gold -= costType == DropType.dropGold ? count : 0;
+            player.diamond -= costType == DiamondCost ? count : 0;
             ItemCostProto cost = new ItemCostProto();
-            cost.costType = DiamondCost;
+            cost.costType = costType;
             cost.count = count;
             return cost;
+        }
+
+        static int balance(PlayerState player, int costType)
+        {
+            return costType == DropType.dropGold ? player.data.gold : player.diamond;
         }
 
         static Reply getTaskData(PlayerState player, object request, Connection connection)
@@ -318,20 +326,23 @@ namespace GameServerStub
             return new Reply(resp);
         }
 
-        // A free summon needs its timer run out and a free draw left; any other pays diamonds.
+        // A free summon needs its timer run out and a free draw left; any other pays its price in
+        // the currency summoncost.xml gives its kind.
         static Reply summon(PlayerState player, object request, Connection connection)
         {
             SummonItemReq req = (SummonItemReq)request;
             SummonData summon = player.world.summon;
             SummonDataProto type = summon.types.Find(t => t.summonType == req.summonType);
             bool free = req.freeSummon != 0;
+            SummonPrice price = SummonTable.getSummonPriceByType(req.summonType);
+            int currency = price != null ? price.currencyType : DiamondCost;
             if (type != null)
             {
                 countDown(player, type);
             }
             if (type == null || type.leftTimesDaily <= 0 || summon.pool.Count == 0
                 || (free && (type.nextFreeTimeLeft > 0 || type.freeUsed >= type.freeTotal))
-                || (!free && player.diamond < type.summonPrice))
+                || (!free && balance(player, currency) < type.summonPrice))
             {
                 return new Reply(null, Errors.Refused);
             }
@@ -344,7 +355,7 @@ namespace GameServerStub
             }
             else
             {
-                resp.costItems.Add(diamondCost(player, type.summonPrice));
+                resp.costItems.Add(cost(player, currency, type.summonPrice));
             }
             resp.battleLoot = pay(player, new[] { summon.pool[type.totalSummonCount % summon.pool.Count] });
             type.totalSummonCount++;
@@ -504,7 +515,7 @@ namespace GameServerStub
             }
             player.worldBossRevives++;
             WBReviveResp resp = new WBReviveResp();
-            resp.cost = diamondCost(player, price);
+            resp.cost = cost(player, DiamondCost, price);
             resp.nextCost = revivePrice(player, boss);
             return new Reply(resp);
         }
@@ -623,7 +634,7 @@ namespace GameServerStub
             back.info.times -= req.times;
             GetAccumulatedResAwardResp resp = new GetAccumulatedResAwardResp();
             resp.resInfo.Add(back.info);
-            resp.costItems.Add(diamondCost(player, back.pricePerTime * req.times));
+            resp.costItems.Add(cost(player, DiamondCost, back.pricePerTime * req.times));
             resp.battleLoot = pay(player, new[] { back.awardPerTime }, req.times);
             return new Reply(resp);
         }

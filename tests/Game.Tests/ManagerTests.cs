@@ -239,6 +239,21 @@ public class ManagerTests : IDisposable
     }
 
     [Fact]
+    public void APaidGoldSummonIsChargedInGoldAndRefusedWhenTheGoldIsShort()
+    {
+        SummonManager summon = Player.getSummonManager();
+        for (int i = 0; i < 6; i++)
+        {
+            net.wait(summon.SummonItemData((int)SummonType.summonItem, 0));
+        }
+
+        // Five draws at 10,000 gold (summoncost.xml's kind 1); the sixth finds 2,000 and is refused.
+        Assert.Equal(login.gold - 50000, info.gold);
+        Assert.Equal(login.diamond, info.diamond);
+        Assert.Equal(5, summon.getSummonInfoByType(SummonType.summonItem).totalSummonCount);
+    }
+
+    [Fact]
     public void AFreeSummonComesBackWhenItsCountdownEnds()
     {
         SummonManager summon = Player.getSummonManager();

@@ -547,13 +547,17 @@ public class ScreensTests : IDisposable
     }
 
     [Fact]
-    public void AMainViewButtonClickedThroughTheHostOpensItsScreen()
+    public void AMainViewButtonClickedThroughTheHostOpensItsScreenWhoseCloseLeadsBack()
     {
         Player.getTaskManager().tryGetTaskData();
         Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
         HostInput.apply(new[] { "--click", "MainUI/TaskBtn", "--frames", "1" });
         Assert.False(UIManager.inst.isMainUITop());
         Assert.Contains("TaskUIManager/List/Scroll View/Grid/task1002/Name  \"Daily Summon\"", HostInput.screen());
+
+        HostInput.apply(new[] { "--click", "TaskUIManager/CloseBtn", "--frames", "1" });
+        Assert.True(UIManager.inst.isMainUITop());
+        Assert.DoesNotContain("TaskUIManager", HostInput.screen());
     }
 
     static SummonItemInfo drop(int dropType, int itemId, int count)

@@ -73,7 +73,7 @@ public class TableTests
         Player.create(null);
         Assert.Equal("", ModuleUnlockTable.getUnlockFunction(8));
         Player.getPVEManager().finalNormalLevel = 10103;
-        Assert.Equal("Quests open at level 8", ModuleUnlockTable.getUnlockFunction(8));
+        Assert.Equal("Quests open at level 8 once stage 1-3, Forest Road, is won", ModuleUnlockTable.getUnlockFunction(8));
         Assert.Equal(10, ForeshowConfig.getForeshowInfo().level);
         Assert.Equal(1000, CardConsumeTable.getItemByIdAndLevel(2701, 2).cost);
         Assert.Equal(1901, ExploreConfig.getDropPercentList(ExploreConfig.getExploreInfo(1), 60)[1].award.itemId);
