@@ -1,5 +1,3 @@
-using UnityEngine;
-
 /// <summary>
 /// The main (city) screen: the base of the window stack. Back-to-home, the resource bar and
 /// isMainUITop all key on it. Its buttons open the screens no building or other screen opens.
@@ -15,10 +13,5 @@ public class MainView : UIViewBase
         onClick("PlunderBtn", delegate { UIManager.inst.openView<PlunderUIManager>(); });
         onClick("ExploreBtn", delegate { UIManager.inst.openView<ExploreUIManager>(); });
         onClick("WorldBossBtn", delegate { Player.getWorldBossManager().tryStartFight(); });
-    }
-
-    void onClick(string button, UIEventListener.VoidDelegate handler)
-    {
-        UIEventListener.Get(GoUtil.child(gameObject, button)).onClick = handler;
     }
 }

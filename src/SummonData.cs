@@ -18,8 +18,8 @@ public class SummonData : UIViewBase
         result = GoUtil.child(gameObject, "Result").AddComponent<SummonResult>();
         result.summonData = this;
         result.gameObject.SetActive(false);
-        onSummon("GoldPanel/SummonBtn", SummonType.summonItem);
-        onSummon("DiamondPanel/SummonBtn", SummonType.summonDiamond);
+        onClick("GoldPanel/SummonBtn", delegate { draw(SummonType.summonItem); });
+        onClick("DiamondPanel/SummonBtn", delegate { draw(SummonType.summonDiamond); });
         UIEventListener.Get(GoUtil.child(result.gameObject, "OK")).onClick = delegate
         {
             result.OKbtn();
@@ -33,11 +33,6 @@ public class SummonData : UIViewBase
     void OnDestroy()
     {
         Player.getSummonManager().summonChanged -= showResult;
-    }
-
-    void onSummon(string button, SummonType type)
-    {
-        UIEventListener.Get(GoUtil.child(gameObject, button)).onClick = delegate { draw(type); };
     }
 
     void draw(SummonType type)

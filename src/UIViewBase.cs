@@ -57,10 +57,18 @@ public class UIViewBase : MonoBehaviour
     }
 
     /// <summary>
+    /// A tap on the button at that path (a child's path) calls the handler.
+    /// </summary>
+    protected void onClick(string button, UIEventListener.VoidDelegate handler)
+    {
+        UIEventListener.Get(GoUtil.child(gameObject, button)).onClick = handler;
+    }
+
+    /// <summary>
     /// The button at that path closes the view, back to what lay under it.
     /// </summary>
     protected void closeOn(string button)
     {
-        UIEventListener.Get(GoUtil.child(gameObject, button)).onClick = delegate { UIManager.inst.closeWindowReq(gameObject); };
+        onClick(button, delegate { UIManager.inst.closeWindowReq(gameObject); });
     }
 }
