@@ -60,6 +60,11 @@ public class AtlasUIPanel : UIViewBase
         // paramList[0] must be a boxed int (or an AtlasUIEnum value) that unboxes to int. Any
         // value other than Hero or Equip starts neither table.
         AtlasUIEnum atlasUIEnum = (AtlasUIEnum)(int)paramList[0];
+        // The items of an earlier opening go first, so the table holds only this gallery's.
+        foreach (Transform item in heroTable.transform)
+            Destroy(item.gameObject);
+        heroTable.transform.DetachChildren();
+        allHerosGo.Clear();
         setSwitchBtns(atlasUIEnum);
         switch (atlasUIEnum)
         {

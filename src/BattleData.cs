@@ -62,7 +62,7 @@ public class BattleData
 		float value = attribute[attrib];
 
 		List<IBuff> bufflist = buffPool.IOvertimeList();
-		IBuff toRemoveBuff = null;
+		List<IBuff> toRemoveBuffs = new List<IBuff>();
 		foreach(IBuff buff in bufflist)
 		{
 			if (buff.buffAttribute != attrib)
@@ -79,14 +79,14 @@ public class BattleData
 				break;
 			}
 
-			// Only the last matching once-buff is removed per call; it is removed after the loop
-			// because removing inside would change the list being iterated.
+			// Once-buffs are removed after the loop, because removing inside would change the list
+			// being iterated.
 			if (buff.isOnceBuff(attrib))
-				toRemoveBuff = buff;
+				toRemoveBuffs.Add(buff);
 		}
 		
-		if (toRemoveBuff != null)
-			buffPool.forceRemoveBuff(toRemoveBuff);
+		foreach (IBuff buff in toRemoveBuffs)
+			buffPool.forceRemoveBuff(buff);
 
 		bufflist = AuraPool.getAuraList(host.camp);
 
@@ -110,11 +110,10 @@ public class BattleData
 			}
 		}
 		
-		// Values that may not go negative clamp to 0 and the stored base is also reset to 0.
+		// Values that may not go negative read as 0; the stored base is kept.
 		if (value < 0 && !couldAttributeNegative((AttributeEnum) attrib))
         {
             value = 0;
-            attribute[attrib] = 0;
         }
 
 		return value;
@@ -222,17 +221,19 @@ public class BattleData
 		}
 	}
 	/// <summary>
-	/// Clamped to [0, maxHealth]; maxHealth includes buffs, so it can drop when a buff ends.
+	/// Changes the stored value, not the buffed one, clamped to [0, maxHealth]; maxHealth includes
+	/// buffs, so it can drop when a buff ends.
 	/// </summary>
 	public void changeHealth(int health)
 	{
-		nowHealth += health;
+		int hp = (int)attribute[(int)AttributeEnum.ATTRIB_HP] + health;
 		
-		if (nowHealth <= 0)
-			nowHealth = 0; //dead
+		if (hp <= 0)
+			hp = 0; //dead
 	
-		if (nowHealth > maxHealth)
-			nowHealth = maxHealth;
+		if (hp > maxHealth)
+			hp = maxHealth;
+		nowHealth = hp;
 	}
 
 	public int maxRage
@@ -255,11 +256,12 @@ public class BattleData
 	}
 	public void changeRage(int rage)
 	{
-		nowRage += rage;
+		int now = (int)attribute[(int)AttributeEnum.ATTRIB_RAGE] + rage;
 		
-		if (nowRage > maxRage)
-			nowRage = maxRage;
-		else if (nowRage < 0)
-			nowRage = 0;
+		if (now > maxRage)
+			now = maxRage;
+		else if (now < 0)
+			now = 0;
+		nowRage = now;
 	}
 }

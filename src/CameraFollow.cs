@@ -187,9 +187,11 @@ class CameraFollow : MonoBehaviour
 			
 			// The end pose is recomputed every frame, so a moving target is tracked while the ease
 			// runs.
-			Vector3 newPosition = Vector3.Lerp(changeBeginPosition.position, CameraFollow.getPosition().position, changeElapse/changeProcessTime);
-			Quaternion newRotation = Quaternion.Lerp(changeBeginPosition.rotation, CameraFollow.getPosition().rotation, changeElapse/changeProcessTime);
-			float newFov = Mathf.Lerp(changeBeginPosition.fov, CameraFollow.getPosition().fov, changeElapse/changeProcessTime);
+			// A change of no duration lands on the end pose at once.
+			float ratio = changeProcessTime > 0 ? changeElapse / changeProcessTime : 1f;
+			Vector3 newPosition = Vector3.Lerp(changeBeginPosition.position, CameraFollow.getPosition().position, ratio);
+			Quaternion newRotation = Quaternion.Lerp(changeBeginPosition.rotation, CameraFollow.getPosition().rotation, ratio);
+			float newFov = Mathf.Lerp(changeBeginPosition.fov, CameraFollow.getPosition().fov, ratio);
 			
 			Camera.main.transform.position = newPosition;
 			Camera.main.fov = newFov;

@@ -93,8 +93,8 @@ public class ShakeHelper
 	private Vector3 circleSahke()
 	{
 		Vector3 shake;
-		shake.x = Mathf.Sin(angel) * xScale;
-		shake.y = Mathf.Cos(angel) * yScale;
+		shake.x = Mathf.Sin(angel * Mathf.Deg2Rad) * xScale;
+		shake.y = Mathf.Cos(angel * Mathf.Deg2Rad) * yScale;
 		shake.z = 0;
 		
 		decayByTime();
@@ -110,9 +110,9 @@ public class ShakeHelper
 		{
 			angel = 0;
 			randShake1 = randShake2;
-			// random(0, s) - s lies in [-s, 0], so the offset only points toward negative x and y.
-			randShake2.x = BSRandom.random(0, xScale) - xScale;
-			randShake2.y = BSRandom.random(0, yScale) - yScale;
+			// random(-s, s), so the offset points either way around the position.
+			randShake2.x = BSRandom.random(-xScale, xScale);
+			randShake2.y = BSRandom.random(-yScale, yScale);
 			randShake2.z = 0;
 		}
 		

@@ -23,8 +23,8 @@ public class CircleDraw : MonoBehaviour {
 	void Update () {
 		float theta = 0f;
 		for(int i = 0; i < size ; i++){ 
-			// Each vertex advances 2π × 0.01, about 3.6 degrees.
-			theta += (2.0f * Mathf.PI * theta_scale); 
+			// Each vertex advances 0.01 radians, so the 629 vertices close the circle once.
+			theta += theta_scale; 
 			float x = radius * Mathf.Cos(theta); 
 			float y = radius * Mathf.Sin(theta);     
 			x += gameObject.transform.position.x;

@@ -44,13 +44,15 @@ public class CityEvent : MonoBehaviour
         if (bRgistEvent == true)
         {
             bRgistEvent = false;
-            // Only the manager and cityTouch are checked here; each detector is dereferenced
-            // directly, unlike in registEvent.
+            // A null detector is passed over, as in registEvent.
             if (CityManager.Instance != null && CityManager.Instance.cityTouch != null)
             {
-                CityManager.Instance.cityTouch.fingerHoverDetector.OnFingerHover -= OnFingerHover;
-                CityManager.Instance.cityTouch.fingerDownDetector.OnFingerDown -= OnFingerDown;
-                CityManager.Instance.cityTouch.fingerUpDetector.OnFingerUp -= OnFingerUp;
+                if (CityManager.Instance.cityTouch.fingerHoverDetector != null)
+                    CityManager.Instance.cityTouch.fingerHoverDetector.OnFingerHover -= OnFingerHover;
+                if (CityManager.Instance.cityTouch.fingerDownDetector != null)
+                    CityManager.Instance.cityTouch.fingerDownDetector.OnFingerDown -= OnFingerDown;
+                if (CityManager.Instance.cityTouch.fingerUpDetector != null)
+                    CityManager.Instance.cityTouch.fingerUpDetector.OnFingerUp -= OnFingerUp;
             }
         }
     }

@@ -51,6 +51,7 @@ public class CoroutineAction : BehaviorNode, IBtAction
         catch (Exception e)
         {
             Log.error(e);
+            this.coroutine = null;
             this.ReturnCode = BTCode.Failure;
             return ReturnCode;
         }

@@ -212,6 +212,9 @@ public class DNFWinBattle : MonoBehaviour
         }
 
         RewardDesc.text = Text.getText("battleRewardDesc");
+        goldLabel.text = "0";
+        diamondLabel.text = "0";
+        fPoint.text = "0";
 
         LevelConfig config = PlayerGame.getCurrentLevelConfig();
         if (config == null)
@@ -248,9 +251,6 @@ public class DNFWinBattle : MonoBehaviour
             icons = Text.getText("battleWave");
         }
 
-        goldLabel.text = "0";
-        diamondLabel.text = "0";
-        fPoint.text = "0";
         // For example, "battleWave" text followed by a finish count of 3 gives the wave label plus
         // "3". When no prefix matches, the null prefix adds nothing.
         FinishNum.text = icons + finish;

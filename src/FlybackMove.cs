@@ -71,9 +71,8 @@ public class FlybackMove : ObjectMove
     // 飞回至起始点，抵达
     if (backPhase == true)
     {
-      // Arrival needs to come within a tolerance; with a large step it can pass the start without
-      // arriving.
-      if ((position - beginPosition).magnitude <= SceneConst.lengthUnit(0.2f))
+      // Arrival is within a tolerance of the start, or past it when a large step overshoots.
+      if ((position - beginPosition).magnitude <= SceneConst.lengthUnit(0.2f) || Vector3.Dot(position - beginPosition, lineDirection) >= 0)
       {
         arrive = true;
         

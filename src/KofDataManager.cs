@@ -22,8 +22,8 @@ public class KofDataManager
 
 
     public List<KOfChoosedInfo> GetLastFightInfoList(){
-        // Each call appends three more entries to the shared field list, so calling twice leaves
-        // six entries rather than replacing the three.
+        // Each call refills the shared field list with the three entries.
+        kOfChoosedFightInfoList.Clear();
         KOfChoosedInfo info = new KOfChoosedInfo (2, true, 3);
         KOfChoosedInfo info1 = new KOfChoosedInfo (1, false, 0);
         KOfChoosedInfo info2 = new KOfChoosedInfo (3, false, 0);
@@ -34,10 +34,10 @@ public class KofDataManager
     }
 
     /// <summary>
-    /// Like the attack list, this appends to the field on every call; repeated calls grow the
-    /// defence list.
+    /// Like the attack list, this refills the field on every call.
     /// </summary>
     public List<KOfChoosedInfo> GetDefendInfoList(){
+        kOfChoosedDefendInfoList.Clear();
         KOfChoosedInfo info = new KOfChoosedInfo (1, true, 31);
         KOfChoosedInfo info1 = new KOfChoosedInfo (2, true, 24);
         KOfChoosedInfo info2 = new KOfChoosedInfo (3, true, 33);
@@ -171,6 +171,10 @@ public class KofDataManager
                 if (mat.name != materialName)
                 {
                     materialList.Add(mat);
+                }
+                else
+                {
+                    Object.Destroy(mat);
                 }
             }
             int count = materialList.Count;

@@ -16,6 +16,7 @@ public class LeaderMark
         markEffect = EffectUtil.createOnCharacter(leader, BodyPositionEnum.Self,SceneHelper.getLeaderMarkPrefab(), EffectAttachMode.Attach);
 
         markEffect.name = "leaderMark";
+        leaderScope = LeaderScope.create(leader, radius);
     }
 
     /// <summary>

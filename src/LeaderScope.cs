@@ -20,6 +20,8 @@ public class LeaderScope : MonoBehaviour
 			markEffect.gameObject.transform.localScale = new Vector3(scale, 1f, scale);
 		}
 
+		if (markEffect == null)
+			return null;
 		LeaderScope leaderScope = markEffect.gameObject.AddComponent<LeaderScope>();
 
         leaderScope.leader = leader;

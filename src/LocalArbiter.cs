@@ -415,7 +415,7 @@ public class LocalArbiter : IArbiterPrimitive
 			  cure += (int)(param1 + param2 * skillLevel);
 			  break;
 			case 1:
-			  cure += (int)(param1 / 100.0f + param2 / 100.0f * skillLevel);
+			  cure += (int)(casterMagicPower * (param1 / 100.0f + param2 / 100.0f * skillLevel));
 			  break;
 			case 2:
 			  cure += (int)(target.getMaxHealth() * (param1 / 100.0f + param2 / 100.0f * skillLevel));

@@ -399,7 +399,7 @@ public class GlobalModelConst
 
 
     // level numbers
-    public const int LEVEL_PVE_NORMAL_MAX_COUNT = LEVEL_PVE_END - LEVEL_PVE_START;
+    public const int LEVEL_PVE_NORMAL_MAX_COUNT = LEVEL_PVE_NORMAL_END - LEVEL_PVE_NORMAL_START;
     public const int LEVEL_PVE_HARD_MAX_COUNT = LEVEL_PVE_HARD_END - LEVEL_PVE_HARD_START;
     public const int LEVEL_PVE_MAX_COUNT = LEVEL_PVE_NORMAL_MAX_COUNT;
 

@@ -114,14 +114,15 @@ public class PVEManager
             finalEliteMap = PVELevelId.parse(LevelTable.getNextIZoneLevelId(finalEliteLevel)).mapId;
         // A nonzero FormulaTable value replaces the server value. These assignments must come
         // after the server values so that they win.
-        if (FormulaTable.g_nPveFinalNormalMap != 0)
-            finalNormalMap = FormulaTable.g_nPveFinalNormalMap;
+        // The level's setter recomputes its map, so the map override comes after it.
         if (FormulaTable.g_nPveFinalNormalLevel != 0)
             finalNormalLevel = FormulaTable.g_nPveFinalNormalLevel;
-        if (FormulaTable.g_nPveFinalEliteMap != 0)
-            finalEliteMap = FormulaTable.g_nPveFinalEliteMap;
+        if (FormulaTable.g_nPveFinalNormalMap != 0)
+            finalNormalMap = FormulaTable.g_nPveFinalNormalMap;
         if (FormulaTable.g_nPveFinalEliteLevel != 0)
             finalEliteLevel = FormulaTable.g_nPveFinalEliteLevel;
+        if (FormulaTable.g_nPveFinalEliteMap != 0)
+            finalEliteMap = FormulaTable.g_nPveFinalEliteMap;
 
         // Each entry overwrites a preset slot, found from the map and index decoded out of the
         // level id.

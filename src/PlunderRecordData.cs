@@ -105,8 +105,8 @@ public class PlunderRecordData : MonoBehaviour
     }
     void RecordFightInfo()
     {
-        // Old rows are destroyed before new ones are made; Destroy takes effect at frame end, so
-        // Reposition below may still count them this frame.
+        // Old rows are destroyed and detached before new ones are made; Destroy takes effect at
+        // frame end, so Reposition below would still count them if they stayed on the grid.
         if (RecordObjectArray.Count != 0)
         {
             int l = RecordObjectArray.Count;
@@ -115,6 +115,7 @@ public class PlunderRecordData : MonoBehaviour
                 Destroy(RecordObjectArray[i]);
             }
             RecordObjectArray.Clear();
+            grid.transform.DetachChildren();
         }
         for (int i = 0; i < RecordFightArray.Count; i++)
         {

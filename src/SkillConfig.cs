@@ -272,12 +272,12 @@ public class SkillConfig
                     
                     // actParam[4] is the base and actParam[5] the per-level step. A base in [1,2)
                     // gives a truncated value, e.g. base 1.5, step 0.2, level 3 gives 2.1, which
-                    // becomes 2. A base of 2 or more, or below 0, keeps the fraction.
+                    // becomes 2. Any other base keeps the fraction.
                     if (XmlLoad.convertFloat(actInfo.actParam[4]) >= 1 && XmlLoad.convertFloat(actInfo.actParam[4]) < 2)
                     {
                         passivedata = (int)(XmlLoad.convertFloat(actInfo.actParam[5]) * skilllevel + XmlLoad.convertFloat(actInfo.actParam[4]));
                     }
-                    else if (XmlLoad.convertFloat(actInfo.actParam[4]) >= 2 || XmlLoad.convertFloat(actInfo.actParam[4]) < 0)
+                    else
                     {
                         passivedata = XmlLoad.convertFloat(actInfo.actParam[5]) * skilllevel + XmlLoad.convertFloat(actInfo.actParam[4]);
                     }

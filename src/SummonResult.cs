@@ -277,8 +277,8 @@ public class SummonResult : MonoBehaviour
 			obj.GetComponent<SummonGoods>().UpdateUI(GoodsBg, GoodsSprite, GoodsName, SummonItemList[num].count, Star, taskAward);
 		}else{
 			ItemConfig item = ItemTable.getItemById(SummonItemList[num].itemId);
-			// If the item id is unknown, no detail panel is added, so itemList falls out of step
-			// with the slot names after that point.
+			// An unknown item id gets an empty detail panel, so itemList stays in step with the
+			// slot names.
 			if(item != null)
 			{
 				GoodsSprite = UIFunc.getItemIconName(item);
@@ -291,6 +291,13 @@ public class SummonResult : MonoBehaviour
 				discription = item.discription;
 				InitItemShow(obj.transform, item, num);
 				obj.GetComponent<SummonGoods>().UpdateUI(GoodsBg, GoodsSprite, GoodsName, SummonItemList[num].count, Star, taskAward);
+			}
+			else
+			{
+				GameObject blank = new GameObject();
+				blank.transform.parent = obj.transform;
+				blank.SetActive(false);
+				itemList.Add(blank);
 			}
 			UITimer.startTimer(100, _=>{
 				BSAudio.playUI(Text.getAudioName("summon_things"));

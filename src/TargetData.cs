@@ -311,6 +311,8 @@ public abstract class BaseObject : MonoBehaviour
 
 	public void putOnLift(ILift lift)
 	{
+		if (this.lift != null)
+			this.lift.OnLiftMove -= onLiftMove;
 		this.lift = lift;
 		lift.OnLiftMove += onLiftMove;
 	}

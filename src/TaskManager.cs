@@ -525,6 +525,15 @@ public class TaskManager
         }
         else if(task.typeId == 2)
         {
+            // Online-time tasks are kept in onlineTasks, as in setTaskData, not in the daily list.
+            List<TaskInfo> online = onlineTasks.FindAll(ts => ts.groupId == task.groupId);
+            foreach (TaskInfo ts in online)
+            {
+                ts.state = task.status;
+                ts.step = task.step;
+            }
+            if (online.Count > 0)
+                return;
             if (taskShowDaily.ContainsKey(task.groupId))
             {
                 for (int i = 0; i < taskShowDaily[task.groupId].Count; i++)

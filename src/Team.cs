@@ -426,6 +426,8 @@ public class Team : ITeam
         foreach (var hero in teamHeros)
         {
             ICharacter logic = createHero(hero);
+            if (logic == null)
+                continue;
             if (isPlayer())
             {
                 if (teamLeader == hero)

@@ -647,18 +647,14 @@ public class WorldBossPanel : MonoBehaviour
 
 	/// <summary>
 	/// Resolves a requested part to a live target. Choosing the current part again moves on (arm to
-	/// body, body to a live arm). A dead arm falls to the other arm, and two dead or two missing
-	/// arms fall to the body. Returns null when the body is not alive. As a side effect it sets
+	/// body, body to a live arm). A dead arm falls to the other arm, and with neither arm alive (dead or
+	/// missing) it falls to the body. Returns null when the body is not alive. As a side effect it sets
 	/// prePart, the head sprite, the select marker and the button text.
 	/// </summary>
 	private IBriefTarget getWorldBossTargetByPart (WorldBossPart part)
 	{
 		if (part == WorldBossPart.LEFT || part == WorldBossPart.RIGHT) {
-			if (worldBossLeftTarget != null && worldBossRightTarget != null) {
-				if (!worldBossLeftTarget.Alive && !worldBossRightTarget.Alive) {
-					return getWorldBossTargetByPart (WorldBossPart.BODY);
-				}
-			} else if (worldBossLeftTarget == null && worldBossRightTarget == null) {
+			if ((worldBossLeftTarget == null || !worldBossLeftTarget.Alive) && (worldBossRightTarget == null || !worldBossRightTarget.Alive)) {
 				return getWorldBossTargetByPart (WorldBossPart.BODY);
 			}
 		}

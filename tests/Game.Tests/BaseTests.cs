@@ -53,6 +53,11 @@ public class BehaviorTreeTests
         var erring = new Behavior(Selector.of(BehaviorAction.of(() => BTCode.Error), BehaviorAction.of(fallback)));
         Assert.Equal(BTCode.Running, erring.Behave());
         Assert.Equal(1, fallbacks);
+        // A partial sequence ends on an erring child as on a failing one (within the tick, not spinning on it).
+        var partial = new BehaviorLibrary.Components.Composites.PartialSequence(BehaviorAction.of(() => BTCode.Error));
+        System.Threading.Tasks.Task<BTCode> tick = System.Threading.Tasks.Task.Run(() => partial.Behave());
+        Assert.True(tick.Wait(2000));
+        Assert.Equal(BTCode.Failure, tick.Result);
         // A condition over Not and And: a running child counts as failure in And.
         Assert.Equal(BTCode.Success, Not.of(And.of(Conditional.of(() => true), StateAction.of(() => BTCode.Running))).Behave());
     }

@@ -145,6 +145,20 @@ public class BattleRulesTests : IDisposable
     }
 
     [Fact]
+    public void AFlybackArrivesWhenALongFrameCarriesItPastItsStart()
+    {
+        FlybackMove move = new FlybackMove(new GameObject("start").transform, Vector3.forward, 10, 4);
+        bool arrived = false;
+        move.OnArrive += () => arrived = true;
+
+        // Out 5 and turned; back 10 in one long frame, 5 past the start.
+        move.move(0.5f);
+        move.move(1f);
+        Assert.True(arrived);
+        Assert.True(move.move(0.1f));
+    }
+
+    [Fact]
     public void AChargeCarriesTheKnightToItsTargetAndThrowsItBackUnlessTheHitMissed()
     {
         foreach (int level in new[] { 5, 50000 })
@@ -342,6 +356,40 @@ public class BattleRulesTests : IDisposable
         for (int f = 0; f < 155; f++)
             EngineLoop.Frame();
         Assert.Equal(attack, attr(target, HeroAttribute.PhysicalAttackPower));
+    }
+
+    [Fact]
+    public void ABuffChangesTheValueReadAndNotTheOneStored()
+    {
+        LogicCharacter caster = unit(Mage, CampEnum.CampBlue), other = unit(Archer, CampEnum.CampBlue), target = unit(Knight, CampEnum.CampBlue);
+        BuffPool pool = target.getBattleData().getBuffPool();
+        ActPerform timed = act(caster, 501), once = act(caster, 507), otherOnce = act(other, 507);
+        Func<LogicCharacter, ActPerform, int, float, Buff> buff = (by, ap, attribute, value) => new Buff(by, target, ap.action,
+            SkillColumn.NormalAttack, new BuffParam(ap.getConfig().actParam), 0, attribute, value);
+        float defence = attr(target, HeroAttribute.PhysicalDefense);
+        int health = target.getHealth();
+
+        // A cut larger than the defence reads as 0 while it lasts; the defence is back after it.
+        Buff cut = buff(caster, timed, (int)AttributeEnum.ATTRIB_DEFP, -1000);
+        pool.addBuff(cut);
+        Assert.Equal(0, attr(target, HeroAttribute.PhysicalDefense));
+        cut.finish();
+        Assert.Equal(defence, attr(target, HeroAttribute.PhysicalDefense));
+
+        // Hits taken under a health buff come off the health itself, not off the buffed value.
+        Buff boost = buff(caster, timed, (int)AttributeEnum.ATTRIB_HP, 100);
+        pool.addBuff(boost);
+        target.getBattleData().changeHealth(-10);
+        target.getBattleData().changeHealth(-10);
+        Assert.Equal(health + 80, target.getHealth());
+        boost.finish();
+        Assert.Equal(health - 20, target.getHealth());
+
+        // Two once-buffs count for one reading, then both are gone.
+        pool.addBuff(buff(caster, once, (int)AttributeEnum.ATTRIB_DEFP, 15));
+        pool.addBuff(buff(other, otherOnce, (int)AttributeEnum.ATTRIB_DEFP, 15));
+        Assert.Equal(defence + 30, attr(target, HeroAttribute.PhysicalDefense));
+        Assert.Equal(defence, attr(target, HeroAttribute.PhysicalDefense));
     }
 
     [Fact]

@@ -190,6 +190,11 @@ public class ScreensTests : IDisposable
         Assert.Equal("Shield Bash", GoUtil.getComponent<UILabel>(info, "RightPanel/HeroSkillInfo/SkillNameLabel").text);
         GoUtil.child(info, "RightPanel/Skills/Skill4").SendMessage("OnClick");
         Assert.Equal("Grapple", GoUtil.getComponent<UILabel>(info, "RightPanel/HeroSkillInfo/SkillNameLabel").text);
+
+        // Opened again on the equipment, the table holds the equipment alone.
+        UIManager.inst.openView<AtlasUIPanel>((int)AtlasUIEnum.Equip);
+        EngineLoop.Run(5);
+        Assert.Equal(new List<string> { "1001", "1002" }, shownItems(table));
     }
 
     [Fact]
@@ -443,6 +448,14 @@ public class ScreensTests : IDisposable
         HostInput.apply(new[] { "--click", "PlunderUIManager/PlunderRecord/CloseBtn" });
         EngineLoop.Run(10);
         Assert.False(window.activeSelf);
+
+        // Opened again, the new rows take the places of the old ones.
+        Vector3 second = grid.GetChild(1).localPosition;
+        HostInput.apply(new[] { "--click", "PlunderUIManager/RecordBtn" });
+        Assert.True(session.waitFor(session.queue.pendingMsg.Last.Value, 5000));
+        EngineLoop.Frame();
+        Assert.Equal(2, grid.childCount);
+        Assert.Equal(second, grid.GetChild(1).localPosition);
     }
 
     [Fact]

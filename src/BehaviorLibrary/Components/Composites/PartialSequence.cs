@@ -41,9 +41,8 @@ namespace BehaviorLibrary.Components.Composites
                             ReturnCode = BTCode.Running;
                             return ReturnCode;
                         default:
-                            // Any other code runs the same child again within this tick without
-                            // advancing.
-                            continue;
+                            // Error and any other code end the sequence as a failure does.
+                            goto case BTCode.Failure;
                     }
                 }
                 catch (Exception e)
