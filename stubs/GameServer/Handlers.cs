@@ -9,10 +9,10 @@ namespace GameServerStub
     public static class Handlers
     {
         // Quest status values (TaskState): claimable, and claimed once the reward is drawn.
-        public const int CanDraw = 2;
+        public const int CanDraw = (int)TaskState.CanDraw;
         public const int Drawn = 3;
         public const int NormalLevel = 1;
-        public const int DiamondCost = 4;
+        public const int DiamondCost = DropType.diamond;
         // Common quests (quest.xml cond 100) count what their condx names, as TaskControl.GoBtnCommon
         // leads to it: 1 time online, 4 summons, 8 won normal levels.
         public const int SummonQuest = 4;
@@ -244,7 +244,7 @@ namespace GameServerStub
             player.world.taskPoints += quest.points;
             resp.rewardLoot = pay(player, quest.awards);
             ItemDropProto points = new ItemDropProto();
-            points.dropType = 15;
+            points.dropType = DropType.taskPoint;
             points.count = quest.points;
             resp.rewardLoot.lootItems.Add(points);
             resp.taskDatas.Add(quest.data);
