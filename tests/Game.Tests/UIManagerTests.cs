@@ -234,7 +234,7 @@ public class UIManagerTests
     {
         TableLoader.loadAll();
         startMain();
-        GameObject banner = (GameObject)Object.Instantiate(LoadMgr.getUiResourceByUiEnemAndUiName(ASSETBUNDLE_UI.FightUI, TextKey_UI.BossBG));
+        GameObject banner = Object.Instantiate(LoadMgr.getUiResourceByUiEnemAndUiName(ASSETBUNDLE_UI.FightUI, TextKey_UI.BossBG));
         UISprite nameSprite = banner.transform.Find("BossName").GetComponent<UISprite>();
         UIAtlas atlas = banner.AddComponent<UIAtlas>();
         atlas.spriteList.Add(new UISpriteData { name = "name_ogre", width = 200, height = 50, paddingLeft = 3 });

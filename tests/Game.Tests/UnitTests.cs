@@ -217,7 +217,7 @@ public class UnitTests : IDisposable
         SkillInput input = new SkillInput();
         input.inputTarget = red[0].HeroLogic;
 
-        new LocalSkillActor((IAttacker)blue.getLeader().HeroLogic).SpawnSkillPerform(SkillTable.getSkill(500), SkillColumn.SkillUltimate, input, 0);
+        new LocalSkillActor(blue.getLeader().HeroLogic).SpawnSkillPerform(SkillTable.getSkill(500), SkillColumn.SkillUltimate, input, 0);
         EngineLoop.Frame();
 
         Assert.Equal(new[] { -200, -200, -300, -300 }, all.ConvertAll(c => c.getHealth() - c.getMaxHealth()));
