@@ -72,10 +72,10 @@ public static class HostInput
     static void widgets(Transform t, string path, List<string> lines)
     {
         if (!t.gameObject.activeSelf) return;
-        UILabel[] label = t.gameObject.GetComponents<UILabel>();
-        UISprite[] sprite = t.gameObject.GetComponents<UISprite>();
-        if (label.Length > 0) lines.Add(path + "  \"" + label[0].text + "\"");
-        else if (sprite.Length > 0) lines.Add(path + "  [" + sprite[0].spriteName + "]");
+        UILabel[] labels = t.gameObject.GetComponents<UILabel>();
+        UISprite[] sprites = t.gameObject.GetComponents<UISprite>();
+        if (labels.Length > 0) lines.Add(path + "  \"" + labels[0].text + "\"");
+        else if (sprites.Length > 0) lines.Add(path + "  [" + sprites[0].spriteName + "]");
         else if (t.gameObject.GetComponents<UIEventListener>().Length > 0) lines.Add(path + "  (button)");
         foreach (Transform child in t) widgets(child, path + "/" + child.name, lines);
     }

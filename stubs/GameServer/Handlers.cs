@@ -152,20 +152,20 @@ namespace GameServerStub
             BattleLootProto loot = new BattleLootProto();
             foreach (ItemDropProto drop in drops)
             {
-                ItemDropProto d = new ItemDropProto();
-                d.dropType = drop.dropType;
-                d.subType = drop.subType;
-                d.count = drop.count * times;
+                ItemDropProto paid = new ItemDropProto();
+                paid.dropType = drop.dropType;
+                paid.subType = drop.subType;
+                paid.count = drop.count * times;
                 if (drop.dropHero != null)
                 {
-                    d.dropHero = Serializer.DeepClone(drop.dropHero);
-                    d.dropHero.UID = player.data.userId + "-" + (player.data.heroes.Count + 1);
-                    player.data.heroes.Add(d.dropHero);
+                    paid.dropHero = Serializer.DeepClone(drop.dropHero);
+                    paid.dropHero.UID = player.data.userId + "-" + (player.data.heroes.Count + 1);
+                    player.data.heroes.Add(paid.dropHero);
                 }
-                player.data.gold += d.dropType == DropType.dropGold ? d.count : 0;
-                player.data.stamina += d.dropType == DropType.stamina ? d.count : 0;
-                player.diamond += d.dropType == DropType.diamond ? d.count : 0;
-                loot.lootItems.Add(d);
+                player.data.gold += paid.dropType == DropType.dropGold ? paid.count : 0;
+                player.data.stamina += paid.dropType == DropType.stamina ? paid.count : 0;
+                player.diamond += paid.dropType == DropType.diamond ? paid.count : 0;
+                loot.lootItems.Add(paid);
             }
             return loot;
         }

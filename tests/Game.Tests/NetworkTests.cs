@@ -109,12 +109,12 @@ public class NetworkTests : IDisposable
         Assert.Equal(2, session.queue.queueCount());
         wait(third);
 
-        GetFriendDateResp f = Assert.IsType<GetFriendDateResp>(friends);
-        Assert.Equal(new[] { "Corin", "Dara", "Evan", "Fiora", "Gunnar" }, f.friendData.ConvertAll(d => d.name));
-        Assert.Equal(20, f.friendNumMax);
-        GetDailyInfoResp s = Assert.IsType<GetDailyInfoResp>(sign);
-        Assert.Equal(3, s.count);
-        Assert.True(s.canSign);
+        GetFriendDateResp friendsReply = Assert.IsType<GetFriendDateResp>(friends);
+        Assert.Equal(new[] { "Corin", "Dara", "Evan", "Fiora", "Gunnar" }, friendsReply.friendData.ConvertAll(d => d.name));
+        Assert.Equal(20, friendsReply.friendNumMax);
+        GetDailyInfoResp signReply = Assert.IsType<GetDailyInfoResp>(sign);
+        Assert.Equal(3, signReply.count);
+        Assert.True(signReply.canSign);
         Assert.Equal((int)FriendStatusEnum.Stranger, Assert.IsType<SeachPlayerResp>(search).friendData.status);
     }
 

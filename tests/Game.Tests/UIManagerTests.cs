@@ -144,12 +144,12 @@ public class UIManagerTests
     public void BackToHomeClosesEverythingAboveTheMainView()
     {
         startMain();
-        PlainView a = UIManager.inst.openView<PlainView>();
-        CoverView b = UIManager.inst.openView<CoverView>();
+        PlainView plain = UIManager.inst.openView<PlainView>();
+        CoverView cover = UIManager.inst.openView<CoverView>();
         UIManager.backToHomeEverywhere();
         EngineLoop.Frame();
-        Assert.True(a == null);
-        Assert.True(b == null);
+        Assert.True(plain == null);
+        Assert.True(cover == null);
         Assert.True(mainObj().activeSelf);
         Assert.True(UIManager.inst.isMainUITop());
     }
