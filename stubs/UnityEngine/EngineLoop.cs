@@ -97,9 +97,9 @@ namespace UnityEngine
                 if (c.destroyed) return;
                 active = c.owner.activeInHierarchy;
             }
-            bool should = active && c.awoken && !(c is Behaviour b && !b.enabled);
-            if (should && !c.onEnabled) { c.onEnabled = true; Call(c, "OnEnable", null); }
-            else if (!should && c.onEnabled) { c.onEnabled = false; Call(c, "OnDisable", null); }
+            bool shouldBeEnabled = active && c.awoken && !(c is Behaviour b && !b.enabled);
+            if (shouldBeEnabled && !c.onEnabled) { c.onEnabled = true; Call(c, "OnEnable", null); }
+            else if (!shouldBeEnabled && c.onEnabled) { c.onEnabled = false; Call(c, "OnDisable", null); }
             if (!active && c is MonoBehaviour mb) StopCoroutines(mb);
         }
 
@@ -119,8 +119,8 @@ namespace UnityEngine
             for (Type t = type; t != null && t != typeof(Object); t = t.BaseType)
                 foreach (MethodInfo m in t.GetMethods(flags))
                 {
-                    int n = m.GetParameters().Length;
-                    if (m.Name == name && !m.IsGenericMethodDefinition && n < 2 && found[n] == null) found[n] = m;
+                    int paramCount = m.GetParameters().Length;
+                    if (m.Name == name && !m.IsGenericMethodDefinition && paramCount < 2 && found[paramCount] == null) found[paramCount] = m;
                 }
             methods[(type, name)] = found;
             return found;
@@ -143,10 +143,10 @@ namespace UnityEngine
         internal static bool CallMessage(Component c, string name, object value)
         {
             MethodInfo[] m = FindMethods(c.GetType(), name);
-            Type p = m[1] == null ? null : m[1].GetParameters()[0].ParameterType;
-            if (p != null && (value == null ? m[0] == null : p.IsInstanceOfType(value)))
+            Type paramType = m[1] == null ? null : m[1].GetParameters()[0].ParameterType;
+            if (paramType != null && (value == null ? m[0] == null : paramType.IsInstanceOfType(value)))
             {
-                object arg = value ?? (p.IsValueType ? Activator.CreateInstance(p) : null);
+                object arg = value ?? (paramType.IsValueType ? Activator.CreateInstance(paramType) : null);
                 Invoke(m[1], c, new[] { arg });
                 return true;
             }
@@ -185,9 +185,9 @@ namespace UnityEngine
                         co.done = co.stack.Count == 0;
                         continue;
                     }
-                    object y = top.Current;
-                    if (y is IEnumerator inner) { co.stack.Push(inner); continue; }
-                    if (y is Coroutine other) { if (other.done) continue; co.waitFor = other; return; }
+                    object yielded = top.Current;
+                    if (yielded is IEnumerator inner) { co.stack.Push(inner); continue; }
+                    if (yielded is Coroutine other) { if (other.done) continue; co.waitFor = other; return; }
                     co.resumeFrame = Time.frameCount + 1;
                     return;
                 }
@@ -363,10 +363,10 @@ namespace UnityEngine
             foreach (Component c in src.components)
             {
                 if (c is Transform || c.destroyed) continue;
-                var n = (Component)Activator.CreateInstance(c.GetType(), true);
-                n.owner = go;
-                go.components.Add(n);
-                map[c] = n;
+                var copy = (Component)Activator.CreateInstance(c.GetType(), true);
+                copy.owner = go;
+                go.components.Add(copy);
+                map[c] = copy;
             }
             foreach (Transform child in src.transform.children) CopyTree(child.gameObject, map).transform.Link(go.transform);
             return go;

@@ -7,30 +7,30 @@ namespace UnityEngine
 {
     public struct Ray
     {
-        Vector3 o, d;
+        Vector3 rayOrigin, rayDirection;
 
-        public Ray(Vector3 origin, Vector3 direction) { o = origin; d = direction.normalized; }
+        public Ray(Vector3 origin, Vector3 direction) { rayOrigin = origin; rayDirection = direction.normalized; }
 
-        public Vector3 origin { get { return o; } set { o = value; } }
-        public Vector3 direction { get { return d; } set { d = value.normalized; } }
+        public Vector3 origin { get { return rayOrigin; } set { rayOrigin = value; } }
+        public Vector3 direction { get { return rayDirection; } set { rayDirection = value.normalized; } }
 
-        public Vector3 GetPoint(float distance) { return o + d * distance; }
+        public Vector3 GetPoint(float distance) { return rayOrigin + rayDirection * distance; }
 
-        public override string ToString() { return "Origin: " + o + ", Dir: " + d; }
+        public override string ToString() { return "Origin: " + rayOrigin + ", Dir: " + rayDirection; }
     }
 
     public struct Plane
     {
-        Vector3 n;
+        Vector3 normal;
         float dist;
 
-        public Plane(Vector3 inNormal, float d) { n = inNormal.normalized; dist = d; }
+        public Plane(Vector3 inNormal, float d) { normal = inNormal.normalized; dist = d; }
 
         /// <summary>enter = distance along the ray to the plane; false when parallel or behind.</summary>
         public bool Raycast(Ray ray, out float enter)
         {
-            float along = Vector3.Dot(ray.direction, n);
-            float toPlane = -Vector3.Dot(ray.origin, n) - dist;
+            float along = Vector3.Dot(ray.direction, normal);
+            float toPlane = -Vector3.Dot(ray.origin, normal) - dist;
             if (Mathf.Approximately(along, 0f)) { enter = 0f; return false; }
             enter = toPlane / along;
             return enter > 0f;
