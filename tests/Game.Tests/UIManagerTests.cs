@@ -144,12 +144,12 @@ public class UIManagerTests
     public void BackToHomeClosesEverythingAboveTheMainView()
     {
         startMain();
-        PlainView a = UIManager.inst.openView<PlainView>();
-        CoverView b = UIManager.inst.openView<CoverView>();
+        PlainView plain = UIManager.inst.openView<PlainView>();
+        CoverView cover = UIManager.inst.openView<CoverView>();
         UIManager.backToHomeEverywhere();
         EngineLoop.Frame();
-        Assert.True(a == null);
-        Assert.True(b == null);
+        Assert.True(plain == null);
+        Assert.True(cover == null);
         Assert.True(mainObj().activeSelf);
         Assert.True(UIManager.inst.isMainUITop());
     }
@@ -234,7 +234,7 @@ public class UIManagerTests
     {
         TableLoader.loadAll();
         startMain();
-        GameObject banner = (GameObject)Object.Instantiate(LoadMgr.getUiResourceByUiEnemAndUiName(ASSETBUNDLE_UI.FightUI, TextKey_UI.BossBG));
+        GameObject banner = Object.Instantiate(LoadMgr.getUiResourceByUiEnemAndUiName(ASSETBUNDLE_UI.FightUI, TextKey_UI.BossBG));
         UISprite nameSprite = banner.transform.Find("BossName").GetComponent<UISprite>();
         UIAtlas atlas = banner.AddComponent<UIAtlas>();
         atlas.spriteList.Add(new UISpriteData { name = "name_ogre", width = 200, height = 50, paddingLeft = 3 });
