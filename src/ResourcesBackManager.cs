@@ -24,7 +24,7 @@ public class ResourcesBackManager
         return NetworkMsg.getAccumulatedResInfo(delegate (object data, int errCode)
         {
            
-            if (errCode != 0)
+            if (errCode != Errors.OK)
             {
                 Log.error("net", "tryGetAccumulatedResInfo(), failed,errCode: " + errCode);
                 return;
@@ -141,7 +141,7 @@ public class ResourcesBackManager
         Log.trace("net", "tryGetAccumulatedResAward()");
         NetworkMsg.getAccumulatedResAward(type, times, delegate (object data, int errCode)
         {            
-            if (errCode != 0)
+            if (errCode != Errors.OK)
             {
                 Log.error("net", "tryGetAccumulatedResAward(), failed,errCode: " + errCode);
                 return;

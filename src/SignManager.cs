@@ -86,7 +86,7 @@ public class SignManager
             DailySignResp res = (DailySignResp)signIn;
             // A result of 1900 is logged and returns before any count, state or award changes, and
             // signStateChanged is not raised.
-            if (res.result == 1900)
+            if (res.result == Errors.AlreadySigned)
             {
                 Log.error("net", "trySignIn(), 今天已经签到过 ");
                 return;

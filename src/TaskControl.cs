@@ -36,7 +36,7 @@ public class TaskControl : MonoBehaviour
     void OnClick()
     {
         // Tapping the entry itself only claims; it never navigates, unlike the go button.
-        if(curTaskInfo.state == 2)
+        if(curTaskInfo.state == (byte)TaskState.CanDraw)
         {
             int curObjIndex = taskUIManager.currentTasks.IndexOf(gameObject);
             taskUIManager.taskCompCurObjIndex = curObjIndex;
@@ -55,7 +55,7 @@ public class TaskControl : MonoBehaviour
 
         // State 2 means the task is complete, so the button claims the reward instead of
         // navigating.
-        if (curTaskInfo.state == 2)
+        if (curTaskInfo.state == (byte)TaskState.CanDraw)
         {
             // The row's position in currentTasks is stored before the reward request so the
             // manager can tell which entry the claim belongs to; a row missing from the list gives

@@ -164,7 +164,7 @@ public class TaskManager
         Log.trace("net", "TaskManager.tryGetTaskData()");
         NetworkSession.NetworkMsgHandler handler = delegate (object taskDataRsp, int errCode)
         {
-            if (errCode != 0)
+            if (errCode != Errors.OK)
             {
                 Log.error("net", "tryGetTaskData()failed,errCode: " + errCode);
                 return;
@@ -312,7 +312,7 @@ public class TaskManager
     /// <returns>返回是否成功</returns>
     public bool TaskDataUpdate()
     {
-        NetworkMsg.registerServerInformHandler(504, delegate (object taskData)
+        NetworkMsg.registerServerInformHandler(MessageCommand.NotifyUpdateTasksCommand, delegate (object taskData)
         {
             // The as-cast yields null for any other payload type, and the next line would then
             // throw.
@@ -342,7 +342,7 @@ public class TaskManager
 	{
 		NetworkSession.NetworkMsgHandler taskAwardListener = delegate(object taskAwardRsp, int errCode)
 		{
-			if (errCode != 0)
+			if (errCode != Errors.OK)
 			{
 				Log.error("net", "tryGetTaskReward()failed,errCode: " + errCode);
 			}
@@ -371,7 +371,7 @@ public class TaskManager
 						curTaskRewardsLists.Add(taskAward);
 						// Drop type 15 adds to the local point total without a new flag request,
 						// keeping the chest badge in step.
-						if (item.dropType == 15)
+						if (item.dropType == (int)RewardTypes.Point)
 						{
 							taskPoints += item.count;
 						}
@@ -602,7 +602,7 @@ public class TaskManager
         Log.trace("net", "tryGetTaskPointReward(), type: tryGetTaskPointReward");
         NetworkSession.NetworkMsgHandler handler = delegate (object data, int errCode)
         {
-            if (errCode != 0)
+            if (errCode != Errors.OK)
             {
                 Log.error("net", "tryGetTaskPointReward(), failed,errCode: " + errCode);
                 return;
@@ -661,7 +661,7 @@ public class TaskManager
         Log.trace("net", "tryGetTaskPointFlag(), type: tryGetTaskPointFlag");
         NetworkSession.NetworkMsgHandler handler = delegate (object data, int errCode)
         {
-            if (errCode != 0)
+            if (errCode != Errors.OK)
             {
                 Log.error("net", "tryGetTaskPointFlag(), failed,errCode: " + errCode);
                 return;

@@ -75,7 +75,7 @@ public class WorldBossManager
 	{
 		NetworkMsg.worldBossInfo(delegate (object resp, int errCode)
 		{
-			if (errCode != 0)
+			if (errCode != Errors.OK)
 			{
 				Log.error("net", "tryStartFight(), info failed, errCode: " + errCode);
 				return;
@@ -95,7 +95,7 @@ public class WorldBossManager
 			worldBossDead = getWorldBossPartKillInfo(WorldBossPart.BODY) != null;
 			NetworkMsg.worldBossStart(delegate (object startResp, int startErr)
 			{
-				if (startErr != 0)
+				if (startErr != Errors.OK)
 					UIManager.inst.getView<CommonTipView>().newTip(Text.getText("commonUnOpened"), 1.0f, true);
 				else
 					PlayerGame.startLevel(worldBossLevelId, null);
@@ -151,7 +151,7 @@ public class WorldBossManager
 		NetworkMsg.worldBossDamage(req, delegate (object resp, int errCode)
 		{
 			sending = false;
-			if (errCode == 0)
+			if (errCode == Errors.OK)
 			{
 				readParts(((WBSendDamageResp)resp).parts);
 				if (PartHealthListener != null)
@@ -166,7 +166,7 @@ public class WorldBossManager
 	{
 		NetworkMsg.worldBossRevive(delegate (object resp, int errCode)
 		{
-			if (errCode != 0)
+			if (errCode != Errors.OK)
 			{
 				Log.error("net", "tryReviveReq(), failed,errCode: " + errCode);
 				return;

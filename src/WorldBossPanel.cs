@@ -600,13 +600,13 @@ public class WorldBossPanel : MonoBehaviour
 
     /// <summary>
     /// Spend is true for a revive answer from the manager and false for a countdown timeout. Both
-    /// are sent on event 30 together with bWorldBossBegin.
+    /// are sent on WorldBossResurgence together with bWorldBossBegin.
     /// </summary>
     private void WorldBossTeamResurgence(bool Spend = true)
     {
         worldBossResurgenceTimeFlag = false;
         resurgenceObj.SetActive(false);
-		PlayerGame.getCurrentGame().getEventBus().publish(30, new object[] { bWorldBossBegin, Spend});
+		PlayerGame.getCurrentGame().getEventBus().publish((int)GameEventType.WorldBossResurgence, new object[] { bWorldBossBegin, Spend});
     }
 
     private void updateBoosDead()
