@@ -120,7 +120,7 @@ public class PlunderRecordData : MonoBehaviour
         for (int i = 0; i < RecordFightArray.Count; i++)
         {
             GameObject go = LoadMgr.getUiResourceByUiEnemAndUiName(ASSETBUNDLE_UI.PvP, "RecordPrefab");
-            GameObject FightRecordPrefab = UnityEngine.GameObject.Instantiate(go) as GameObject;
+            GameObject FightRecordPrefab = UnityEngine.GameObject.Instantiate(go);
             FightRecordPrefab.transform.parent = grid.transform;
             // Reparenting keeps world scale, so local scale and position are reset to fit the
             // grid.

@@ -43,13 +43,13 @@ public class RecyclingConfig : ICloneable
 		recycling.type = (RecyclingType)XmlLoad.convertInt(element.GetAttribute("type"));
 		recycling.objType = (RecyclingObjType)XmlLoad.convertInt(element.GetAttribute("objType"));
 		recycling.objRare = (RecyclingObjRare)XmlLoad.convertInt(element.GetAttribute("rare"));
-		recycling.objRareValue = (int)XmlLoad.convertInt(element.GetAttribute("rareValue"));
-		recycling.diamondCost = (int)XmlLoad.convertInt(element.GetAttribute("diamond"));
+		recycling.objRareValue = XmlLoad.convertInt(element.GetAttribute("rareValue"));
+		recycling.diamondCost = XmlLoad.convertInt(element.GetAttribute("diamond"));
 		recycling.para = XmlLoad.convertFloat(element.GetAttribute("Preturn"));
-		recycling.returnItemId = (int)XmlLoad.convertInt(element.GetAttribute("propid"));
-		recycling.returnItemNum = (int)XmlLoad.convertInt(element.GetAttribute("Pnum"));
-        recycling.returnCurrencyId = (int)XmlLoad.convertInt(element.GetAttribute("returnCurrencyId"));
-        recycling.returnCurrencyNum = (int)XmlLoad.convertInt(element.GetAttribute("returnCurrencyNum"));
+		recycling.returnItemId = XmlLoad.convertInt(element.GetAttribute("propid"));
+		recycling.returnItemNum = XmlLoad.convertInt(element.GetAttribute("Pnum"));
+        recycling.returnCurrencyId = XmlLoad.convertInt(element.GetAttribute("returnCurrencyId"));
+        recycling.returnCurrencyNum = XmlLoad.convertInt(element.GetAttribute("returnCurrencyNum"));
         // Logs every parsed field for each row.
         Log.trace("f", "**readRecycling: id:" + recycling.id 
 		  + ",type:" + recycling.type

@@ -69,7 +69,7 @@ public class SignManager
             info.award.type = proto.type;
             info.award.itemId = proto.id;
             info.award.count = proto.num;
-            info.vip = (int)proto.vipLevel;
+            info.vip = proto.vipLevel;
             SignInfoList.Add(info);
         }
     }

@@ -220,7 +220,7 @@ public class SummonResult : MonoBehaviour
 			}
 		}
 		GameObject Preafb = LoadMgr.getUiResourceByUiEnemAndUiName(ASSETBUNDLE_UI.summon,"GoodsPrefab");
-		GameObject obj = (GameObject)Instantiate(Preafb);
+		GameObject obj = Instantiate(Preafb);
 		TweenPosition tweenPos = obj.GetComponent<TweenPosition>();
 		if(SummonItemList.Count == 1)
 		{
@@ -316,7 +316,7 @@ public class SummonResult : MonoBehaviour
 	private void InitHeroShow(Transform parent, string name, string border, string goodsSprite, string discription, string SpecialInfoLabel, int num, int star)
 	{
 		GameObject rePrefab = LoadMgr.getUiResourceByUiEnemAndUiName(ASSETBUNDLE_UI.Common,"CommonShowPanel");
-		GameObject obj = (GameObject)Instantiate(rePrefab);
+		GameObject obj = Instantiate(rePrefab);
 		obj.transform.parent = parent;
 		obj.transform.localPosition = new Vector3(ItemShowPosX(num), 0, 0);
 		obj.transform.localScale = Vector3.one;
@@ -344,7 +344,7 @@ public class SummonResult : MonoBehaviour
 		for (int i=0;i<star;i++)
 		{
 			GameObject rePrefab = LoadMgr.getUiResourceByUiEnemAndUiName(ASSETBUNDLE_UI.Common,"StarPrefab");
-			GameObject star1 = (GameObject)Instantiate(rePrefab);
+			GameObject star1 = Instantiate(rePrefab);
 			star1.transform.parent = parent;
 			star1.transform.localScale = new Vector3(1,1,1);
 			star1.transform.localPosition = new Vector3(0,0,0);
@@ -355,7 +355,7 @@ public class SummonResult : MonoBehaviour
 	private void InitItemShow(Transform parent, ItemConfig itemConfig, int nums)
 	{
 		GameObject rePrefab = LoadMgr.getUiResourceByUiEnemAndUiName(ASSETBUNDLE_UI.Common,"CommonShowPanel");
-		GameObject obj = (GameObject)Instantiate(rePrefab);
+		GameObject obj = Instantiate(rePrefab);
 		obj.transform.parent = parent;
 		obj.transform.localPosition = new Vector3(ItemShowPosX(nums),0,0);
 		obj.transform.localScale = Vector3.one;

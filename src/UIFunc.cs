@@ -106,7 +106,7 @@ public static class UIFunc
         GameObject starPrefab = LoadMgr.getUiResourceByUiEnemAndUiName(ASSETBUNDLE_UI.Common, "StarPrefab");
         for (int i = 0; i < star; i++)
         {
-            GameObject starObj = (GameObject)Object.Instantiate(starPrefab);
+            GameObject starObj = Object.Instantiate(starPrefab);
             starObj.transform.parent = grid;
             starObj.transform.localScale = Vector3.one;
         }

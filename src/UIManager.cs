@@ -308,7 +308,7 @@ public class UIManager : MonoBehaviour
 
     GameObject createWindowObject(ASSETBUNDLE_UI bundle, string prefabName)
     {
-        GameObject obj = (GameObject)Instantiate(LoadMgr.getUiResourceByUiEnemAndUiName(bundle, prefabName));
+        GameObject obj = Instantiate(LoadMgr.getUiResourceByUiEnemAndUiName(bundle, prefabName));
         obj.name = prefabName;
         obj.transform.parent = transform;
         obj.transform.localPosition = Vector3.zero;
