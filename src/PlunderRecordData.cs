@@ -75,8 +75,7 @@ public class PlunderRecordData : MonoBehaviour
                 recordFight.RecordInfo.name = info.versusPlayer.rank.name;
 
                 //英雄头像
-                string HeadSprite = HeroResource.getHeroIconName(info.versusPlayer.rank.iconJobId);
-                recordFight.RecordInfo.HeadSprite = HeadSprite;
+                recordFight.RecordInfo.HeadSprite = HeroResource.getHeroIconName(info.versusPlayer.rank.iconJobId);
 
                 //英雄头像背景框
                 JobConfig jobConfig = JobTable.getJobById(info.versusPlayer.rank.iconJobId);

@@ -82,7 +82,6 @@ public class ResourcesBackManager
     /// </summary>
     int itemIndex(OneDayResInfo item)
     {
-        int index = 0;
         for(var i=0;i< ResoucesBackInfolist.Count; ++i)
         {
             if(ResoucesBackInfolist[i].type == item.type)
@@ -91,18 +90,16 @@ public class ResourcesBackManager
                 {
                     if (item.exp == ResoucesBackInfolist[i].exp)
                     {
-                        index = i;
-                        return index;
+                        return i;
                     }
                 }
                 else
                 {
-                    index = i;
-                    return index;
+                    return i;
                 }
             }
         }
-        return index;
+        return 0;
     }
 
     /// <summary>
@@ -110,8 +107,6 @@ public class ResourcesBackManager
     /// </summary>
     bool typeAndCountCommonCount(OneDayResInfo item)
     {
-        bool returnValue = true;
-
         for (var i = 0; i < ResoucesBackInfolist.Count; ++i)
         {
             if (ResoucesBackInfolist[i].type == item.type)
@@ -120,19 +115,17 @@ public class ResourcesBackManager
                 {
                     if(item.exp == ResoucesBackInfolist[i].exp)
                     {
-                        returnValue = false;
-                        return returnValue;
+                        return false;
                          
                     }
                 }
                 else
                 {
-                    returnValue = false;
-                    return returnValue;                 
+                    return false;
                 }
             }
         }
-        return returnValue;
+        return true;
     }
 
     //=================================================

@@ -114,7 +114,7 @@ public class SceneBuilder
 	                BoxConfig config = levelConfig.getBoxConfig(build.buildingID);
 	                if (null != config)
 	                {
-	                    IBox box = UnitSpawner.createBox(build, config);
+	                    UnitSpawner.createBox(build, config);
 	                }
 	                else
 	                {
@@ -151,7 +151,7 @@ public class SceneBuilder
 					WorldBossConfig config = levelConfig.getWorldBossConfig(build.buildingID);
 					if (null != config)
     				{
-        					IWorldBoss bossobj = UnitSpawner.createWorldBoss(build, config);
+        					UnitSpawner.createWorldBoss(build, config);
 					}else{
 						Spawner.DestroyImmedialy (build.gameObject);
 					}
@@ -163,7 +163,7 @@ public class SceneBuilder
 					WorldBossConfig config = levelConfig.getWorldBossConfig(build.buildingID);
 					if (null != config)
 					{
-        				IWorldBossArm boosarm = UnitSpawner.createWorldBossArm(build, config);
+        				UnitSpawner.createWorldBossArm(build, config);
 					}else{
 						Spawner.DestroyImmedialy (build.gameObject);
 					}

@@ -52,10 +52,8 @@ public class SignManager
         return true;
     }
 
-    public void setSignInfo(GetDailyInfoResp signData)
+    public void setSignInfo(GetDailyInfoResp data)
     {
-        GetDailyInfoResp data = (GetDailyInfoResp)signData;
-
         signCount = data.count;
         signState = data.canSign;
 

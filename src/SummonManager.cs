@@ -109,10 +109,8 @@ public class SummonManager
         });
     }
 
-    public void setSummonData(GetSummonDataResp summonData)
+    public void setSummonData(GetSummonDataResp data)
     {
-        GetSummonDataResp data = (GetSummonDataResp)summonData;
-
         valueOfSummonList.Clear();
         foreach (SummonDataProto proto in data.summonData)
         {

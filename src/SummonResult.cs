@@ -373,8 +373,7 @@ public class SummonResult : MonoBehaviour
 			discriptionStr = UIFunc.getItemEffectStr(itemConfig);
 		}
 		obj.findInChild<UILabel>("DescriptionLabel").text = discriptionStr;
-		int haveCount = 0;
-		haveCount = Player.getbagManager().getCount(itemConfig.Id);
+		int haveCount = Player.getbagManager().getCount(itemConfig.Id);
 		obj.findInChild<UILabel>("HavaCountLabel").text = Text.getText("haveCounts").Replace("number",haveCount.ToString());
 		obj.findInChild<UILabel>("NeedLvLabel").text = Text.getText("needLevelLabel").Replace("number",itemConfig.itemLevel.ToString());
 		obj.SetActive(false);

@@ -200,9 +200,8 @@ public class TaskManager
 	/// Rebuilds both display maps from a full snapshot. Entries whose id is not in the config
 	/// dictionary are dropped silently.
 	/// </summary>
-	public void setTaskData(GetTaskDataResp Data)
+	public void setTaskData(GetTaskDataResp resp)
 	{
-		GetTaskDataResp resp = Data;
 		if (resp.result != 0)
 		{
 			Log.error("net", "tryGetTaskReward()failed,  Error： this task is not completed or inexistent");
@@ -681,9 +680,8 @@ public class TaskManager
         return true;
     }
 
-    public void setTaskPointFlag(GetTaskPointsRewardFlagResp data)
+    public void setTaskPointFlag(GetTaskPointsRewardFlagResp resp)
     {
-        GetTaskPointsRewardFlagResp resp = data;
         if (resp.result != 0)
         {
             Log.error("net", "tryGetTaskPointFlag(), failed,errCode: " + resp.result);

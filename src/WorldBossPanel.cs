@@ -624,18 +624,17 @@ public class WorldBossPanel : MonoBehaviour
     {
         worldBossLeftBuff.enabled = false;
         worldBossRightBuff.enabled = false;
-        List<string> tmpList = list;
-        switch (tmpList.Count)
+        switch (list.Count)
         {
             case 1:
                 worldBossLeftBuff.enabled = true;
-                worldBossLeftBuff.spriteName = tmpList[0];
+                worldBossLeftBuff.spriteName = list[0];
                 break;
             case 2:
                 worldBossLeftBuff.enabled = true;
-                worldBossLeftBuff.spriteName = tmpList[0];
+                worldBossLeftBuff.spriteName = list[0];
                 worldBossRightBuff.enabled = true;
-                worldBossRightBuff.spriteName = tmpList[1];
+                worldBossRightBuff.spriteName = list[1];
                 break;
             default:
 
