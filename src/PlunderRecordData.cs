@@ -108,8 +108,8 @@ public class PlunderRecordData : MonoBehaviour
         // frame end, so Reposition below would still count them if they stayed on the grid.
         if (RecordObjectArray.Count != 0)
         {
-            int l = RecordObjectArray.Count;
-            for (int i = 0; i < l; i++)
+            int rowCount = RecordObjectArray.Count;
+            for (int i = 0; i < rowCount; i++)
             {
                 Destroy(RecordObjectArray[i]);
             }
@@ -119,15 +119,15 @@ public class PlunderRecordData : MonoBehaviour
         for (int i = 0; i < RecordFightArray.Count; i++)
         {
             GameObject go = LoadMgr.getUiResourceByUiEnemAndUiName(ASSETBUNDLE_UI.PvP, "RecordPrefab");
-            GameObject FightRecordPrefab = UnityEngine.GameObject.Instantiate(go);
-            FightRecordPrefab.transform.parent = grid.transform;
+            GameObject row = UnityEngine.GameObject.Instantiate(go);
+            row.transform.parent = grid.transform;
             // Reparenting keeps world scale, so local scale and position are reset to fit the
             // grid.
-            FightRecordPrefab.transform.localScale = new Vector3(1, 1, 1);
-            FightRecordPrefab.transform.localPosition = Vector3.zero;
-            FightRecordPrefab.AddComponent<PlunderRecordInfo>();
-            FightRecordPrefab.GetComponent<PlunderRecordInfo>().UpdateUI(RecordFightArray[i]);
-            RecordObjectArray.Add(FightRecordPrefab);
+            row.transform.localScale = new Vector3(1, 1, 1);
+            row.transform.localPosition = Vector3.zero;
+            row.AddComponent<PlunderRecordInfo>();
+            row.GetComponent<PlunderRecordInfo>().UpdateUI(RecordFightArray[i]);
+            RecordObjectArray.Add(row);
         }
         grid.GetComponent<UIGrid>().Reposition();
     }

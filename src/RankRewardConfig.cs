@@ -39,33 +39,33 @@ public class RankRewardConfig
             if (!string.IsNullOrEmpty(bonus1Str))
             {
                 string[] strArray = bonus1Str.Split(',');
-                TaskAward task = new TaskAward();
-                task.type = XmlLoad.convertInt(strArray[0]);
-                task.itemId = XmlLoad.convertInt(strArray[1]);
-                task.count = XmlLoad.convertInt(strArray[2]);
+                TaskAward award = new TaskAward();
+                award.type = XmlLoad.convertInt(strArray[0]);
+                award.itemId = XmlLoad.convertInt(strArray[1]);
+                award.count = XmlLoad.convertInt(strArray[2]);
                 // Rewards keep the order reward1, reward2, reward3, and absent ones are skipped,
                 // so awardList holds zero to three entries.
-                rankInfo.awardList.Add(task);
+                rankInfo.awardList.Add(award);
             }
             string bonus2Str = element.GetAttribute("reward2");
             if (!string.IsNullOrEmpty(bonus2Str))
             {
                 string[] strArray = bonus2Str.Split(',');
-                TaskAward task = new TaskAward();
-                task.type = XmlLoad.convertInt(strArray[0]);
-                task.itemId = XmlLoad.convertInt(strArray[1]);
-                task.count = XmlLoad.convertInt(strArray[2]);
-                rankInfo.awardList.Add(task);
+                TaskAward award = new TaskAward();
+                award.type = XmlLoad.convertInt(strArray[0]);
+                award.itemId = XmlLoad.convertInt(strArray[1]);
+                award.count = XmlLoad.convertInt(strArray[2]);
+                rankInfo.awardList.Add(award);
             }
             string bonus3Str = element.GetAttribute("reward3");
             if (!string.IsNullOrEmpty(bonus3Str))
             {
                 string[] strArray = bonus3Str.Split(',');
-                TaskAward task = new TaskAward();
-                task.type       = XmlLoad.convertInt(strArray[0]);
-                task.itemId     = XmlLoad.convertInt(strArray[1]);
-                task.count      = XmlLoad.convertInt(strArray[2]);
-                rankInfo.awardList.Add(task);
+                TaskAward award = new TaskAward();
+                award.type       = XmlLoad.convertInt(strArray[0]);
+                award.itemId     = XmlLoad.convertInt(strArray[1]);
+                award.count      = XmlLoad.convertInt(strArray[2]);
+                rankInfo.awardList.Add(award);
             }
 
 

@@ -43,26 +43,26 @@ public class ResourcesBackManager
             }
             for(var i =0;i< respMsg.resInfo.Count;++i)
             {
-                OneDayResInfo tempInfo = new OneDayResInfo();
-                tempInfo.type = respMsg.resInfo[i].type;
-                if(tempInfo.type == 1)
+                OneDayResInfo info = new OneDayResInfo();
+                info.type = respMsg.resInfo[i].type;
+                if(info.type == 1)
                 {
-                    tempInfo.exp = respMsg.resInfo[i].exp;
+                    info.exp = respMsg.resInfo[i].exp;
                 }
                 // Must run before the entry is added, since it checks against the entries merged
                 // so far.
-                if(typeAndCountCommonCount(tempInfo))
+                if(typeAndCountCommonCount(info))
                 {
-                    tempInfo.times= respMsg.resInfo[i].times;
-                    ResoucesBackInfolist.Add(tempInfo);
+                    info.times= respMsg.resInfo[i].times;
+                    ResoucesBackInfolist.Add(info);
                 }
                 else
                 {
-                    tempInfo.times = respMsg.resInfo[i].times;
+                    info.times = respMsg.resInfo[i].times;
                     // itemIndex finds the entry that made typeAndCountCommonCount return false.
                     // For example, two type 1 entries with equal exp and times 2 and 3 end up as
                     // one entry with times 5.
-                    ResoucesBackInfolist[itemIndex(tempInfo)].times += tempInfo.times;
+                    ResoucesBackInfolist[itemIndex(info)].times += info.times;
                 }
               
             }

@@ -179,13 +179,13 @@ public class SceneBuilder
 	/// </summary>
 	private void createTowerGuard(ITower tower,TowerConfig config){
 
-        List<LevelMob> baodis = config.guardMob;
+        List<LevelMob> guardMobs = config.guardMob;
         //创建团队
-        if (null != baodis && baodis.Count > 0)
+        if (null != guardMobs && guardMobs.Count > 0)
         {
             Team team = new Team(Vector3.left, Vector3.zero, false,CampEnum.CampRed);
             List<HeroData> heroDataList = new List< HeroData>();
-            foreach ( LevelMob mobConfig in baodis)
+            foreach ( LevelMob mobConfig in guardMobs)
             {
                 LevelHeroData data = LevelHeroData.createLevelHeroData(mobConfig, null);
                 if (null != data)
@@ -207,7 +207,7 @@ public class SceneBuilder
 			}
             // Counts configured mobs, not created ones, so entries whose hero data came back null
             // still add to monsterCount.
-            monsterCount += baodis.Count;
+            monsterCount += guardMobs.Count;
         }
     }
 	
@@ -216,14 +216,14 @@ public class SceneBuilder
 	/// </summary>
 	private void createGateGuard(IBarrier barrier,GateConfig config){
 
-        List<LevelMob> baodis = config.carryMob;
+        List<LevelMob> carryMobs = config.carryMob;
 
         //创建团队
-        if (null != baodis && baodis.Count > 0)
+        if (null != carryMobs && carryMobs.Count > 0)
         {
             Team team = new Team(Vector3.left, Vector3.zero, false,CampEnum.CampRed);
             List<HeroData> heroDataList = new List<HeroData>();
-            foreach (LevelMob mobConfig in baodis)
+            foreach (LevelMob mobConfig in carryMobs)
             {
                 LevelHeroData data = LevelHeroData.createLevelHeroData(mobConfig, null);
                 if (null != data)
@@ -242,7 +242,7 @@ public class SceneBuilder
                 member.HeroLogic.getOnCarry(barrier as ICarry);
             }
             // Same counting rule as tower guards: the config list length, not the team size.
-            monsterCount += baodis.Count;
+            monsterCount += carryMobs.Count;
         }
     }
 	

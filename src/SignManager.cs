@@ -138,10 +138,10 @@ public class SignManager
     {
         if (SignIn == null)
         {
-            int num = 0;
+            int count = 0;
             SignIn = BaseRedDot.create((int)RedDotType.RDT_SIGN);
-            if (signState) num = 1;
-            SignIn.UnreadCount = num;
+            if (signState) count = 1;
+            SignIn.UnreadCount = count;
             SignIn.RefreshCount = delegate()
             {
                 getSignState();
@@ -153,9 +153,9 @@ public class SignManager
     {
         if (SignIn != null)
         {
-            int num = 0;
-            if (signState) num = 1;
-            SignIn.UnreadCount = num;
+            int count = 0;
+            if (signState) count = 1;
+            SignIn.UnreadCount = count;
         }
     }
 }

@@ -31,10 +31,10 @@ public class StoryConfigTable
     /// </summary>
     public static StoryConfig getStoryByLevelId(int levelId)
     {
-        StoryConfig st;
-        if (storys.TryGetValue(levelId, out st))
+        StoryConfig story;
+        if (storys.TryGetValue(levelId, out story))
         {
-            return st;
+            return story;
         }
         return null;
     }
@@ -46,9 +46,9 @@ public class StoryConfigTable
         {
             return null;
         }
-        StoryConfig st = new StoryConfig();
-        st.id = XmlLoad.convertInt(elem.GetAttribute("id"));
-        st.levelId = XmlLoad.convertInt(elem.GetAttribute("level"));
+        StoryConfig story = new StoryConfig();
+        story.id = XmlLoad.convertInt(elem.GetAttribute("id"));
+        story.levelId = XmlLoad.convertInt(elem.GetAttribute("level"));
 
         // Each child is offered to both readers. readPlot only takes plot elements and readPopTxt
         // only takes pop elements, so a child lands in at most one list and other tags are
@@ -58,17 +58,17 @@ public class StoryConfigTable
             var plot = readPlot(child);
             if (plot != null) 
             {
-                st.plots.Add(plot);
+                story.plots.Add(plot);
             }
 
             var pop = readPopTxt(child);
             if (pop != null)
             {
-                st.popTxts.Add(pop);
+                story.popTxts.Add(pop);
             }
         }
 
-        return st;
+        return story;
     }
 
     private static PlotConfig readPlot(XmlNode node)
@@ -122,12 +122,12 @@ public class StoryConfigTable
         // texts.
         foreach (XmlNode child in elem)
         {
-            var elem2 = child as XmlElement;
-            if (elem2 == null)
+            var textElem = child as XmlElement;
+            if (textElem == null)
             {
                 continue;
             }
-            var txt = elem2.GetAttribute("info");
+            var txt = textElem.GetAttribute("info");
             if (!String.IsNullOrEmpty(txt))
             {
                 pop.txtList.Add(txt);

@@ -25,9 +25,9 @@ public class SummonGroupTable
                 continue;
             }
 
-            int i = XmlLoad.convertInt(element.GetAttribute("id"));
+            int id = XmlLoad.convertInt(element.GetAttribute("id"));
             //召唤Id == 1001
-            if (i == 1001)
+            if (id == 1001)
             {
                 firstSummonItem = XmlLoad.convertInt(element.GetAttribute("x"));
             }

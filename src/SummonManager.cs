@@ -259,8 +259,8 @@ public class SummonManager
 
             // The summon message is removed only when the RDT_SUMMON count is 0 or below.
             // Otherwise it stays.
-            int num = Player.getRedDotManager().getUnreadCount((int)RedDotType.RDT_SUMMON);
-            if (num <= 0)
+            int unreadCount = Player.getRedDotManager().getUnreadCount((int)RedDotType.RDT_SUMMON);
+            if (unreadCount <= 0)
             {
                 Player.getNewMessageManager().removeMessageByType(NewMessageType.Summon);
             }
@@ -321,10 +321,10 @@ public class SummonManager
 
     int SummonEquipCount()
     {
-        int num = 0;
+        int count = 0;
         if (bSummonFree(SummonType.summonEquip))
-            num = 1;
-        return num;
+            count = 1;
+        return count;
     }
 
     void getSummonItemCount()
@@ -337,10 +337,10 @@ public class SummonManager
 
     int SummonItemCount()
     {
-        int num = 0;
+        int count = 0;
         if (bSummonFree(SummonType.summonItem))
-            num = 1;
-        return num;
+            count = 1;
+        return count;
     }
 
     void getSummonDiamondCount()
@@ -353,10 +353,10 @@ public class SummonManager
 
     int SummonDiamondCount()
     {
-        int num = 0;
+        int count = 0;
         if (bSummonFree(SummonType.summonDiamond))
-            num = 1;
-        return num;
+            count = 1;
+        return count;
     }
 
     /// <summary>
@@ -365,7 +365,7 @@ public class SummonManager
     /// </summary>
     public bool bSummonFree(SummonType type)
     {
-        bool flag = false;
+        bool free = false;
         foreach (SummonInfo _summonInfo in valueOfSummonList)
         {
             if (_summonInfo.summonType == (int)type)
@@ -374,7 +374,7 @@ public class SummonManager
                 {
                     if (_summonInfo.nextFreeTimeLeft == 0)
                     {
-                        flag = true;
+                        free = true;
                     }
                 }
                 else if (type == SummonType.summonItem)
@@ -382,11 +382,11 @@ public class SummonManager
                     int freeCount = _summonInfo.freeTotal - _summonInfo.freeUsed;
                     if (_summonInfo.nextFreeTimeLeft == 0 && freeCount != 0)
                     {
-                        flag = true;
+                        free = true;
                     }
                 }
             }
         }
-        return flag;
+        return free;
     }
 }

@@ -21,7 +21,7 @@ public class SummonResult : MonoBehaviour
 	/// Index of the next entry CountDown will reveal. It also names the slot object, and that name
 	/// is parsed back in OnDropPress.
 	/// </summary>
-	private int num = 0;
+	private int revealIndex = 0;
 	private int cost;
 	private string uid;
 	private bool isHave;
@@ -57,15 +57,15 @@ public class SummonResult : MonoBehaviour
 	void getAllPanel ()
 	{
 		if(summonDetails == null){
-			GameObject myParent1 = transform.parent.gameObject;
-			back = myParent1.transform.FindChild ("Title").gameObject;
-			Close = myParent1.transform.FindChild ("Close").gameObject;
-			EquipPanel = myParent1.transform.FindChild("EquipPanel").gameObject;
-			GoldPanel = myParent1.transform.FindChild("GoldPanel").gameObject;
-			DiamondPanel = myParent1.transform.FindChild("DiamondPanel").gameObject;
-			shop = myParent1.transform.FindChild("shop").gameObject;
-			total = myParent1.transform.FindChild("total").gameObject;
-			summonEffect = myParent1.transform.FindChild("Effects_UI_Summon1").gameObject;
+			GameObject screen = transform.parent.gameObject;
+			back = screen.transform.FindChild ("Title").gameObject;
+			Close = screen.transform.FindChild ("Close").gameObject;
+			EquipPanel = screen.transform.FindChild("EquipPanel").gameObject;
+			GoldPanel = screen.transform.FindChild("GoldPanel").gameObject;
+			DiamondPanel = screen.transform.FindChild("DiamondPanel").gameObject;
+			shop = screen.transform.FindChild("shop").gameObject;
+			total = screen.transform.FindChild("total").gameObject;
+			summonEffect = screen.transform.FindChild("Effects_UI_Summon1").gameObject;
 			
 			heroPanel = transform.parent.FindChild("HeroPanel").gameObject;
 			detailsPanel = transform.parent.FindChild("DetailsPanel").gameObject;
@@ -117,8 +117,8 @@ public class SummonResult : MonoBehaviour
 		if(GoodsList.Count != 0)
 		{
 			int i=0;
-			int k = GoodsList.Count;
-			for (i=0;i<k;i++)
+			int goodsCount = GoodsList.Count;
+			for (i=0;i<goodsCount;i++)
 			{
 				Destroy(GoodsList[i]);
 			}
@@ -135,7 +135,7 @@ public class SummonResult : MonoBehaviour
 			}
 		}
 		
-		num = 0;
+		revealIndex = 0;
 		
 		if(itemList.Count != 0)
 		{
@@ -187,7 +187,7 @@ public class SummonResult : MonoBehaviour
 	private void CountDown()
 	{
 		summonEffect.SetActive(false);
-		if (num >= SummonItemList.Count)
+		if (revealIndex >= SummonItemList.Count)
 		{
 			Ok.SetActive(true);
 			Summon.SetActive(true);
@@ -202,13 +202,13 @@ public class SummonResult : MonoBehaviour
 		bool heroToShard = false;
 		Star = 0;
 		
-		if(SummonItemList[num].dropType == (int)TaskAwardType.summonHero)
+		if(SummonItemList[revealIndex].dropType == (int)TaskAwardType.summonHero)
 		{			
 			heroToShard = true;
-			isHave = SummonItemList[num].heroToShard;
-			uid = SummonItemList[num].summonHero.UID;
-			Star = JobTable.getJobById(SummonItemList[num].summonHero.jobId).activeStar;
-			count = SummonItemList[num].count;
+			isHave = SummonItemList[revealIndex].heroToShard;
+			uid = SummonItemList[revealIndex].summonHero.UID;
+			Star = JobTable.getJobById(SummonItemList[revealIndex].summonHero.jobId).activeStar;
+			count = SummonItemList[revealIndex].count;
 			
 			PlayerHeroData heroData = Player.getHeroTable().getHeroData(uid);
 			// A hero with job type 0 pauses the reveal and opens the hero panel 0.3 s later. The
@@ -220,35 +220,35 @@ public class SummonResult : MonoBehaviour
 			}
 		}
 		GameObject Preafb = LoadMgr.getUiResourceByUiEnemAndUiName(ASSETBUNDLE_UI.summon,"GoodsPrefab");
-		GameObject obj = Instantiate(Preafb);
-		TweenPosition tweenPos = obj.GetComponent<TweenPosition>();
+		GameObject slot = Instantiate(Preafb);
+		TweenPosition tweenPos = slot.GetComponent<TweenPosition>();
 		if(SummonItemList.Count == 1)
 		{
-			obj.transform.parent = oneGrid.transform;
+			slot.transform.parent = oneGrid.transform;
 			tweenPos.from = new Vector3(11,-150,0);
 			oneGrid.GetComponent<UIGrid>().Reposition();
 		}else if(SummonItemList.Count > 1)
 		{
-			obj.transform.parent = tenGrid.transform;
+			slot.transform.parent = tenGrid.transform;
 			float offset;
-			UIGrid ug = obj.transform.parent.GetComponent<UIGrid>();
+			UIGrid grid = slot.transform.parent.GetComponent<UIGrid>();
 			// In the ten-grid, indices below maxPerLine go on row 0 and later ones on row 1. For
-			// example, with maxPerLine 5 and cellWidth 100, num 7 goes to (200, -cellHeight).
-			if(num >= ug.maxPerLine)
+			// example, with maxPerLine 5 and cellWidth 100, revealIndex 7 goes to (200, -cellHeight).
+			if(revealIndex >= grid.maxPerLine)
 			{
-				offset = ug.cellHeight;
-				tweenPos.to = new Vector3((num-ug.maxPerLine)*ug.cellWidth, -offset, 0);
+				offset = grid.cellHeight;
+				tweenPos.to = new Vector3((revealIndex-grid.maxPerLine)*grid.cellWidth, -offset, 0);
 			}else{
 				offset = 0;
-				tweenPos.to = new Vector3(num*ug.cellWidth, offset, 0);
+				tweenPos.to = new Vector3(revealIndex*grid.cellWidth, offset, 0);
 			}
 			tenGrid.GetComponent<UIGrid>().Reposition();
 		}
-		obj.transform.localScale = new Vector3(1,1,1);
-		obj.name = num.ToString();
-		obj.AddComponent<SummonGoods>();
+		slot.transform.localScale = new Vector3(1,1,1);
+		slot.name = revealIndex.ToString();
+		slot.AddComponent<SummonGoods>();
 		// Depth is set one above this panel so the slot draws on top.
-		obj.GetComponent<UIPanel>().depth = transform.GetComponent<UIPanel>().depth + 1;
+		slot.GetComponent<UIPanel>().depth = transform.GetComponent<UIPanel>().depth + 1;
 		
 		string GoodsBg = string.Empty;
 		string GoodsSprite = string.Empty;
@@ -256,10 +256,10 @@ public class SummonResult : MonoBehaviour
 		string discription = string.Empty;
 		string SpecialInfoLabel = string.Empty;
 		TaskAward taskAward = new TaskAward();
-		taskAward.count = SummonItemList[num].count;
-		taskAward.type = SummonItemList[num].dropType;
-		taskAward.heroData = SummonItemList[num].summonHero;
-		taskAward.itemId = SummonItemList[num].itemId;
+		taskAward.count = SummonItemList[revealIndex].count;
+		taskAward.type = SummonItemList[revealIndex].dropType;
+		taskAward.heroData = SummonItemList[revealIndex].summonHero;
+		taskAward.itemId = SummonItemList[revealIndex].itemId;
 
 		// This assumes the hero table already holds uid, because playerHeroData is used without a
 		// null check.
@@ -270,13 +270,13 @@ public class SummonResult : MonoBehaviour
 			GoodsSprite = playerHeroData.getIconName();
 			GoodsName = playerHeroData.getMobConfig().name;
 			discription = playerHeroData.getDescription();
-			InitHeroShow(obj.transform, GoodsName, GoodsBg, GoodsSprite, discription, SpecialInfoLabel, num, Star);
+			InitHeroShow(slot.transform, GoodsName, GoodsBg, GoodsSprite, discription, SpecialInfoLabel, revealIndex, Star);
 			UITimer.startTimer(200, _=>{
 				BSAudio.playUI(Text.getAudioName("summon_hero"));
 			});
-			obj.GetComponent<SummonGoods>().UpdateUI(GoodsBg, GoodsSprite, GoodsName, SummonItemList[num].count, Star, taskAward);
+			slot.GetComponent<SummonGoods>().UpdateUI(GoodsBg, GoodsSprite, GoodsName, SummonItemList[revealIndex].count, Star, taskAward);
 		}else{
-			ItemConfig item = ItemTable.getItemById(SummonItemList[num].itemId);
+			ItemConfig item = ItemTable.getItemById(SummonItemList[revealIndex].itemId);
 			// An unknown item id gets an empty detail panel, so itemList stays in step with the
 			// slot names.
 			if(item != null)
@@ -289,13 +289,13 @@ public class SummonResult : MonoBehaviour
 				}
 				GoodsName = item.name;
 				discription = item.discription;
-				InitItemShow(obj.transform, item, num);
-				obj.GetComponent<SummonGoods>().UpdateUI(GoodsBg, GoodsSprite, GoodsName, SummonItemList[num].count, Star, taskAward);
+				InitItemShow(slot.transform, item, revealIndex);
+				slot.GetComponent<SummonGoods>().UpdateUI(GoodsBg, GoodsSprite, GoodsName, SummonItemList[revealIndex].count, Star, taskAward);
 			}
 			else
 			{
 				GameObject blank = new GameObject();
-				blank.transform.parent = obj.transform;
+				blank.transform.parent = slot.transform;
 				blank.SetActive(false);
 				itemList.Add(blank);
 			}
@@ -304,35 +304,35 @@ public class SummonResult : MonoBehaviour
 			});
 		}		
 		
-		UIEventListener.Get(obj).onPress = OnDropPress;
+		UIEventListener.Get(slot).onPress = OnDropPress;
 		
-		GoodsList.Add(obj);
-		num++;
+		GoodsList.Add(slot);
+		revealIndex++;
 	}
 	
 	/// <summary>
 	/// SpecialInfoLabel is appended after the description. The only caller passes an empty string.
 	/// </summary>
-	private void InitHeroShow(Transform parent, string name, string border, string goodsSprite, string discription, string SpecialInfoLabel, int num, int star)
+	private void InitHeroShow(Transform parent, string name, string border, string goodsSprite, string discription, string SpecialInfoLabel, int slotIndex, int star)
 	{
 		GameObject rePrefab = LoadMgr.getUiResourceByUiEnemAndUiName(ASSETBUNDLE_UI.Common,"CommonShowPanel");
-		GameObject obj = Instantiate(rePrefab);
-		obj.transform.parent = parent;
-		obj.transform.localPosition = new Vector3(ItemShowPosX(num), 0, 0);
-		obj.transform.localScale = Vector3.one;
-		obj.GetComponent<UIPanel>().depth = parent.transform.GetComponent<UIPanel>().depth + 1;
-		UIManager.inst.setSprite(obj.findInChild<UISprite>("CurrentClickObj"), goodsSprite);
-		obj.findInChild("GoodsSprite").SetActive(true);
-		obj.findInChild<UISprite>("GoodsSprite").spriteName = border;
-		obj.findInChild<UILabel>("NameLabel").text = name;
-		obj.findInChild<UILabel>("DescriptionLabel").text = discription + SpecialInfoLabel;
-		obj.findInChild("HavaCountLabel").SetActive(false);
-		obj.findInChild<UILabel>("NeedLvLabel").text = Text.getText("Lv") + "1";
+		GameObject panel = Instantiate(rePrefab);
+		panel.transform.parent = parent;
+		panel.transform.localPosition = new Vector3(ItemShowPosX(slotIndex), 0, 0);
+		panel.transform.localScale = Vector3.one;
+		panel.GetComponent<UIPanel>().depth = parent.transform.GetComponent<UIPanel>().depth + 1;
+		UIManager.inst.setSprite(panel.findInChild<UISprite>("CurrentClickObj"), goodsSprite);
+		panel.findInChild("GoodsSprite").SetActive(true);
+		panel.findInChild<UISprite>("GoodsSprite").spriteName = border;
+		panel.findInChild<UILabel>("NameLabel").text = name;
+		panel.findInChild<UILabel>("DescriptionLabel").text = discription + SpecialInfoLabel;
+		panel.findInChild("HavaCountLabel").SetActive(false);
+		panel.findInChild<UILabel>("NeedLvLabel").text = Text.getText("Lv") + "1";
 
-		UIFunc.heroStarShow(obj.findInChild("Grid").transform, star);
+		UIFunc.heroStarShow(panel.findInChild("Grid").transform, star);
 		// Detail panels start hidden, and only a press on their slot shows them.
-		obj.SetActive(false);
-		itemList.Add(obj);
+		panel.SetActive(false);
+		itemList.Add(panel);
 	}
 
 	/// <summary>
@@ -344,50 +344,50 @@ public class SummonResult : MonoBehaviour
 		for (int i=0;i<star;i++)
 		{
 			GameObject rePrefab = LoadMgr.getUiResourceByUiEnemAndUiName(ASSETBUNDLE_UI.Common,"StarPrefab");
-			GameObject star1 = Instantiate(rePrefab);
-			star1.transform.parent = parent;
-			star1.transform.localScale = new Vector3(1,1,1);
-			star1.transform.localPosition = new Vector3(0,0,0);
+			GameObject starObj = Instantiate(rePrefab);
+			starObj.transform.parent = parent;
+			starObj.transform.localScale = new Vector3(1,1,1);
+			starObj.transform.localPosition = new Vector3(0,0,0);
 			parent.GetComponent<UIGrid>().Reposition();
 		}
 	}
 	
-	private void InitItemShow(Transform parent, ItemConfig itemConfig, int nums)
+	private void InitItemShow(Transform parent, ItemConfig itemConfig, int slotIndex)
 	{
 		GameObject rePrefab = LoadMgr.getUiResourceByUiEnemAndUiName(ASSETBUNDLE_UI.Common,"CommonShowPanel");
-		GameObject obj = Instantiate(rePrefab);
-		obj.transform.parent = parent;
-		obj.transform.localPosition = new Vector3(ItemShowPosX(nums),0,0);
-		obj.transform.localScale = Vector3.one;
-		obj.GetComponent<UIPanel>().depth = parent.transform.GetComponent<UIPanel>().depth + 1;
-		UIManager.inst.setSprite(obj.findInChild<UISprite>("CurrentClickObj"), IconTable.getIcon(itemConfig.iconID));
+		GameObject panel = Instantiate(rePrefab);
+		panel.transform.parent = parent;
+		panel.transform.localPosition = new Vector3(ItemShowPosX(slotIndex),0,0);
+		panel.transform.localScale = Vector3.one;
+		panel.GetComponent<UIPanel>().depth = parent.transform.GetComponent<UIPanel>().depth + 1;
+		UIManager.inst.setSprite(panel.findInChild<UISprite>("CurrentClickObj"), IconTable.getIcon(itemConfig.iconID));
 		if(itemConfig.itemType == ItemConfig.ItemType.SoulStone)
 		{
-			obj.findInChild("GoodsSprite").SetActive(false);
+			panel.findInChild("GoodsSprite").SetActive(false);
 		}
-		obj.findInChild<UISprite>("GoodsSprite").spriteName = UIFunc.getRareFrameName((int)itemConfig.itemRare);
-		obj.findInChild<UILabel>("NameLabel").text = UIFunc.getItemRareColor(itemConfig.itemRare)+itemConfig.name;
+		panel.findInChild<UISprite>("GoodsSprite").spriteName = UIFunc.getRareFrameName((int)itemConfig.itemRare);
+		panel.findInChild<UILabel>("NameLabel").text = UIFunc.getItemRareColor(itemConfig.itemRare)+itemConfig.name;
 		string discriptionStr =  itemConfig.discription;
 		if(itemConfig.itemType == ItemConfig.ItemType.Equipment)
 		{
 			discriptionStr = UIFunc.getItemEffectStr(itemConfig);
 		}
-		obj.findInChild<UILabel>("DescriptionLabel").text = discriptionStr;
+		panel.findInChild<UILabel>("DescriptionLabel").text = discriptionStr;
 		int haveCount = Player.getbagManager().getCount(itemConfig.Id);
-		obj.findInChild<UILabel>("HavaCountLabel").text = Text.getText("haveCounts").Replace("number",haveCount.ToString());
-		obj.findInChild<UILabel>("NeedLvLabel").text = Text.getText("needLevelLabel").Replace("number",itemConfig.itemLevel.ToString());
-		obj.SetActive(false);
+		panel.findInChild<UILabel>("HavaCountLabel").text = Text.getText("haveCounts").Replace("number",haveCount.ToString());
+		panel.findInChild<UILabel>("NeedLvLabel").text = Text.getText("needLevelLabel").Replace("number",itemConfig.itemLevel.ToString());
+		panel.SetActive(false);
 		
-		itemList.Add(obj);
+		itemList.Add(panel);
 	}
 	
 	/// <summary>
 	/// Slots 3, 4, 8 and 9 sit at the right end of a row, so their detail panel opens to the left
 	/// of the slot.
 	/// </summary>
-	private int ItemShowPosX( int num)
+	private int ItemShowPosX( int slotIndex)
 	{
-		if(num == 3 || num == 4 || num == 8 || num == 9)
+		if(slotIndex == 3 || slotIndex == 4 || slotIndex == 8 || slotIndex == 9)
 		{
 			return -180;
 		}
@@ -400,13 +400,13 @@ public class SummonResult : MonoBehaviour
 	/// </summary>
 	private void OnDropPress(GameObject go, bool pressed)
 	{
-		int goodsId = int.Parse(go.name);
+		int slotIndex = int.Parse(go.name);
 		if (pressed)
 		{
-			itemList[goodsId].SetActive(true);
+			itemList[slotIndex].SetActive(true);
 		}else
 		{
-			itemList[goodsId].SetActive(false);
+			itemList[slotIndex].SetActive(false);
 		}
 	}
 	

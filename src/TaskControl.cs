@@ -145,8 +145,8 @@ public class TaskControl : MonoBehaviour
             case 9:
                 // The elite map is offered only once the next level after the furthest cleared
                 // normal level lies in map 2 or later.
-                int curEljvel = LevelTable.getNextIZoneLevelId(Player.getPVEManager().finalNormalLevel);
-                if (PVELevelId.parse(curEljvel).mapId < 2)
+                int nextLevelId = LevelTable.getNextIZoneLevelId(Player.getPVEManager().finalNormalLevel);
+                if (PVELevelId.parse(nextLevelId).mapId < 2)
                 {
                     UIManager.inst.getView<CommonTipView>().newTip(Text.getText("levelUnOpen"), 1, true);
                     return;
@@ -255,14 +255,14 @@ public class TaskControl : MonoBehaviour
     {
         if (CityManager.Instance != null)
         {
-            BuildingInfo BI = CityManager.Instance.getBuildingInfo(BuildingEnum.Summon);
+            BuildingInfo buildingInfo = CityManager.Instance.getBuildingInfo(BuildingEnum.Summon);
 
-            if (BI != null)
+            if (buildingInfo != null)
             {
-                CityEvent a_Event = BI.obj.GetComponent<CityEvent>();
-                if (a_Event != null)
+                CityEvent cityEvent = buildingInfo.obj.GetComponent<CityEvent>();
+                if (cityEvent != null)
                 {
-                    a_Event.clickBuildingUI();
+                    cityEvent.clickBuildingUI();
                 }
             }
         }

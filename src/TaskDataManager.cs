@@ -560,9 +560,9 @@ public class TaskDataManager
         }
         else
         {
-            List<TaskInfo> info = new List<TaskInfo>();
-            info.Add(task);
-            taskDictionaries.Add(groupId, info);
+            List<TaskInfo> group = new List<TaskInfo>();
+            group.Add(task);
+            taskDictionaries.Add(groupId, group);
         }
     }
 

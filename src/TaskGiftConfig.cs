@@ -88,21 +88,21 @@ public class TaskGiftConfig
         }
     }
 
-    public static float convertSlider(int id)
+    public static float convertSlider(int index)
     {
         // t is the last score divided by the row count, in integers, and a slider is the score
         // step from the previous row over t. Example: scores 10,40,100 give t 33 and sliders 0.30,
         // 0.91, 1.82. Positions outside the list give 1, and at least one row is needed.
-        int num = TaskGiftList.Count - 1;
-        int t =TaskGiftList[num].score / TaskGiftList.Count;
+        int last = TaskGiftList.Count - 1;
+        int t =TaskGiftList[last].score / TaskGiftList.Count;
 
         for (int i = 0; i < TaskGiftList.Count; i++)
         {
-            if (id == i && i == 0)
+            if (index == i && i == 0)
             {
                 return ((float)TaskGiftList[i].score / (float)t);
             }
-            else if (id == i)
+            else if (index == i)
             {
                 return ((float)(TaskGiftList[i].score - TaskGiftList[i - 1].score) / (float)t);
             }

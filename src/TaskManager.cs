@@ -375,9 +375,9 @@ public class TaskManager
 							taskPoints += item.count;
 						}
 					}
-					foreach (BagOperateProto item2 in resp.rewardLoot.bagOperate)
+					foreach (BagOperateProto operate in resp.rewardLoot.bagOperate)
 					{
-						Player.bagOperateProto(item2);
+						Player.bagOperateProto(operate);
 					}
 					Player.vipLevelupInfoProto(resp.rewardLoot.playerLevelUp);
 
@@ -579,13 +579,13 @@ public class TaskManager
     /// </summary>
     public TaskInfo GetTaskInfoById(int taskId)
     {
-        foreach (List<TaskInfo> tIs in taskDictionaries.Values)
+        foreach (List<TaskInfo> group in taskDictionaries.Values)
         {
-            foreach (TaskInfo ti in tIs)
+            foreach (TaskInfo info in group)
             {
-                if (taskId == ti.id)
+                if (taskId == info.id)
                 {
-                    return ti;
+                    return info;
                 }
             }
         }
@@ -761,21 +761,21 @@ public class TaskManager
 
     private int TaskAchievement()
     {
-        int num = 0;
+        int count = 0;
         // Every badge count is 0 while module 2004 is locked, whatever the task states are.
         if (!PlayerModule.isModuleUnlock(2004))
-            return num;
+            return count;
         foreach (KeyValuePair<int, List<TaskInfo>> kv in taskShowAchievement)
         {
             foreach (TaskInfo info in kv.Value)
             {
                 if (info.state == (byte)TaskState.CanDraw)
                 {
-                    num++;
+                    count++;
                 }
             }
         }
-        return num;
+        return count;
     }
 
     private void getTaskDaily()
@@ -796,39 +796,39 @@ public class TaskManager
 
     public int getTaskDailyCount()
     {
-        int num = 0;
+        int count = 0;
         if (!PlayerModule.isModuleUnlock(2004))
-            return num;
+            return count;
         foreach (KeyValuePair<int, List<TaskInfo>> kv in taskShowDaily)
         {
             foreach (TaskInfo info in kv.Value)
             {
                 if (info.state == (byte)TaskState.CanDraw)
                 {
-                    num++;
+                    count++;
                 }
             }
         }
 
-        return num;
+        return count;
     }   
 
     private int getTaskPointState()
     {
-        int num = 0;
+        int count = 0;
         if (!PlayerModule.isModuleUnlock(2004))
-            return num;
+            return count;
         for (int i = 0; i < TaskGiftConfig.TaskGiftList.Count; i++)
         {
             // A chest counts once it is still unclaimed and taskPoints reaches its score; e.g. 60
             // points with scores 30, 60 and 90 gives 2.
             if (TaskGiftConfig.TaskGiftList[i].flag == (byte)TaskPointFlagState.Unfinish && taskPoints >= TaskGiftConfig.TaskGiftList[i].score)
             {
-                num += 1;
+                count += 1;
             }
         }
 
-        return num;
+        return count;
     }
    
 

@@ -35,8 +35,8 @@ public class UIEffect : MonoBehaviour
         else
             rendererList.Clear();
         UIEffect childEffect = null;
-        Renderer[] rs = this.GetComponentsInChildren<Renderer>(true);
-        foreach (Renderer r in rs)
+        Renderer[] renderers = this.GetComponentsInChildren<Renderer>(true);
+        foreach (Renderer r in renderers)
         {
             childEffect = r.gameObject.GetComponent<UIEffect>();
             // Skips renderers owned by a nested UIEffect so that effect sets its own order, but

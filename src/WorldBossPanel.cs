@@ -162,24 +162,24 @@ public class WorldBossPanel : MonoBehaviour
             return;
         }
 
-        int tmpHP = worldBossTarget.getHealth();
-        int tmpMaxHP = worldBossTarget.getMaxHealth();
+        int health = worldBossTarget.getHealth();
+        int maxHealth = worldBossTarget.getMaxHealth();
 
-        int tmpTier = FormulaTable.g_WorldBossHealthTier;
-        float tmpValue = tmpMaxHP / (float)tmpTier;
+        int tierCount = FormulaTable.g_WorldBossHealthTier;
+        float tierHealth = maxHealth / (float)tierCount;
         // Full health gives 1000/200 + 1 = 6, so the tier is clamped to the tier count.
-        int nowTier = (int)(tmpHP / tmpValue) + 1;
-        if (nowTier > tmpTier)
+        int nowTier = (int)(health / tierHealth) + 1;
+        if (nowTier > tierCount)
         {
-            nowTier = tmpTier;
+            nowTier = tierCount;
         }
 
-        float tmpTempValue = tmpHP / tmpValue;
-        int tmpTempTier = (int)(tmpHP / tmpValue);
+        float tiersLeft = health / tierHealth;
+        int fullTiers = (int)(health / tierHealth);
 
         // A whole-number ratio (HP 600 gives exactly 3.0) leaves a fraction of 0, which is shown
         // as a full bar instead of an empty one.
-        worldBossSlider = tmpTempValue - tmpTempTier;
+        worldBossSlider = tiersLeft - fullTiers;
         if (worldBossSlider == 0)
         {
             worldBossSlider = 1;
@@ -234,7 +234,7 @@ public class WorldBossPanel : MonoBehaviour
             worldBossBodyHealthNum.enabled = true;
         }
 
-        UISprite tmpSprite;
+        UISprite tierSprite;
         switch (nowTier){
             case 1:
                 purple.enabled = false;
@@ -242,32 +242,32 @@ public class WorldBossPanel : MonoBehaviour
                 green.enabled = false;
                 yellow.enabled = false;
                 worldBoss.foregroundWidget = red;
-                tmpSprite = red;
+                tierSprite = red;
                 break;
             case 2:
                 purple.enabled = false;
                 blue.enabled = false;
                 green.enabled = false;
                 worldBoss.foregroundWidget = yellow;
-                tmpSprite = yellow;
+                tierSprite = yellow;
                 break;
             case 3:
                 purple.enabled = false;
                 blue.enabled = false;
                 worldBoss.foregroundWidget = green;
-                tmpSprite = green;
+                tierSprite = green;
                 break;
             case 4:
                 purple.enabled = false;
                 worldBoss.foregroundWidget = blue;
-                tmpSprite = blue;
+                tierSprite = blue;
                 break;
             case 5:
                 worldBoss.foregroundWidget = purple;
-                tmpSprite = purple;
+                tierSprite = purple;
                 break;
             default:
-                tmpSprite = purple;
+                tierSprite = purple;
                 break;
         }
 
@@ -281,7 +281,7 @@ public class WorldBossPanel : MonoBehaviour
         // the foreground drains toward the new value.
         if (!initWorldBossHP)
         {
-            setWorldBossHealthBottom(tmpSprite);
+            setWorldBossHealthBottom(tierSprite);
             HealthBottom.enabled = true;
 
             worldBossSliderValue = SliderValue;
@@ -294,7 +294,7 @@ public class WorldBossPanel : MonoBehaviour
             worldBoss.value = SliderValue;
             initWorldBossHP = false;
 
-            setWorldBossHealthBottom(tmpSprite);
+            setWorldBossHealthBottom(tierSprite);
         }
     }
 
@@ -446,10 +446,10 @@ public class WorldBossPanel : MonoBehaviour
 			}
 			Instance.clearWorldBossArmLHPTarget ();
 			Instance.worldBossLeftTarget = target;
-			int tmpHP = target.getHealth ();
-			int tmpMaxHP = target.getMaxHealth ();
-			float tmpValue = tmpHP / (float)tmpMaxHP;
-			Instance.setWorldBossArmLHPValue (tmpValue);
+			int health = target.getHealth ();
+			int maxHealth = target.getMaxHealth ();
+			float healthRatio = health / (float)maxHealth;
+			Instance.setWorldBossArmLHPValue (healthRatio);
 			target.HPListener += Instance.setWorldBossArmLHPValue;
 			// The arm's buff icon is hidden when that arm dies.
 			target.DeadListener += delegate() {
@@ -461,10 +461,10 @@ public class WorldBossPanel : MonoBehaviour
 			}
 			Instance.clearWorldBossArmRHPTarget ();
 			Instance.worldBossRightTarget = target;
-			int tmpHP = target.getHealth ();
-			int tmpMaxHP = target.getMaxHealth ();
-			float tmpValue = tmpHP / (float)tmpMaxHP;
-			Instance.setWorldBossArmRHPValue (tmpValue);
+			int health = target.getHealth ();
+			int maxHealth = target.getMaxHealth ();
+			float healthRatio = health / (float)maxHealth;
+			Instance.setWorldBossArmRHPValue (healthRatio);
 			target.HPListener += Instance.setWorldBossArmRHPValue;
 			target.DeadListener += delegate() {
 				Instance.worldBossRightBuff.enabled = false;
