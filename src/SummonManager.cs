@@ -36,14 +36,14 @@ public class SummonItemInfo
 
 public class SummonManager
 {
-    public delegate void SignDataChanged();
+    public delegate void SummonDataChanged();
     public bool bGetInitData = false;
 
     public List<SummonItemInfo> SummonItemList { get; set; }
     public List<SummonInfo> valueOfSummonList { get; set; }
 
-    public SignDataChanged dataChanged;
-    public SignDataChanged summonChanged;
+    public SummonDataChanged dataChanged;
+    public SummonDataChanged summonChanged;
 
     public BaseRedDot Summon;
     public BaseRedDot SummonItem;
