@@ -308,11 +308,11 @@ public class UIManager : MonoBehaviour
 
     GameObject createWindowObject(ASSETBUNDLE_UI bundle, string prefabName)
     {
-        GameObject obj = Instantiate(LoadMgr.getUiResourceByUiEnemAndUiName(bundle, prefabName));
-        obj.name = prefabName;
-        obj.transform.parent = transform;
-        obj.transform.localPosition = Vector3.zero;
-        obj.transform.localScale = Vector3.one;
-        return obj;
+        GameObject windowObj = Instantiate(LoadMgr.getUiResourceByUiEnemAndUiName(bundle, prefabName));
+        windowObj.name = prefabName;
+        windowObj.transform.parent = transform;
+        windowObj.transform.localPosition = Vector3.zero;
+        windowObj.transform.localScale = Vector3.one;
+        return windowObj;
     }
 }

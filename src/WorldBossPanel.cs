@@ -721,32 +721,32 @@ public class WorldBossPanel : MonoBehaviour
             case GameEventType.WorldBossTeamDie ://复活
 			{
                 bWorldBossBegin = false;
-                int tmpLeftTime = (int)param[0];
-				updateResurgenceUI(tmpLeftTime);
+                int leftTime = (int)param[0];
+				updateResurgenceUI(leftTime);
 			}
 			break;
 		case GameEventType.SetWorldBossHP :
 		{
-			IBriefTarget tmpBriefTarget = param[0] as IBriefTarget;
+			IBriefTarget target = param[0] as IBriefTarget;
 			// param[1] arrives boxed as an int and is unboxed before the enum cast.
-			WorldBossPart tmpPart = (WorldBossPart)(int)param[1];
+			WorldBossPart part = (WorldBossPart)(int)param[1];
 
-            if (tmpBriefTarget != null)
+            if (target != null)
             {
                 // A rebind resets all three bars so their first values snap instead of animating.
                 initWorldBossHP = true;
                 initWorldBossLHP = true;
                 initWorldBossRHP = true;
-                showWorldBossHP(tmpBriefTarget, tmpPart);
+                showWorldBossHP(target, part);
             }
 
 		}
 			break;
 		case GameEventType.ShowWorldBossBuffSprite :
 		{
-			List<string> tmpList = (List<string>)param[0];
+			List<string> buffSprites = (List<string>)param[0];
 
-			WorldBossArmBuff(tmpList);
+			WorldBossArmBuff(buffSprites);
 		}
 			break;
 		case GameEventType.ShowWorldBossHP :
