@@ -24,7 +24,7 @@ public class ResourcesBackManager
         return NetworkMsg.getAccumulatedResInfo(delegate (object data, int errCode)
         {
            
-            if (errCode != 0)
+            if (errCode != Errors.OK)
             {
                 Log.error("net", "tryGetAccumulatedResInfo(), failed,errCode: " + errCode);
                 return;
@@ -43,26 +43,26 @@ public class ResourcesBackManager
             }
             for(var i =0;i< respMsg.resInfo.Count;++i)
             {
-                OneDayResInfo tempInfo = new OneDayResInfo();
-                tempInfo.type = respMsg.resInfo[i].type;
-                if(tempInfo.type == 1)
+                OneDayResInfo info = new OneDayResInfo();
+                info.type = respMsg.resInfo[i].type;
+                if(info.type == 1)
                 {
-                    tempInfo.exp = respMsg.resInfo[i].exp;
+                    info.exp = respMsg.resInfo[i].exp;
                 }
                 // Must run before the entry is added, since it checks against the entries merged
                 // so far.
-                if(typeAndCountCommonCount(tempInfo))
+                if(typeAndCountCommonCount(info))
                 {
-                    tempInfo.times= respMsg.resInfo[i].times;
-                    ResoucesBackInfolist.Add(tempInfo);
+                    info.times= respMsg.resInfo[i].times;
+                    ResoucesBackInfolist.Add(info);
                 }
                 else
                 {
-                    tempInfo.times = respMsg.resInfo[i].times;
+                    info.times = respMsg.resInfo[i].times;
                     // itemIndex finds the entry that made typeAndCountCommonCount return false.
                     // For example, two type 1 entries with equal exp and times 2 and 3 end up as
                     // one entry with times 5.
-                    ResoucesBackInfolist[itemIndex(tempInfo)].times += tempInfo.times;
+                    ResoucesBackInfolist[itemIndex(info)].times += info.times;
                 }
               
             }
@@ -82,7 +82,6 @@ public class ResourcesBackManager
     /// </summary>
     int itemIndex(OneDayResInfo item)
     {
-        int index = 0;
         for(var i=0;i< ResoucesBackInfolist.Count; ++i)
         {
             if(ResoucesBackInfolist[i].type == item.type)
@@ -91,18 +90,16 @@ public class ResourcesBackManager
                 {
                     if (item.exp == ResoucesBackInfolist[i].exp)
                     {
-                        index = i;
-                        return index;
+                        return i;
                     }
                 }
                 else
                 {
-                    index = i;
-                    return index;
+                    return i;
                 }
             }
         }
-        return index;
+        return 0;
     }
 
     /// <summary>
@@ -110,8 +107,6 @@ public class ResourcesBackManager
     /// </summary>
     bool typeAndCountCommonCount(OneDayResInfo item)
     {
-        bool returnValue = true;
-
         for (var i = 0; i < ResoucesBackInfolist.Count; ++i)
         {
             if (ResoucesBackInfolist[i].type == item.type)
@@ -120,19 +115,17 @@ public class ResourcesBackManager
                 {
                     if(item.exp == ResoucesBackInfolist[i].exp)
                     {
-                        returnValue = false;
-                        return returnValue;
+                        return false;
                          
                     }
                 }
                 else
                 {
-                    returnValue = false;
-                    return returnValue;                 
+                    return false;
                 }
             }
         }
-        return returnValue;
+        return true;
     }
 
     //=================================================
@@ -141,7 +134,7 @@ public class ResourcesBackManager
         Log.trace("net", "tryGetAccumulatedResAward()");
         NetworkMsg.getAccumulatedResAward(type, times, delegate (object data, int errCode)
         {            
-            if (errCode != 0)
+            if (errCode != Errors.OK)
             {
                 Log.error("net", "tryGetAccumulatedResAward(), failed,errCode: " + errCode);
                 return;

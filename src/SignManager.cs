@@ -52,10 +52,8 @@ public class SignManager
         return true;
     }
 
-    public void setSignInfo(GetDailyInfoResp signData)
+    public void setSignInfo(GetDailyInfoResp data)
     {
-        GetDailyInfoResp data = (GetDailyInfoResp)signData;
-
         signCount = data.count;
         signState = data.canSign;
 
@@ -69,7 +67,7 @@ public class SignManager
             info.award.type = proto.type;
             info.award.itemId = proto.id;
             info.award.count = proto.num;
-            info.vip = (int)proto.vipLevel;
+            info.vip = proto.vipLevel;
             SignInfoList.Add(info);
         }
     }
@@ -86,7 +84,7 @@ public class SignManager
             DailySignResp res = (DailySignResp)signIn;
             // A result of 1900 is logged and returns before any count, state or award changes, and
             // signStateChanged is not raised.
-            if (res.result == 1900)
+            if (res.result == Errors.AlreadySigned)
             {
                 Log.error("net", "trySignIn(), 今天已经签到过 ");
                 return;
@@ -140,10 +138,10 @@ public class SignManager
     {
         if (SignIn == null)
         {
-            int num = 0;
+            int count = 0;
             SignIn = BaseRedDot.create((int)RedDotType.RDT_SIGN);
-            if (signState) num = 1;
-            SignIn.UnreadCount = num;
+            if (signState) count = 1;
+            SignIn.UnreadCount = count;
             SignIn.RefreshCount = delegate()
             {
                 getSignState();
@@ -155,9 +153,9 @@ public class SignManager
     {
         if (SignIn != null)
         {
-            int num = 0;
-            if (signState) num = 1;
-            SignIn.UnreadCount = num;
+            int count = 0;
+            if (signState) count = 1;
+            SignIn.UnreadCount = count;
         }
     }
 }

@@ -164,7 +164,7 @@ public class TaskManager
         Log.trace("net", "TaskManager.tryGetTaskData()");
         NetworkSession.NetworkMsgHandler handler = delegate (object taskDataRsp, int errCode)
         {
-            if (errCode != 0)
+            if (errCode != Errors.OK)
             {
                 Log.error("net", "tryGetTaskData()failed,errCode: " + errCode);
                 return;
@@ -200,9 +200,8 @@ public class TaskManager
 	/// Rebuilds both display maps from a full snapshot. Entries whose id is not in the config
 	/// dictionary are dropped silently.
 	/// </summary>
-	public void setTaskData(GetTaskDataResp Data)
+	public void setTaskData(GetTaskDataResp resp)
 	{
-		GetTaskDataResp resp = Data;
 		if (resp.result != 0)
 		{
 			Log.error("net", "tryGetTaskReward()failed,  Error： this task is not completed or inexistent");
@@ -312,7 +311,7 @@ public class TaskManager
     /// <returns>返回是否成功</returns>
     public bool TaskDataUpdate()
     {
-        NetworkMsg.registerServerInformHandler(504, delegate (object taskData)
+        NetworkMsg.registerServerInformHandler(MessageCommand.NotifyUpdateTasksCommand, delegate (object taskData)
         {
             // The as-cast yields null for any other payload type, and the next line would then
             // throw.
@@ -342,7 +341,7 @@ public class TaskManager
 	{
 		NetworkSession.NetworkMsgHandler taskAwardListener = delegate(object taskAwardRsp, int errCode)
 		{
-			if (errCode != 0)
+			if (errCode != Errors.OK)
 			{
 				Log.error("net", "tryGetTaskReward()failed,errCode: " + errCode);
 			}
@@ -371,14 +370,14 @@ public class TaskManager
 						curTaskRewardsLists.Add(taskAward);
 						// Drop type 15 adds to the local point total without a new flag request,
 						// keeping the chest badge in step.
-						if (item.dropType == 15)
+						if (item.dropType == (int)RewardTypes.Point)
 						{
 							taskPoints += item.count;
 						}
 					}
-					foreach (BagOperateProto item2 in resp.rewardLoot.bagOperate)
+					foreach (BagOperateProto operate in resp.rewardLoot.bagOperate)
 					{
-						Player.bagOperateProto(item2);
+						Player.bagOperateProto(operate);
 					}
 					Player.vipLevelupInfoProto(resp.rewardLoot.playerLevelUp);
 
@@ -580,13 +579,13 @@ public class TaskManager
     /// </summary>
     public TaskInfo GetTaskInfoById(int taskId)
     {
-        foreach (List<TaskInfo> tIs in taskDictionaries.Values)
+        foreach (List<TaskInfo> group in taskDictionaries.Values)
         {
-            foreach (TaskInfo ti in tIs)
+            foreach (TaskInfo info in group)
             {
-                if (taskId == ti.id)
+                if (taskId == info.id)
                 {
-                    return ti;
+                    return info;
                 }
             }
         }
@@ -602,7 +601,7 @@ public class TaskManager
         Log.trace("net", "tryGetTaskPointReward(), type: tryGetTaskPointReward");
         NetworkSession.NetworkMsgHandler handler = delegate (object data, int errCode)
         {
-            if (errCode != 0)
+            if (errCode != Errors.OK)
             {
                 Log.error("net", "tryGetTaskPointReward(), failed,errCode: " + errCode);
                 return;
@@ -661,7 +660,7 @@ public class TaskManager
         Log.trace("net", "tryGetTaskPointFlag(), type: tryGetTaskPointFlag");
         NetworkSession.NetworkMsgHandler handler = delegate (object data, int errCode)
         {
-            if (errCode != 0)
+            if (errCode != Errors.OK)
             {
                 Log.error("net", "tryGetTaskPointFlag(), failed,errCode: " + errCode);
                 return;
@@ -681,9 +680,8 @@ public class TaskManager
         return true;
     }
 
-    public void setTaskPointFlag(GetTaskPointsRewardFlagResp data)
+    public void setTaskPointFlag(GetTaskPointsRewardFlagResp resp)
     {
-        GetTaskPointsRewardFlagResp resp = data;
         if (resp.result != 0)
         {
             Log.error("net", "tryGetTaskPointFlag(), failed,errCode: " + resp.result);
@@ -763,21 +761,21 @@ public class TaskManager
 
     private int TaskAchievement()
     {
-        int num = 0;
+        int count = 0;
         // Every badge count is 0 while module 2004 is locked, whatever the task states are.
         if (!PlayerModule.isModuleUnlock(2004))
-            return num;
+            return count;
         foreach (KeyValuePair<int, List<TaskInfo>> kv in taskShowAchievement)
         {
             foreach (TaskInfo info in kv.Value)
             {
                 if (info.state == (byte)TaskState.CanDraw)
                 {
-                    num++;
+                    count++;
                 }
             }
         }
-        return num;
+        return count;
     }
 
     private void getTaskDaily()
@@ -798,39 +796,39 @@ public class TaskManager
 
     public int getTaskDailyCount()
     {
-        int num = 0;
+        int count = 0;
         if (!PlayerModule.isModuleUnlock(2004))
-            return num;
+            return count;
         foreach (KeyValuePair<int, List<TaskInfo>> kv in taskShowDaily)
         {
             foreach (TaskInfo info in kv.Value)
             {
                 if (info.state == (byte)TaskState.CanDraw)
                 {
-                    num++;
+                    count++;
                 }
             }
         }
 
-        return num;
+        return count;
     }   
 
     private int getTaskPointState()
     {
-        int num = 0;
+        int count = 0;
         if (!PlayerModule.isModuleUnlock(2004))
-            return num;
+            return count;
         for (int i = 0; i < TaskGiftConfig.TaskGiftList.Count; i++)
         {
             // A chest counts once it is still unclaimed and taskPoints reaches its score; e.g. 60
             // points with scores 30, 60 and 90 gives 2.
             if (TaskGiftConfig.TaskGiftList[i].flag == (byte)TaskPointFlagState.Unfinish && taskPoints >= TaskGiftConfig.TaskGiftList[i].score)
             {
-                num += 1;
+                count += 1;
             }
         }
 
-        return num;
+        return count;
     }
    
 

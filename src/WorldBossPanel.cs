@@ -162,24 +162,24 @@ public class WorldBossPanel : MonoBehaviour
             return;
         }
 
-        int tmpHP = worldBossTarget.getHealth();
-        int tmpMaxHP = worldBossTarget.getMaxHealth();
+        int health = worldBossTarget.getHealth();
+        int maxHealth = worldBossTarget.getMaxHealth();
 
-        int tmpTier = FormulaTable.g_WorldBossHealthTier;
-        float tmpValue = tmpMaxHP / (float)tmpTier;
+        int tierCount = FormulaTable.g_WorldBossHealthTier;
+        float tierHealth = maxHealth / (float)tierCount;
         // Full health gives 1000/200 + 1 = 6, so the tier is clamped to the tier count.
-        int nowTier = (int)(tmpHP / tmpValue) + 1;
-        if (nowTier > tmpTier)
+        int nowTier = (int)(health / tierHealth) + 1;
+        if (nowTier > tierCount)
         {
-            nowTier = tmpTier;
+            nowTier = tierCount;
         }
 
-        float tmpTempValue = tmpHP / tmpValue;
-        int tmpTempTier = (int)(tmpHP / tmpValue);
+        float tiersLeft = health / tierHealth;
+        int fullTiers = (int)(health / tierHealth);
 
         // A whole-number ratio (HP 600 gives exactly 3.0) leaves a fraction of 0, which is shown
         // as a full bar instead of an empty one.
-        worldBossSlider = tmpTempValue - tmpTempTier;
+        worldBossSlider = tiersLeft - fullTiers;
         if (worldBossSlider == 0)
         {
             worldBossSlider = 1;
@@ -234,7 +234,7 @@ public class WorldBossPanel : MonoBehaviour
             worldBossBodyHealthNum.enabled = true;
         }
 
-        UISprite tmpSprite;
+        UISprite tierSprite;
         switch (nowTier){
             case 1:
                 purple.enabled = false;
@@ -242,32 +242,32 @@ public class WorldBossPanel : MonoBehaviour
                 green.enabled = false;
                 yellow.enabled = false;
                 worldBoss.foregroundWidget = red;
-                tmpSprite = red;
+                tierSprite = red;
                 break;
             case 2:
                 purple.enabled = false;
                 blue.enabled = false;
                 green.enabled = false;
                 worldBoss.foregroundWidget = yellow;
-                tmpSprite = yellow;
+                tierSprite = yellow;
                 break;
             case 3:
                 purple.enabled = false;
                 blue.enabled = false;
                 worldBoss.foregroundWidget = green;
-                tmpSprite = green;
+                tierSprite = green;
                 break;
             case 4:
                 purple.enabled = false;
                 worldBoss.foregroundWidget = blue;
-                tmpSprite = blue;
+                tierSprite = blue;
                 break;
             case 5:
                 worldBoss.foregroundWidget = purple;
-                tmpSprite = purple;
+                tierSprite = purple;
                 break;
             default:
-                tmpSprite = purple;
+                tierSprite = purple;
                 break;
         }
 
@@ -281,7 +281,7 @@ public class WorldBossPanel : MonoBehaviour
         // the foreground drains toward the new value.
         if (!initWorldBossHP)
         {
-            setWorldBossHealthBottom(tmpSprite);
+            setWorldBossHealthBottom(tierSprite);
             HealthBottom.enabled = true;
 
             worldBossSliderValue = SliderValue;
@@ -294,7 +294,7 @@ public class WorldBossPanel : MonoBehaviour
             worldBoss.value = SliderValue;
             initWorldBossHP = false;
 
-            setWorldBossHealthBottom(tmpSprite);
+            setWorldBossHealthBottom(tierSprite);
         }
     }
 
@@ -446,10 +446,10 @@ public class WorldBossPanel : MonoBehaviour
 			}
 			Instance.clearWorldBossArmLHPTarget ();
 			Instance.worldBossLeftTarget = target;
-			int tmpHP = target.getHealth ();
-			int tmpMaxHP = target.getMaxHealth ();
-			float tmpValue = tmpHP / (float)tmpMaxHP;
-			Instance.setWorldBossArmLHPValue (tmpValue);
+			int health = target.getHealth ();
+			int maxHealth = target.getMaxHealth ();
+			float healthRatio = health / (float)maxHealth;
+			Instance.setWorldBossArmLHPValue (healthRatio);
 			target.HPListener += Instance.setWorldBossArmLHPValue;
 			// The arm's buff icon is hidden when that arm dies.
 			target.DeadListener += delegate() {
@@ -461,10 +461,10 @@ public class WorldBossPanel : MonoBehaviour
 			}
 			Instance.clearWorldBossArmRHPTarget ();
 			Instance.worldBossRightTarget = target;
-			int tmpHP = target.getHealth ();
-			int tmpMaxHP = target.getMaxHealth ();
-			float tmpValue = tmpHP / (float)tmpMaxHP;
-			Instance.setWorldBossArmRHPValue (tmpValue);
+			int health = target.getHealth ();
+			int maxHealth = target.getMaxHealth ();
+			float healthRatio = health / (float)maxHealth;
+			Instance.setWorldBossArmRHPValue (healthRatio);
 			target.HPListener += Instance.setWorldBossArmRHPValue;
 			target.DeadListener += delegate() {
 				Instance.worldBossRightBuff.enabled = false;
@@ -600,13 +600,13 @@ public class WorldBossPanel : MonoBehaviour
 
     /// <summary>
     /// Spend is true for a revive answer from the manager and false for a countdown timeout. Both
-    /// are sent on event 30 together with bWorldBossBegin.
+    /// are sent on WorldBossResurgence together with bWorldBossBegin.
     /// </summary>
     private void WorldBossTeamResurgence(bool Spend = true)
     {
         worldBossResurgenceTimeFlag = false;
         resurgenceObj.SetActive(false);
-		PlayerGame.getCurrentGame().getEventBus().publish(30, new object[] { bWorldBossBegin, Spend});
+		PlayerGame.getCurrentGame().getEventBus().publish((int)GameEventType.WorldBossResurgence, new object[] { bWorldBossBegin, Spend});
     }
 
     private void updateBoosDead()
@@ -624,18 +624,17 @@ public class WorldBossPanel : MonoBehaviour
     {
         worldBossLeftBuff.enabled = false;
         worldBossRightBuff.enabled = false;
-        List<string> tmpList = list;
-        switch (tmpList.Count)
+        switch (list.Count)
         {
             case 1:
                 worldBossLeftBuff.enabled = true;
-                worldBossLeftBuff.spriteName = tmpList[0];
+                worldBossLeftBuff.spriteName = list[0];
                 break;
             case 2:
                 worldBossLeftBuff.enabled = true;
-                worldBossLeftBuff.spriteName = tmpList[0];
+                worldBossLeftBuff.spriteName = list[0];
                 worldBossRightBuff.enabled = true;
-                worldBossRightBuff.spriteName = tmpList[1];
+                worldBossRightBuff.spriteName = list[1];
                 break;
             default:
 
@@ -722,32 +721,32 @@ public class WorldBossPanel : MonoBehaviour
             case GameEventType.WorldBossTeamDie ://复活
 			{
                 bWorldBossBegin = false;
-                int tmpLeftTime = (int)param[0];
-				updateResurgenceUI(tmpLeftTime);
+                int leftTime = (int)param[0];
+				updateResurgenceUI(leftTime);
 			}
 			break;
 		case GameEventType.SetWorldBossHP :
 		{
-			IBriefTarget tmpBriefTarget = param[0] as IBriefTarget;
+			IBriefTarget target = param[0] as IBriefTarget;
 			// param[1] arrives boxed as an int and is unboxed before the enum cast.
-			WorldBossPart tmpPart = (WorldBossPart)(int)param[1];
+			WorldBossPart part = (WorldBossPart)(int)param[1];
 
-            if (tmpBriefTarget != null)
+            if (target != null)
             {
                 // A rebind resets all three bars so their first values snap instead of animating.
                 initWorldBossHP = true;
                 initWorldBossLHP = true;
                 initWorldBossRHP = true;
-                showWorldBossHP(tmpBriefTarget, tmpPart);
+                showWorldBossHP(target, part);
             }
 
 		}
 			break;
 		case GameEventType.ShowWorldBossBuffSprite :
 		{
-			List<string> tmpList = (List<string>)param[0];
+			List<string> buffSprites = (List<string>)param[0];
 
-			WorldBossArmBuff(tmpList);
+			WorldBossArmBuff(buffSprites);
 		}
 			break;
 		case GameEventType.ShowWorldBossHP :
