@@ -216,7 +216,7 @@ public class BattleUIMgr : UIViewBase
         NetworkMsg.fightLevel(req, delegate (object resp, int errCode)
         {
             FightLevelResp fight = resp as FightLevelResp;
-            if (errCode != 0 || fight.reqResult != 0)
+            if (errCode != Errors.OK || fight.reqResult != 0)
             {
                 tip(errCode == Errors.LackStamina ? "LackStamina" : "levelUnOpen");
                 return;

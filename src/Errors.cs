@@ -1,6 +1,5 @@
 /// <summary>
-/// The error codes a reply carries beside its body. OK is the only one the managers name; the
-/// others are the codes the session and the server give.
+/// The error codes a reply carries beside its body, as the session and the server give them.
 /// </summary>
 public static class Errors
 {

@@ -19,7 +19,7 @@ public class ExploreManager
     {
         return NetworkMsg.getExplore(delegate (object resp, int errCode)
         {
-            if (errCode != 0)
+            if (errCode != Errors.OK)
             {
                 Log.error("net", "tryGetExploreData(), failed,errCode: " + errCode);
                 return;

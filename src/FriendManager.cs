@@ -291,7 +291,7 @@ public class FriendManager
         {
             TestData.getFriendData((object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryGetFriendData(), failed,errCode: " + errCode);
                     return;
@@ -358,7 +358,7 @@ public class FriendManager
         // The list itself is updated later, inside the callback.
         return NetworkMsg.getFriendData((object resp, int errCode) =>
         {
-            if (errCode != 0)
+            if (errCode != Errors.OK)
             {
                 Log.error("net", "tryGetFriendData(), failed,errCode: " + errCode);
                 return;
@@ -424,7 +424,7 @@ public class FriendManager
         {
             TestData.getRecommendFriend((object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryGetRecommendFriend(), failed,errCode: " + errCode);
                     return;
@@ -491,7 +491,7 @@ public class FriendManager
         {
             NetworkMsg.getRecommendFriend((object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryGetRecommendFriend(), failed,errCode: " + errCode);
                     return;
@@ -564,11 +564,11 @@ public class FriendManager
                 // This error code is only logged, and processing continues into the response
                 // parsing. Whether anything is added or any event fires then depends on the
                 // response's result and friendData checks.
-                if (errCode == 1154)
+                if (errCode == Errors.PlayerNotFound)
                 {
                     Log.trace("friend", "搜索好友, 玩家不存在");
                 }
-                else if (errCode != 0)
+                else if (errCode != Errors.OK)
                 {
                     Log.error("net", "trySearchPlayer(), failed,errCode: " + errCode);
                     return;
@@ -626,11 +626,11 @@ public class FriendManager
             {
                 // This code does not stop the handler. Only the checks on the response decide
                 // whether the search result is stored and eventSearch fires.
-                if (errCode == 1154)
+                if (errCode == Errors.PlayerNotFound)
                 {
                     Log.trace("friend", "搜索好友, 玩家不存在");
                 }
-                else if (errCode != 0)
+                else if (errCode != Errors.OK)
                 {
                     Log.error("net", "trySearchPlayer(), failed,errCode: " + errCode);
                     return;
@@ -694,7 +694,7 @@ public class FriendManager
             // here.
             TestData.queryFriend(1, id, String.Empty, (object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryQueryFriend(), failed,errCode: " + errCode);
                     return;
@@ -759,7 +759,7 @@ public class FriendManager
         {
             NetworkMsg.queryFriend(1, id, String.Empty, (object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryQueryFriend(), failed,errCode: " + errCode);
                     return;
@@ -829,7 +829,7 @@ public class FriendManager
         {
             TestData.donatePhysicalFriend(id, (object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryDonatePhysical(), failed,errCode: " + errCode);
                     return;
@@ -863,7 +863,7 @@ public class FriendManager
         {
             NetworkMsg.donatePhysicalFriend(id, (object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryDonatePhysical(), failed,errCode: " + errCode);
                     return;
@@ -914,7 +914,7 @@ public class FriendManager
         {
             TestData.donatePhysicalAll((object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryDonatePhysicalAll(), failed,errCode: " + errCode);
                     return;
@@ -956,7 +956,7 @@ public class FriendManager
 
             NetworkMsg.donatePhysicalAll((object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryDonatePhysicalAll(), failed,errCode: " + errCode);
                     return;
@@ -1002,7 +1002,7 @@ public class FriendManager
         {
             TestData.receiveFriendPhysical(id, (object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryReceiveFriendPhysicalint(), failed,errCode: " + errCode);
                     return;
@@ -1036,7 +1036,7 @@ public class FriendManager
         {
             NetworkMsg.receiveFriendPhysical(id, (object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryReceiveFriendPhysicalint(), failed,errCode: " + errCode);
                     return;
@@ -1095,7 +1095,7 @@ public class FriendManager
         {
             TestData.receivePhysicalAll((object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryReceivePhysicalAll(), failed,errCode: " + errCode);
                     return;
@@ -1153,7 +1153,7 @@ public class FriendManager
         {
             NetworkMsg.receivePhysicalAll((object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryReceivePhysicalAll(), failed,errCode: " + errCode);
                     return;
@@ -1226,11 +1226,11 @@ public class FriendManager
                 // With this code the handler keeps going: the ids in the response are still
                 // processed, and the code is passed on to eventMultiInviteFriend so listeners can
                 // react to the partial outcome.
-                if (errCode == 1156)
+                if (errCode == Errors.FriendPartlyDone)
                 {
                     Log.trace("friend", "tryMultiInviteFriend(), failed,errCode: " + errCode);
                 }
-                else if (errCode != 0)
+                else if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryMultiInviteFriend(), failed,errCode: " + errCode);
                     return;
@@ -1271,11 +1271,11 @@ public class FriendManager
             {
                 // This error code is traced rather than treated as a failure. The response's
                 // idList is still applied, and errCode goes to the listeners.
-                if (errCode == 1156)
+                if (errCode == Errors.FriendPartlyDone)
                 {
                     Log.trace("friend", "tryMultiInviteFriend(), failed,errCode: " + errCode);
                 }
-                else if (errCode != 0)
+                else if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryMultiInviteFriend(), failed,errCode: " + errCode);
                     return;
@@ -1343,15 +1343,15 @@ public class FriendManager
             {
                 // Two error codes are tolerated here and fall through to normal response handling.
                 // Their value is then forwarded through eventAcceptInviteFriend.
-                if (errCode == 1155)
+                if (errCode == Errors.FriendListFull)
                 {
                     Log.trace("friend", "tryMultiInviteFriend(), failed,errCode: " + errCode);
                 }
-                else if (errCode == 1156)
+                else if (errCode == Errors.FriendPartlyDone)
                 {
                     Log.trace("friend", "tryMultiInviteFriend(), failed,errCode: " + errCode);
                 }
-                else if (errCode != 0)
+                else if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryAcceptInviteFriend(), failed,errCode: " + errCode);
                     return;
@@ -1422,15 +1422,15 @@ public class FriendManager
             {
                 // Codes 1155 and 1156 do not abort the handler. The invite list in the response is
                 // still applied and passed on together with the code.
-                if (errCode == 1155)
+                if (errCode == Errors.FriendListFull)
                 {
                     Log.trace("friend", "tryMultiInviteFriend(), failed,errCode: " + errCode);
                 }
-                else if (errCode == 1156)
+                else if (errCode == Errors.FriendPartlyDone)
                 {
                     Log.trace("friend", "tryMultiInviteFriend(), failed,errCode: " + errCode);
                 }
-                else if (errCode != 0)
+                else if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryAcceptInviteFriend(), failed,errCode: " + errCode);
                     return;
@@ -1521,7 +1521,7 @@ public class FriendManager
         {
             TestData.multiRemoveFriend(idList, (object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryMultiRemoveFriend(), failed,errCode: " + errCode);
                     return;
@@ -1562,7 +1562,7 @@ public class FriendManager
         {
             NetworkMsg.multiRemoveFriend(idList, (object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryMultiRemoveFriend(), failed,errCode: " + errCode);
                     return;
@@ -1639,7 +1639,7 @@ public class FriendManager
         {
             TestData.banFriend((int)type, id, (object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryBanFriend(), failed,errCode: " + errCode);
                     return;
@@ -1672,7 +1672,7 @@ public class FriendManager
         {
             NetworkMsg.banFriend((int)type, id, (object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryBanFriend(), failed,errCode: " + errCode);
                     return;
@@ -1711,7 +1711,7 @@ public class FriendManager
         {
             TestData.seachAndBanFriend(name, (object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "trySeachAndBanFriendReq(), failed,errCode: " + errCode);
                     return;
@@ -1744,7 +1744,7 @@ public class FriendManager
         {
             NetworkMsg.seachAndBanFriend(name, (object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "trySeachAndBanFriendReq(), failed,errCode: " + errCode);
                     return;
@@ -1783,7 +1783,7 @@ public class FriendManager
             // The slot increment comes from FormulaTable and is not chosen by the caller.
             TestData.addFriendCount(FormulaTable.g_nFriendBuyAdd, (object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryAddFriendCount(), failed,errCode: " + errCode);
                     return;
@@ -1820,7 +1820,7 @@ public class FriendManager
         {
             NetworkMsg.addFriendCount(FormulaTable.g_nFriendBuyAdd, (object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryAddFriendCount(), failed,errCode: " + errCode);
                     return;
