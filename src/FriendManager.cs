@@ -1860,7 +1860,7 @@ public class FriendManager
     {
         // This registers a server push handler under 623. Each call to AddFriendUpdate registers
         // it again, so it should be called once during setup. The method always returns true.
-        NetworkMsg.registerServerInformHandler(623, (Data) =>
+        NetworkMsg.registerServerInformHandler(MessageCommand.BecomeFriendsCommand, (Data) =>
         {
             Protocol.BecomeFriendResp respDate = Data as Protocol.BecomeFriendResp;
             if (respDate == null)
@@ -1916,7 +1916,7 @@ public class FriendManager
     {
         // This push handler for 624 reuses removeFriend, which turns the player into a stranger
         // rather than deleting the entry. Unknown ids are traced and ignored.
-        NetworkMsg.registerServerInformHandler(624, (Data) =>
+        NetworkMsg.registerServerInformHandler(MessageCommand.DefriendCommmand, (Data) =>
         {
             Protocol.DefriendResp respDate = Data as Protocol.DefriendResp;
             if (respDate == null)
@@ -1935,7 +1935,7 @@ public class FriendManager
     {
         // On this push the response is cast but not read. A new-message badge is added and the
         // whole friend list is refetched, which replaces every cached entry and fires eventGetAll.
-        NetworkMsg.registerServerInformHandler(626, (data) =>
+        NetworkMsg.registerServerInformHandler(MessageCommand.FriendInviteCommand, (data) =>
         {
             Protocol.FriendInviteResp resp = data as Protocol.FriendInviteResp;
             // The badge is raised before the refetch, so it appears even if the refetch later
