@@ -1383,12 +1383,12 @@ public class FriendManager
                     // An accept value of 0 makes the player a friend and 1 turns them back into a
                     // stranger. Any other value leaves the status as it is, although the event
                     // below still reports it cast to FriendAcceptEnum.
-                    if (respDate.inviteList[index].accept == 0)
+                    if (respDate.inviteList[index].accept == (int)FriendAcceptEnum.Yes)
                     {
 
                         mRef.status = FriendStatusEnum.IsFriend;
                     }
-                    else if (respDate.inviteList[index].accept == 1)
+                    else if (respDate.inviteList[index].accept == (int)FriendAcceptEnum.No)
                     {
                         mRef.status = FriendStatusEnum.Stranger;
                     }
@@ -1460,12 +1460,12 @@ public class FriendManager
 
                     // Only 0 and 1 change the status. Any other value is ignored here but still
                     // forwarded to listeners.
-                    if (respDate.inviteList[index].accept == 0)
+                    if (respDate.inviteList[index].accept == (int)FriendAcceptEnum.Yes)
                     {
 
                         mRef.status = FriendStatusEnum.IsFriend;
                     }
-                    else if (respDate.inviteList[index].accept == 1)
+                    else if (respDate.inviteList[index].accept == (int)FriendAcceptEnum.No)
                     {
                         mRef.status = FriendStatusEnum.Stranger;
                     }
