@@ -138,12 +138,12 @@ public class AtlasHeroInfoPanel : MonoBehaviour {
         // If a hero has no prefab, the prefab and position correction of job 1 are used instead.
         if (HeroResource.getHeroPrefeb(heroId) == null)
         {
-            heroModel = GameObject.Instantiate(HeroResource.getHeroPrefeb(1)) as GameObject;
+            heroModel = GameObject.Instantiate(HeroResource.getHeroPrefeb(1));
             job = JobTable.getJobById(1);
         }
         else
         {
-            heroModel = GameObject.Instantiate(HeroResource.getHeroPrefeb(heroId)) as GameObject;
+            heroModel = GameObject.Instantiate(HeroResource.getHeroPrefeb(heroId));
             job = JobTable.getJobById(heroId);
         }
         heroModel.transform.parent = model.transform;

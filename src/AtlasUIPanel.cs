@@ -366,7 +366,7 @@ public class AtlasUIPanel : UIViewBase
     void initHeroItem(int jobId, bool isShadow)
     {
         PlayerHeroData heroData = PlayerHeroData.createPlayerHeroData(jobId, 0, 0);
-        GameObject go = GameObject.Instantiate(heroItemPrefab) as GameObject;
+        GameObject go = GameObject.Instantiate(heroItemPrefab);
         go.transform.parent = heroTable.transform;
         go.transform.localScale = Vector3.one;
         go.transform.localPosition = Vector3.zero;

@@ -101,7 +101,7 @@ public class BattleUIMgr : UIViewBase
         Transform nodes = clearRows("Map/Levels");
         foreach (int levelId in LevelTable.getMapLevelIds(type, mapId()))
         {
-            GameObject node = (GameObject)Instantiate(LoadMgr.getUiResourceByUiEnemAndUiName(ASSETBUNDLE_UI.BattleUI, "P_bigLevel"));
+            GameObject node = Instantiate(LoadMgr.getUiResourceByUiEnemAndUiName(ASSETBUNDLE_UI.BattleUI, "P_bigLevel"));
             node.name = levelId.ToString();
             node.transform.parent = nodes;
             // Its three stars, as the prefab holds them.

@@ -165,11 +165,11 @@ public class BigLevelItem : LevelItem
 		int jobId = mobConfig.jobId;
 		if(HeroResource.getHeroPrefeb(jobId) == null)
 		{
-			heroModel = (GameObject)GameObject.Instantiate(HeroResource.getHeroPrefeb(33));
+			heroModel = GameObject.Instantiate(HeroResource.getHeroPrefeb(33));
 		}
 		else
 		{
-			heroModel = (GameObject)GameObject.Instantiate(HeroResource.getHeroPrefeb(jobId));
+			heroModel = GameObject.Instantiate(HeroResource.getHeroPrefeb(jobId));
 		}
 		
 		heroModel.transform.parent = plateGo.transform;

@@ -100,7 +100,7 @@ public class DNFWinBattle : MonoBehaviour
         for (int i = 0; i < dropItems.Count; i++)
         {
             GameObject dropCub = LoadMgr.getUiResourceByUiEnemAndUiName(ASSETBUNDLE_UI.Common, "AwardInfo");
-            GameObject ds = (GameObject)Instantiate(dropCub);
+            GameObject ds = Instantiate(dropCub);
             ds.transform.parent = equipGrid.transform;
             ds.transform.localPosition = Vector3.zero;
             ds.transform.localScale = Vector3.one;
@@ -176,7 +176,7 @@ public class DNFWinBattle : MonoBehaviour
             }
 
             GameObject heroCub = LoadMgr.getUiResourceByUiEnemAndUiName(ASSETBUNDLE_UI.FightUI, "HeroExp");
-            GameObject ls = (GameObject)Instantiate(heroCub);
+            GameObject ls = Instantiate(heroCub);
             ls.transform.parent = heroGrid.transform;
             ls.transform.localScale = new Vector3(1, 1, 1);
             ls.AddComponent<HeroExpInfoNew>();

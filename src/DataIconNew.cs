@@ -93,7 +93,7 @@ public class DataIconNew : MonoBehaviour
 
         int maxHurt = hurtList[hurtList.Count - 1];
 
-        float hurtValue = maxHurt > 0 ? (float)damageCount / (float)maxHurt : 0f;
+        float hurtValue = maxHurt > 0 ? (float)damageCount / maxHurt : 0f;
 
         hurtSlider.value = hurtValue ;
     }
