@@ -75,14 +75,12 @@ public class AtlasHeroInfoPanel : MonoBehaviour {
         for (int i = 0; i < 4; i++)
         {
             int index = i + 1;
-            string modelStringLead = "RightPanel/Skills/Skill";
-            string name = modelStringLead + index;
-            skillGo[i] = transform.FindChild(name).gameObject;
+            string skillPath = "RightPanel/Skills/Skill" + index;
+            skillGo[i] = transform.FindChild(skillPath).gameObject;
             UIEventListener.Get(skillGo[i]).onClick = skillClick;
 
-            string modelStringLead1 = "RightPanel/Skills/Skill";
-            string name1 = modelStringLead1 + index + "/icon";
-            skillSprites[i] = transform.FindChild(name1).GetComponent<UISprite>();
+            string iconPath = "RightPanel/Skills/Skill" + index + "/icon";
+            skillSprites[i] = transform.FindChild(iconPath).GetComponent<UISprite>();
         }
         skillClickEffect = transform.FindChild("RightPanel/Skills/checkEffect").gameObject;
 

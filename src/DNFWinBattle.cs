@@ -74,9 +74,7 @@ public class DNFWinBattle : MonoBehaviour
         PlunderWinRewardInfo award = go.GetComponent<PlunderWinRewardInfo>();
         award.UpdatePos(0, a + x, b + y, 0, 0);
 
-        Vector3 Pos = Vector3.one;
-
-        InfoTipView.showInfoTip(go, state, Pos);
+        InfoTipView.showInfoTip(go, state, Vector3.one);
     }
 
     //装备经验

@@ -252,8 +252,7 @@ public class FriendManager
     {
         // This can be negative if the friend count ever exceeds friendPoint, for example 30 - 32 =
         // -2.
-        int maxNum = Player.getPlayBaseInfo().friendPoint - getMyFriendCount();
-        return maxNum;
+        return Player.getPlayBaseInfo().friendPoint - getMyFriendCount();
     }
 
     public bool isFriendCountMaxForPlayerLv()
@@ -270,19 +269,15 @@ public class FriendManager
 
     public int getReceivedPhysical()
     {
-        int value = 0;
         // The stamina received equals the times received multiplied by the per-gift amount. For
         // example, 3 gifts × 5 gives 15.
-        value = receiveGiftTimes * FormulaTable.g_nFriendSendFlag;
-        return value;
+        return receiveGiftTimes * FormulaTable.g_nFriendSendFlag;
     }
 
     public int getCanReceivePhysical()
     {
-        int value = 0;
         // The same scale applies to the maximum: 10 times × 5 gives 50 receivable.
-        value = receiveGiftTimesMax * FormulaTable.g_nFriendSendFlag;
-        return value;
+        return receiveGiftTimesMax * FormulaTable.g_nFriendSendFlag;
     }
 
     public Request tryGetFriendData()
