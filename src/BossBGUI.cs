@@ -41,10 +41,10 @@ public class BossBGUI : MonoBehaviour
                     if (oldWidth > newWidth)
                     {
                         int dis = (int)((oldWidth - newWidth) / 2);
-                        var script = nameSprite.gameObject.GetComponent<TweenPosition>();
-                        if (script != null)
+                        var tween = nameSprite.gameObject.GetComponent<TweenPosition>();
+                        if (tween != null)
                         {
-                            script.to.x -= dis;
+                            tween.to.x -= dis;
                         }
                     }
                 }
