@@ -60,8 +60,8 @@ public class DNFWinBattle : MonoBehaviour
     /// </summary>
     void OnDropPress(GameObject go, bool state)
     {
-        float a = equipGrid.transform.localPosition.x;
-        float b = equipGrid.transform.localPosition.y;
+        float gridX = equipGrid.transform.localPosition.x;
+        float gridY = equipGrid.transform.localPosition.y;
         float x = go.transform.parent.parent.localPosition.x;
         float y = go.transform.parent.parent.localPosition.y;
 
@@ -72,7 +72,7 @@ public class DNFWinBattle : MonoBehaviour
         }
 
         PlunderWinRewardInfo award = go.GetComponent<PlunderWinRewardInfo>();
-        award.UpdatePos(0, a + x, b + y, 0, 0);
+        award.UpdatePos(0, gridX + x, gridY + y, 0, 0);
 
         InfoTipView.showInfoTip(go, state, Vector3.one);
     }
@@ -98,34 +98,34 @@ public class DNFWinBattle : MonoBehaviour
         for (int i = 0; i < dropItems.Count; i++)
         {
             GameObject dropCub = LoadMgr.getUiResourceByUiEnemAndUiName(ASSETBUNDLE_UI.Common, "AwardInfo");
-            GameObject ds = Instantiate(dropCub);
-            ds.transform.parent = equipGrid.transform;
-            ds.transform.localPosition = Vector3.zero;
-            ds.transform.localScale = Vector3.one;
-            ds.name = i.ToString();
+            GameObject dropGo = Instantiate(dropCub);
+            dropGo.transform.parent = equipGrid.transform;
+            dropGo.transform.localPosition = Vector3.zero;
+            dropGo.transform.localScale = Vector3.one;
+            dropGo.name = i.ToString();
             // Each item starts hidden. EquipExpShow reveals it after the last timer fires.
             equipGrid.Reposition();
-            ds.SetActive(false);
-            dropList.Add(ds);
+            dropGo.SetActive(false);
+            dropList.Add(dropGo);
 
-            GameObject DropBack = ds.transform.FindChild("Item/icon").gameObject;
+            GameObject DropBack = dropGo.transform.FindChild("Item/icon").gameObject;
 
-            PlunderWinRewardInfo p = DropBack.AddComponent<PlunderWinRewardInfo>();
-            p.award = dropItems[i];
+            PlunderWinRewardInfo rewardInfo = DropBack.AddComponent<PlunderWinRewardInfo>();
+            rewardInfo.award = dropItems[i];
 
             UIEventListener.Get(DropBack).onPress = OnDropPress;
 
             string dropIco = TaskAward.getAwardSpriteName(dropItems[i], true);
             string borderName = TaskAward.getAwardBorderName(dropItems[i]);
 
-            BSCommon.findInChild<UISprite>(ds, "Item").spriteName = "None";
-            UIFunc.setItemIconAndBackground(BSCommon.findInChild<UISprite>(ds, "Item/icon"), p.award);
+            BSCommon.findInChild<UISprite>(dropGo, "Item").spriteName = "None";
+            UIFunc.setItemIconAndBackground(BSCommon.findInChild<UISprite>(dropGo, "Item/icon"), rewardInfo.award);
 
             //装备数量
-            BSCommon.findInChild<UILabel>(ds, "Item/num").text = TaskAward.getAwardCount(dropItems[i]).ToString();
+            BSCommon.findInChild<UILabel>(dropGo, "Item/num").text = TaskAward.getAwardCount(dropItems[i]).ToString();
 
             //装备名称
-            BSCommon.findInChild<UILabel>(ds, "Item/Name").text = TaskAward.getAwardName(dropItems[i], false);
+            BSCommon.findInChild<UILabel>(dropGo, "Item/Name").text = TaskAward.getAwardName(dropItems[i], false);
         }
     }
     void EquipExpShow()
@@ -136,11 +136,11 @@ public class DNFWinBattle : MonoBehaviour
             if (dropList[j] != null)
             {
                 dropList[j].SetActive(true);
-                GameObject _effects1 = BSCommon.findInChild(dropList[j], "effects_jiangli2");
-                if (_effects1 != null)
+                GameObject effect = BSCommon.findInChild(dropList[j], "effects_jiangli2");
+                if (effect != null)
                 {
-                    UIManager.inst.processUIEffectOrder(_effects1, dropList[j], true);
-                    _effects1.SetActive(true);
+                    UIManager.inst.processUIEffectOrder(effect, dropList[j], true);
+                    effect.SetActive(true);
                 }
             }
         }
@@ -174,15 +174,15 @@ public class DNFWinBattle : MonoBehaviour
             }
 
             GameObject heroCub = LoadMgr.getUiResourceByUiEnemAndUiName(ASSETBUNDLE_UI.FightUI, "HeroExp");
-            GameObject ls = Instantiate(heroCub);
-            ls.transform.parent = heroGrid.transform;
-            ls.transform.localScale = new Vector3(1, 1, 1);
-            ls.AddComponent<HeroExpInfoNew>();
+            GameObject heroExp = Instantiate(heroCub);
+            heroExp.transform.parent = heroGrid.transform;
+            heroExp.transform.localScale = new Vector3(1, 1, 1);
+            heroExp.AddComponent<HeroExpInfoNew>();
 
-            ls.GetComponent<HeroExpInfoNew>().InitUI(hero.getUID(), null, 0);
+            heroExp.GetComponent<HeroExpInfoNew>().InitUI(hero.getUID(), null, 0);
 
-            ls.SetActive(false);
-            teamList.Add(ls);
+            heroExp.SetActive(false);
+            teamList.Add(heroExp);
             heroGrid.Reposition();
         }
     }
@@ -234,24 +234,24 @@ public class DNFWinBattle : MonoBehaviour
             boxColider.enabled = false;
         }
 
-        string icons = null;
+        string prefix = null;
         if (config.levelType == LevelTypeEnum.AncientWarLevel)
         {
-            icons = Text.getText("battleFlee");
+            prefix = Text.getText("battleFlee");
         }
         else if (config.levelType == LevelTypeEnum.HeroTrial)
         {
-            icons = Text.getText("battleKillNum");
+            prefix = Text.getText("battleKillNum");
         }
         else if (config.levelType == LevelTypeEnum.DungeonsExp
          || config.levelType == LevelTypeEnum.DungeonsGold)
         {
-            icons = Text.getText("battleWave");
+            prefix = Text.getText("battleWave");
         }
 
         // For example, "battleWave" text followed by a finish count of 3 gives the wave label plus
         // "3". When no prefix matches, the null prefix adds nothing.
-        FinishNum.text = icons + finish;
+        FinishNum.text = prefix + finish;
 
         if (null == battleLoot)
         {
@@ -299,7 +299,7 @@ public class DNFWinBattle : MonoBehaviour
 
     void PlayerDrop(BattleLoot battleLoot)
     {
-        PlayerBaseInfo d = Player.getPlayBaseInfo();
+        PlayerBaseInfo baseInfo = Player.getPlayBaseInfo();
 
         // A zero amount is written directly, and only a nonzero amount is animated up from 0.
         if (battleLoot.gold != 0)

@@ -116,17 +116,17 @@ public class DataIconNew : MonoBehaviour
         {
             if (PlayerGame.getCurrentLevelDetailConfig().gameType == GameType.PVP)
             {
-                IPVPDetail p = PlayerGame.getCurrentGame().getGameDetail() as IPVPDetail;
-                if (p != null)
+                IPVPDetail pvpDetail = PlayerGame.getCurrentGame().getGameDetail() as IPVPDetail;
+                if (pvpDetail != null)
                 {
-                    hero = p.getVersusHero(index);
+                    hero = pvpDetail.getVersusHero(index);
                 }
             }
 
 			if (PlayerGame.getCurrentLevelDetailConfig().gameType == GameType.Expedition)
 			{
-				IExpeditionDetail p = PlayerGame.getCurrentGame().getGameDetail() as IExpeditionDetail;
-				if (p != null)
+				IExpeditionDetail expeditionDetail = PlayerGame.getCurrentGame().getGameDetail() as IExpeditionDetail;
+				if (expeditionDetail != null)
 				{
 
                     // An expedition enemy is looked up by the UID at this index in the target
@@ -134,7 +134,7 @@ public class DataIconNew : MonoBehaviour
                     var heroList = ExpeditionManager.GetTargetHeroDataList();
                     if (index < heroList.Count)
                     {
-                        hero = p.getVersusHero(heroList[index].getUID());
+                        hero = expeditionDetail.getVersusHero(heroList[index].getUID());
                     }
 				}
 			}
@@ -151,10 +151,10 @@ public class DataIconNew : MonoBehaviour
 
         damageCount = hero.getDamageCount();
 
-        TaskAward ta = new TaskAward();
-        ta.type = (int)TaskAwardType.Hero;
-        ta.itemId = hero.getHeroData().getJobId();
-        UIFunc.setItemIconAndBackground(icon,ta);
+        TaskAward award = new TaskAward();
+        award.type = (int)TaskAwardType.Hero;
+        award.itemId = hero.getHeroData().getJobId();
+        UIFunc.setItemIconAndBackground(icon,award);
         hurtValue.text = string.Empty + damageCount;
         hurtList.Add(damageCount);
         lv.text = string.Empty + hero.getHeroData().getLevel();
