@@ -197,8 +197,8 @@ public class AddScriptForFightUINew : UIViewBase
 
             if (selfObj != null)
             {
-                WorldBossWinBattle p = selfObj.AddComponent<WorldBossWinBattle>();
-                p.UpdateUI();
+                WorldBossWinBattle win = selfObj.AddComponent<WorldBossWinBattle>();
+                win.UpdateUI();
             }
         }
         else if (type == LevelTypeEnum.ExpeditionLevel)
@@ -212,15 +212,15 @@ public class AddScriptForFightUINew : UIViewBase
 
                     if (selfObj != null)
                     {
-                        PvpWinBattleData p = selfObj.AddComponent<PvpWinBattleData>();
-                        p.UpdateUI(battleLoot);
+                        PvpWinBattleData win = selfObj.AddComponent<PvpWinBattleData>();
+                        win.UpdateUI(battleLoot);
                     }
                 }
                 else
                 {
-                    LosePanelNew p = losePanel.GetComponent<LosePanelNew>();
+                    LosePanelNew lose = losePanel.GetComponent<LosePanelNew>();
                     losePanel.SetActive(true);
-                    p.setData();
+                    lose.setData();
                 }
                 
             });
@@ -235,15 +235,15 @@ public class AddScriptForFightUINew : UIViewBase
 
                     if (selfObj != null)
                     {
-                        PvpWinBattleData p = selfObj.AddComponent<PvpWinBattleData>();
-                        p.UpdateDragon(battleLoot);
+                        PvpWinBattleData win = selfObj.AddComponent<PvpWinBattleData>();
+                        win.UpdateDragon(battleLoot);
                     }
                 }
                 else
                 {
-                    LosePanelNew p = losePanel.GetComponent<LosePanelNew>();
+                    LosePanelNew lose = losePanel.GetComponent<LosePanelNew>();
                     losePanel.SetActive(true);
-                    p.setData();
+                    lose.setData();
                 }
 
             });
@@ -257,15 +257,15 @@ public class AddScriptForFightUINew : UIViewBase
 
                     if (selfObj != null)
                     {
-                        PvpOccupyData p = selfObj.AddComponent<PvpOccupyData>();
-                        p.UpdateUI();
+                        PvpOccupyData win = selfObj.AddComponent<PvpOccupyData>();
+                        win.UpdateUI();
                     }
                 }
                 else
                 {
-                    LosePanelNew p = losePanel.GetComponent<LosePanelNew>();
+                    LosePanelNew lose = losePanel.GetComponent<LosePanelNew>();
                     losePanel.SetActive(true);
-                    p.setData();
+                    lose.setData();
                 }
                 
             });
@@ -280,15 +280,15 @@ public class AddScriptForFightUINew : UIViewBase
 
                     if (selfObj != null)
                     {
-                        PlunderWinBattle p = selfObj.AddComponent<PlunderWinBattle>();
-                        p.setData(battleLoot);
+                        PlunderWinBattle win = selfObj.AddComponent<PlunderWinBattle>();
+                        win.setData(battleLoot);
                     }
                 }
                 else
                 {
-                    LosePanelNew p = losePanel.GetComponent<LosePanelNew>();
+                    LosePanelNew lose = losePanel.GetComponent<LosePanelNew>();
                     losePanel.SetActive(true);
-                    p.setData();
+                    lose.setData();
                 }
 
             });
@@ -303,15 +303,15 @@ public class AddScriptForFightUINew : UIViewBase
 
                     if (selfObj != null)
                     {
-                        PlunderWinBattle p = selfObj.AddComponent<PlunderWinBattle>();
-                        p.setData(battleLoot);
+                        PlunderWinBattle win = selfObj.AddComponent<PlunderWinBattle>();
+                        win.setData(battleLoot);
                     }
                 }
                 else
                 {
-                    LosePanelNew p = losePanel.GetComponent<LosePanelNew>();
+                    LosePanelNew lose = losePanel.GetComponent<LosePanelNew>();
                     losePanel.SetActive(true);
-                    p.setData();
+                    lose.setData();
                 }
 
             });
@@ -327,30 +327,30 @@ public class AddScriptForFightUINew : UIViewBase
 
                     if (selfObj != null)
                     {
-                        PvpWinBattleData p = selfObj.AddComponent<PvpWinBattleData>();
-                        p.setResponse(pvpFinishResp);
+                        PvpWinBattleData win = selfObj.AddComponent<PvpWinBattleData>();
+                        win.setResponse(pvpFinishResp);
                     }
                 }
                 else
                 {
-                    LosePanelNew p = losePanel.GetComponent<LosePanelNew>();
+                    LosePanelNew lose = losePanel.GetComponent<LosePanelNew>();
                     losePanel.SetActive(true);
-                    p.setData();
+                    lose.setData();
                 }
 
             });
         }
         else if (type == LevelTypeEnum.DungeonsExp || type == LevelTypeEnum.DungeonsGold)
         {
-            IDungeonDetail dg = PlayerGame.getCurrentGame().getGameDetail() as IDungeonDetail;
+            IDungeonDetail dungeon = PlayerGame.getCurrentGame().getGameDetail() as IDungeonDetail;
             int finishFlush = 0;
-            if (dg == null)
+            if (dungeon == null)
             {
                 finishFlush = 0;
             }
             else
             {
-                finishFlush = dg.getFinishFlush();
+                finishFlush = dungeon.getFinishFlush();
             }
             // The dungeon and hero trial branches show the reward screen whether the fight was won
             // or lost. createUI is not null-checked here, unlike the other branches.
@@ -359,16 +359,16 @@ public class AddScriptForFightUINew : UIViewBase
                 Log.trace("c","fight data come");
                 GameObject selfObj = PlayerGame.createUI(EffectTable.UI_DungeonWin, null);
 
-                DNFWinBattle p = selfObj.AddComponent<DNFWinBattle>();
-                p.setData(finishFlush, battleLoot);
+                DNFWinBattle result = selfObj.AddComponent<DNFWinBattle>();
+                result.setData(finishFlush, battleLoot);
             });
 
         }
         else if (type == LevelTypeEnum.HeroTrial)
         {
-            IHeroTrialDetail hg = PlayerGame.getCurrentGame().getGameDetail() as IHeroTrialDetail;
+            IHeroTrialDetail heroTrial = PlayerGame.getCurrentGame().getGameDetail() as IHeroTrialDetail;
             int killNum = 0;
-            if (hg == null)
+            if (heroTrial == null)
             {
                 killNum = 0;
             }
@@ -376,15 +376,15 @@ public class AddScriptForFightUINew : UIViewBase
             {
                 // The hero trial score is the number of heroes killed. With no trial detail it is
                 // 0.
-                killNum = hg.getKilledHero().Count;
+                killNum = heroTrial.getKilledHero().Count;
             }
 
             PlayerGame.completeHeroTrialGame((battleLoot, reqOK) =>
             {
                 GameObject selfObj = PlayerGame.createUI(EffectTable.UI_DungeonWin, null);
 
-                DNFWinBattle p = selfObj.AddComponent<DNFWinBattle>();
-                p.setData(killNum, battleLoot);
+                DNFWinBattle result = selfObj.AddComponent<DNFWinBattle>();
+                result.setData(killNum, battleLoot);
             });
         }
         else if (type == LevelTypeEnum.NewbieGuide)
@@ -423,19 +423,19 @@ public class AddScriptForFightUINew : UIViewBase
                 if (PlayerGame.getCurrentGame().isWin())
                 {
                     //如果胜利了退出战斗并显示战报
-                    WinPanelNew p = winPanel.GetComponent<WinPanelNew>();
+                    WinPanelNew win = winPanel.GetComponent<WinPanelNew>();
                     winPanel.SetActive(true);
-                    p.setData(battleLoot, reqOK);
-                    p.setFirstWin(firstWin);
+                    win.setData(battleLoot, reqOK);
+                    win.setFirstWin(firstWin);
 
 
 
                 }
                 else
                 {
-                    LosePanelNew p = losePanel.GetComponent<LosePanelNew>();
+                    LosePanelNew lose = losePanel.GetComponent<LosePanelNew>();
                     losePanel.SetActive(true);
-                    p.setData();
+                    lose.setData();
                 }
 
             });
@@ -450,14 +450,14 @@ public class AddScriptForFightUINew : UIViewBase
         if (PlayerGame.getCurrentGame().isWin())
         {
             //如果胜利了退出战斗并显示战报
-            WinPanelNew p = winPanel.GetComponent<WinPanelNew>();
+            WinPanelNew win = winPanel.GetComponent<WinPanelNew>();
             winPanel.SetActive(true);
         }
         else
         {
-            LosePanelNew p = losePanel.GetComponent<LosePanelNew>();
+            LosePanelNew lose = losePanel.GetComponent<LosePanelNew>();
             losePanel.SetActive(true);
-            p.setData();
+            lose.setData();
         }
     }
     
