@@ -285,12 +285,12 @@ public class AtlasUIPanel : UIViewBase
     {
         List<int> allJobIdList = JobTable.getJobIdList();
 
-        List<PlayerHeroData> tempHeroList = Player.getHeroTable().getHeroList(PlayerTeamTypes.PVE);
-        for (int i = 0; i < tempHeroList.Count; i++)
+        List<PlayerHeroData> pveHeroList = Player.getHeroTable().getHeroList(PlayerTeamTypes.PVE);
+        for (int i = 0; i < pveHeroList.Count; i++)
         {
-            if (!ownHeros.Contains(tempHeroList[i].getJobId()))
+            if (!ownHeros.Contains(pveHeroList[i].getJobId()))
             {
-                ownHeros.Add(tempHeroList[i].getJobId());
+                ownHeros.Add(pveHeroList[i].getJobId());
             }
         }
 
@@ -375,11 +375,11 @@ public class AtlasUIPanel : UIViewBase
         UISprite iconSprite = go.transform.FindChild("icon").GetComponent<UISprite>();
         iconSprite.spriteName = heroData.getIconName();
 
-        UISprite targeticon = go.transform.FindChild("Quality").GetComponent<UISprite>();
-        targeticon.spriteName = heroData.getQualityIconName();
+        UISprite qualityIcon = go.transform.FindChild("Quality").GetComponent<UISprite>();
+        qualityIcon.spriteName = heroData.getQualityIconName();
 
-        UISprite qualitygo = go.transform.FindChild("QualityBG").GetComponent<UISprite>();
-        qualitygo.spriteName = heroData.getQualityBGIconName();
+        UISprite qualityBG = go.transform.FindChild("QualityBG").GetComponent<UISprite>();
+        qualityBG.spriteName = heroData.getQualityBGIconName();
 
         UISprite occupationBG = go.transform.FindChild("OccupationBG").GetComponent<UISprite>();
         occupationBG.spriteName = heroData.getOccupatinBGIconName();
@@ -408,13 +408,13 @@ public class AtlasUIPanel : UIViewBase
         go.transform.localPosition = Vector3.zero;
         go.name = itemConfig.Id.ToString();
 
-        UISprite spr = go.AddComponent<UISprite>();
-        UIDragScrollView uidsv = go.AddComponent<UIDragScrollView>();
-        BoxCollider2D boc2d = go.AddComponent<BoxCollider2D>();
+        UISprite sprite = go.AddComponent<UISprite>();
+        UIDragScrollView dragScrollView = go.AddComponent<UIDragScrollView>();
+        BoxCollider2D boxCollider = go.AddComponent<BoxCollider2D>();
         // Click area of 125 by 125 units, which the 1.25 scale makes larger in the view.
-        boc2d.size = new Vector2(125, 125);
+        boxCollider.size = new Vector2(125, 125);
 
-        UIFunc.setItemIconAndBackground(spr,itemConfig);
+        UIFunc.setItemIconAndBackground(sprite,itemConfig);
 
         UIEventListener.Get(go).onClick = equipUIClick;
         heroTable.Reposition();

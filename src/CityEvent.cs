@@ -111,12 +111,12 @@ public class CityEvent : MonoBehaviour
                 }
 
             }
-            SkinnedMeshRenderer[] msr = buildingInfo.obj.GetComponentsInChildren<SkinnedMeshRenderer>();
-            for (int i = 0; i < msr.Length; i++)
+            SkinnedMeshRenderer[] skinnedMeshRenderer = buildingInfo.obj.GetComponentsInChildren<SkinnedMeshRenderer>();
+            for (int i = 0; i < skinnedMeshRenderer.Length; i++)
             {
-                for (int j = 0; j < msr[i].materials.Length; j++)
+                for (int j = 0; j < skinnedMeshRenderer[i].materials.Length; j++)
                 {
-                    msr[i].materials[j].SetFloat("_Rim", 0.6f);
+                    skinnedMeshRenderer[i].materials[j].SetFloat("_Rim", 0.6f);
                 }
 
             }
@@ -149,12 +149,12 @@ public class CityEvent : MonoBehaviour
                 }
 
             }
-            SkinnedMeshRenderer[] msr = buildingInfo.obj.GetComponentsInChildren<SkinnedMeshRenderer>();
-            for (int i = 0; i < msr.Length; i++)
+            SkinnedMeshRenderer[] skinnedMeshRenderer = buildingInfo.obj.GetComponentsInChildren<SkinnedMeshRenderer>();
+            for (int i = 0; i < skinnedMeshRenderer.Length; i++)
             {
-                for (int j = 0; j < msr[i].materials.Length; j++)
+                for (int j = 0; j < skinnedMeshRenderer[i].materials.Length; j++)
                 {
-                    msr[i].materials[j].SetFloat("_Rim", 0f);
+                    skinnedMeshRenderer[i].materials[j].SetFloat("_Rim", 0f);
                 }
 
             }
@@ -463,7 +463,7 @@ public class CityEvent : MonoBehaviour
                 break;
             case BuildingEnum.Guild:
 
-                int hasGuildId = Player.getPlayBaseInfo().guildId;
+                int guildId = Player.getPlayBaseInfo().guildId;
 
 
                 if (!PlayerModule.isModuleUnlock(2001))
@@ -471,7 +471,7 @@ public class CityEvent : MonoBehaviour
                     currentViewOpened = false;
                     PlayerModule.unlockTip(2001);
                 }
-                else if (hasGuildId==0)
+                else if (guildId==0)
                 {
                     UIManager.inst.openView<AddScriptForGetGuildUI>();
                 }
