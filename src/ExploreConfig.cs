@@ -24,8 +24,8 @@ public class ExploreConfig
         // Every "m" element anywhere in the document is taken, not only direct children of the
         // root.
         XmlDocument exploreXML = XmlLoad.resourceXmlLoad("config/Common/explore");
-        XmlNodeList fList = exploreXML.GetElementsByTagName("m");
-        foreach (XmlNode node in fList)
+        XmlNodeList mapNodes = exploreXML.GetElementsByTagName("m");
+        foreach (XmlNode node in mapNodes)
         {
             XmlElement element = node as XmlElement;
             if (element == null) continue;
@@ -501,11 +501,11 @@ public class ExploreConfig
     /// </summary>
     public static List<DropPercent> getDropPercentList(ExploreInfo info, int percent)
     {
-        foreach (ExplorePercent percentList in info.percentList)
+        foreach (ExplorePercent band in info.percentList)
         {
-            if (percent >= percentList.percentMin && percent <= percentList.percentMax)
+            if (percent >= band.percentMin && percent <= band.percentMax)
             {
-                return percentList.dropPercentList;
+                return band.dropPercentList;
             }
         }
         return null;
@@ -530,11 +530,11 @@ public class ExploreConfig
     /// </summary>
     public static int getRareWeight(ExploreInfo info, int rare)
     {
-        foreach (ExploreRareWeight lvw in info.rawWeightList)
+        foreach (ExploreRareWeight rareWeight in info.rawWeightList)
         {
-            if (rare == lvw.rare)
+            if (rare == rareWeight.rare)
             {
-                return lvw.weight;
+                return rareWeight.weight;
             }
         }
         return 0;

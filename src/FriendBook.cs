@@ -49,33 +49,33 @@ public class FriendBook
 
     FriendDataProto proto(int id)
     {
-        FriendDataProto p = players[id];
+        FriendDataProto profile = players[id];
         Relation r = relation(id);
-        FriendDataProto d = new FriendDataProto();
-        d.id = p.id;
-        d.name = p.name;
-        d.headIcon = p.headIcon;
-        d.fightPower = p.fightPower;
-        d.lastOnlineTime = p.lastOnlineTime;
-        d.pvpRank = p.pvpRank;
-        d.level = p.level;
-        d.guildName = p.guildName;
-        d.vipLevel = p.vipLevel;
-        d.status = (int)r.status;
-        d.send = r.send;
-        d.sendAck = r.sendAck;
-        d.receive = r.receive;
-        d.receiveAck = r.receiveAck;
-        return d;
+        FriendDataProto data = new FriendDataProto();
+        data.id = profile.id;
+        data.name = profile.name;
+        data.headIcon = profile.headIcon;
+        data.fightPower = profile.fightPower;
+        data.lastOnlineTime = profile.lastOnlineTime;
+        data.pvpRank = profile.pvpRank;
+        data.level = profile.level;
+        data.guildName = profile.guildName;
+        data.vipLevel = profile.vipLevel;
+        data.status = (int)r.status;
+        data.send = r.send;
+        data.sendAck = r.sendAck;
+        data.receive = r.receive;
+        data.receiveAck = r.receiveAck;
+        return data;
     }
 
     int findByName(string name)
     {
-        foreach (FriendDataProto p in players.Values)
+        foreach (FriendDataProto profile in players.Values)
         {
-            if (p.name == name)
+            if (profile.name == name)
             {
-                return p.id;
+                return profile.id;
             }
         }
         return 0;
@@ -165,13 +165,13 @@ public class FriendBook
                     errCode = Errors.PlayerNotFound;
                     return null;
                 }
-                FriendDataProto p = players[id];
+                FriendDataProto profile = players[id];
                 QueryFriendDataResp resp = new QueryFriendDataResp();
                 resp.id = id;
-                resp.name = p.name;
-                resp.headIcon = p.headIcon;
-                resp.fightPower = p.fightPower;
-                resp.level = p.level;
+                resp.name = profile.name;
+                resp.headIcon = profile.headIcon;
+                resp.fightPower = profile.fightPower;
+                resp.level = profile.level;
                 if (heroes.ContainsKey(id))
                 {
                     resp.heroData.AddRange(heroes[id]);
