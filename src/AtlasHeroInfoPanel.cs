@@ -75,14 +75,12 @@ public class AtlasHeroInfoPanel : MonoBehaviour {
         for (int i = 0; i < 4; i++)
         {
             int index = i + 1;
-            string modelStringLead = "RightPanel/Skills/Skill";
-            string name = modelStringLead + index;
-            skillGo[i] = transform.FindChild(name).gameObject;
+            string skillPath = "RightPanel/Skills/Skill" + index;
+            skillGo[i] = transform.FindChild(skillPath).gameObject;
             UIEventListener.Get(skillGo[i]).onClick = skillClick;
 
-            string modelStringLead1 = "RightPanel/Skills/Skill";
-            string name1 = modelStringLead1 + index + "/icon";
-            skillSprites[i] = transform.FindChild(name1).GetComponent<UISprite>();
+            string iconPath = "RightPanel/Skills/Skill" + index + "/icon";
+            skillSprites[i] = transform.FindChild(iconPath).GetComponent<UISprite>();
         }
         skillClickEffect = transform.FindChild("RightPanel/Skills/checkEffect").gameObject;
 
@@ -138,12 +136,12 @@ public class AtlasHeroInfoPanel : MonoBehaviour {
         // If a hero has no prefab, the prefab and position correction of job 1 are used instead.
         if (HeroResource.getHeroPrefeb(heroId) == null)
         {
-            heroModel = GameObject.Instantiate(HeroResource.getHeroPrefeb(1)) as GameObject;
+            heroModel = GameObject.Instantiate(HeroResource.getHeroPrefeb(1));
             job = JobTable.getJobById(1);
         }
         else
         {
-            heroModel = GameObject.Instantiate(HeroResource.getHeroPrefeb(heroId)) as GameObject;
+            heroModel = GameObject.Instantiate(HeroResource.getHeroPrefeb(heroId));
             job = JobTable.getJobById(heroId);
         }
         heroModel.transform.parent = model.transform;

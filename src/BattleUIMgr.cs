@@ -101,7 +101,7 @@ public class BattleUIMgr : UIViewBase
         Transform nodes = clearRows("Map/Levels");
         foreach (int levelId in LevelTable.getMapLevelIds(type, mapId()))
         {
-            GameObject node = (GameObject)Instantiate(LoadMgr.getUiResourceByUiEnemAndUiName(ASSETBUNDLE_UI.BattleUI, "P_bigLevel"));
+            GameObject node = Instantiate(LoadMgr.getUiResourceByUiEnemAndUiName(ASSETBUNDLE_UI.BattleUI, "P_bigLevel"));
             node.name = levelId.ToString();
             node.transform.parent = nodes;
             // Its three stars, as the prefab holds them.
@@ -216,7 +216,7 @@ public class BattleUIMgr : UIViewBase
         NetworkMsg.fightLevel(req, delegate (object resp, int errCode)
         {
             FightLevelResp fight = resp as FightLevelResp;
-            if (errCode != 0 || fight.reqResult != 0)
+            if (errCode != Errors.OK || fight.reqResult != 0)
             {
                 tip(errCode == Errors.LackStamina ? "LackStamina" : "levelUnOpen");
                 return;

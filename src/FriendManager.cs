@@ -252,8 +252,7 @@ public class FriendManager
     {
         // This can be negative if the friend count ever exceeds friendPoint, for example 30 - 32 =
         // -2.
-        int maxNum = Player.getPlayBaseInfo().friendPoint - getMyFriendCount();
-        return maxNum;
+        return Player.getPlayBaseInfo().friendPoint - getMyFriendCount();
     }
 
     public bool isFriendCountMaxForPlayerLv()
@@ -270,19 +269,15 @@ public class FriendManager
 
     public int getReceivedPhysical()
     {
-        int value = 0;
         // The stamina received equals the times received multiplied by the per-gift amount. For
         // example, 3 gifts × 5 gives 15.
-        value = receiveGiftTimes * FormulaTable.g_nFriendSendFlag;
-        return value;
+        return receiveGiftTimes * FormulaTable.g_nFriendSendFlag;
     }
 
     public int getCanReceivePhysical()
     {
-        int value = 0;
         // The same scale applies to the maximum: 10 times × 5 gives 50 receivable.
-        value = receiveGiftTimesMax * FormulaTable.g_nFriendSendFlag;
-        return value;
+        return receiveGiftTimesMax * FormulaTable.g_nFriendSendFlag;
     }
 
     public Request tryGetFriendData()
@@ -291,7 +286,7 @@ public class FriendManager
         {
             TestData.getFriendData((object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryGetFriendData(), failed,errCode: " + errCode);
                     return;
@@ -358,7 +353,7 @@ public class FriendManager
         // The list itself is updated later, inside the callback.
         return NetworkMsg.getFriendData((object resp, int errCode) =>
         {
-            if (errCode != 0)
+            if (errCode != Errors.OK)
             {
                 Log.error("net", "tryGetFriendData(), failed,errCode: " + errCode);
                 return;
@@ -424,7 +419,7 @@ public class FriendManager
         {
             TestData.getRecommendFriend((object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryGetRecommendFriend(), failed,errCode: " + errCode);
                     return;
@@ -491,7 +486,7 @@ public class FriendManager
         {
             NetworkMsg.getRecommendFriend((object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryGetRecommendFriend(), failed,errCode: " + errCode);
                     return;
@@ -564,11 +559,11 @@ public class FriendManager
                 // This error code is only logged, and processing continues into the response
                 // parsing. Whether anything is added or any event fires then depends on the
                 // response's result and friendData checks.
-                if (errCode == 1154)
+                if (errCode == Errors.PlayerNotFound)
                 {
                     Log.trace("friend", "搜索好友, 玩家不存在");
                 }
-                else if (errCode != 0)
+                else if (errCode != Errors.OK)
                 {
                     Log.error("net", "trySearchPlayer(), failed,errCode: " + errCode);
                     return;
@@ -626,11 +621,11 @@ public class FriendManager
             {
                 // This code does not stop the handler. Only the checks on the response decide
                 // whether the search result is stored and eventSearch fires.
-                if (errCode == 1154)
+                if (errCode == Errors.PlayerNotFound)
                 {
                     Log.trace("friend", "搜索好友, 玩家不存在");
                 }
-                else if (errCode != 0)
+                else if (errCode != Errors.OK)
                 {
                     Log.error("net", "trySearchPlayer(), failed,errCode: " + errCode);
                     return;
@@ -694,7 +689,7 @@ public class FriendManager
             // here.
             TestData.queryFriend(1, id, String.Empty, (object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryQueryFriend(), failed,errCode: " + errCode);
                     return;
@@ -759,7 +754,7 @@ public class FriendManager
         {
             NetworkMsg.queryFriend(1, id, String.Empty, (object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryQueryFriend(), failed,errCode: " + errCode);
                     return;
@@ -829,7 +824,7 @@ public class FriendManager
         {
             TestData.donatePhysicalFriend(id, (object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryDonatePhysical(), failed,errCode: " + errCode);
                     return;
@@ -863,7 +858,7 @@ public class FriendManager
         {
             NetworkMsg.donatePhysicalFriend(id, (object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryDonatePhysical(), failed,errCode: " + errCode);
                     return;
@@ -914,7 +909,7 @@ public class FriendManager
         {
             TestData.donatePhysicalAll((object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryDonatePhysicalAll(), failed,errCode: " + errCode);
                     return;
@@ -956,7 +951,7 @@ public class FriendManager
 
             NetworkMsg.donatePhysicalAll((object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryDonatePhysicalAll(), failed,errCode: " + errCode);
                     return;
@@ -1002,7 +997,7 @@ public class FriendManager
         {
             TestData.receiveFriendPhysical(id, (object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryReceiveFriendPhysicalint(), failed,errCode: " + errCode);
                     return;
@@ -1036,7 +1031,7 @@ public class FriendManager
         {
             NetworkMsg.receiveFriendPhysical(id, (object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryReceiveFriendPhysicalint(), failed,errCode: " + errCode);
                     return;
@@ -1095,7 +1090,7 @@ public class FriendManager
         {
             TestData.receivePhysicalAll((object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryReceivePhysicalAll(), failed,errCode: " + errCode);
                     return;
@@ -1153,7 +1148,7 @@ public class FriendManager
         {
             NetworkMsg.receivePhysicalAll((object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryReceivePhysicalAll(), failed,errCode: " + errCode);
                     return;
@@ -1226,11 +1221,11 @@ public class FriendManager
                 // With this code the handler keeps going: the ids in the response are still
                 // processed, and the code is passed on to eventMultiInviteFriend so listeners can
                 // react to the partial outcome.
-                if (errCode == 1156)
+                if (errCode == Errors.FriendPartlyDone)
                 {
                     Log.trace("friend", "tryMultiInviteFriend(), failed,errCode: " + errCode);
                 }
-                else if (errCode != 0)
+                else if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryMultiInviteFriend(), failed,errCode: " + errCode);
                     return;
@@ -1271,11 +1266,11 @@ public class FriendManager
             {
                 // This error code is traced rather than treated as a failure. The response's
                 // idList is still applied, and errCode goes to the listeners.
-                if (errCode == 1156)
+                if (errCode == Errors.FriendPartlyDone)
                 {
                     Log.trace("friend", "tryMultiInviteFriend(), failed,errCode: " + errCode);
                 }
-                else if (errCode != 0)
+                else if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryMultiInviteFriend(), failed,errCode: " + errCode);
                     return;
@@ -1343,15 +1338,15 @@ public class FriendManager
             {
                 // Two error codes are tolerated here and fall through to normal response handling.
                 // Their value is then forwarded through eventAcceptInviteFriend.
-                if (errCode == 1155)
+                if (errCode == Errors.FriendListFull)
                 {
                     Log.trace("friend", "tryMultiInviteFriend(), failed,errCode: " + errCode);
                 }
-                else if (errCode == 1156)
+                else if (errCode == Errors.FriendPartlyDone)
                 {
                     Log.trace("friend", "tryMultiInviteFriend(), failed,errCode: " + errCode);
                 }
-                else if (errCode != 0)
+                else if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryAcceptInviteFriend(), failed,errCode: " + errCode);
                     return;
@@ -1383,12 +1378,12 @@ public class FriendManager
                     // An accept value of 0 makes the player a friend and 1 turns them back into a
                     // stranger. Any other value leaves the status as it is, although the event
                     // below still reports it cast to FriendAcceptEnum.
-                    if (respDate.inviteList[index].accept == 0)
+                    if (respDate.inviteList[index].accept == (int)FriendAcceptEnum.Yes)
                     {
 
                         mRef.status = FriendStatusEnum.IsFriend;
                     }
-                    else if (respDate.inviteList[index].accept == 1)
+                    else if (respDate.inviteList[index].accept == (int)FriendAcceptEnum.No)
                     {
                         mRef.status = FriendStatusEnum.Stranger;
                     }
@@ -1422,15 +1417,15 @@ public class FriendManager
             {
                 // Codes 1155 and 1156 do not abort the handler. The invite list in the response is
                 // still applied and passed on together with the code.
-                if (errCode == 1155)
+                if (errCode == Errors.FriendListFull)
                 {
                     Log.trace("friend", "tryMultiInviteFriend(), failed,errCode: " + errCode);
                 }
-                else if (errCode == 1156)
+                else if (errCode == Errors.FriendPartlyDone)
                 {
                     Log.trace("friend", "tryMultiInviteFriend(), failed,errCode: " + errCode);
                 }
-                else if (errCode != 0)
+                else if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryAcceptInviteFriend(), failed,errCode: " + errCode);
                     return;
@@ -1460,12 +1455,12 @@ public class FriendManager
 
                     // Only 0 and 1 change the status. Any other value is ignored here but still
                     // forwarded to listeners.
-                    if (respDate.inviteList[index].accept == 0)
+                    if (respDate.inviteList[index].accept == (int)FriendAcceptEnum.Yes)
                     {
 
                         mRef.status = FriendStatusEnum.IsFriend;
                     }
-                    else if (respDate.inviteList[index].accept == 1)
+                    else if (respDate.inviteList[index].accept == (int)FriendAcceptEnum.No)
                     {
                         mRef.status = FriendStatusEnum.Stranger;
                     }
@@ -1521,7 +1516,7 @@ public class FriendManager
         {
             TestData.multiRemoveFriend(idList, (object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryMultiRemoveFriend(), failed,errCode: " + errCode);
                     return;
@@ -1562,7 +1557,7 @@ public class FriendManager
         {
             NetworkMsg.multiRemoveFriend(idList, (object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryMultiRemoveFriend(), failed,errCode: " + errCode);
                     return;
@@ -1639,7 +1634,7 @@ public class FriendManager
         {
             TestData.banFriend((int)type, id, (object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryBanFriend(), failed,errCode: " + errCode);
                     return;
@@ -1672,7 +1667,7 @@ public class FriendManager
         {
             NetworkMsg.banFriend((int)type, id, (object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryBanFriend(), failed,errCode: " + errCode);
                     return;
@@ -1711,7 +1706,7 @@ public class FriendManager
         {
             TestData.seachAndBanFriend(name, (object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "trySeachAndBanFriendReq(), failed,errCode: " + errCode);
                     return;
@@ -1744,7 +1739,7 @@ public class FriendManager
         {
             NetworkMsg.seachAndBanFriend(name, (object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "trySeachAndBanFriendReq(), failed,errCode: " + errCode);
                     return;
@@ -1783,7 +1778,7 @@ public class FriendManager
             // The slot increment comes from FormulaTable and is not chosen by the caller.
             TestData.addFriendCount(FormulaTable.g_nFriendBuyAdd, (object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryAddFriendCount(), failed,errCode: " + errCode);
                     return;
@@ -1820,7 +1815,7 @@ public class FriendManager
         {
             NetworkMsg.addFriendCount(FormulaTable.g_nFriendBuyAdd, (object resp, int errCode) =>
             {
-                if (errCode != 0)
+                if (errCode != Errors.OK)
                 {
                     Log.error("net", "tryAddFriendCount(), failed,errCode: " + errCode);
                     return;
@@ -1860,7 +1855,7 @@ public class FriendManager
     {
         // This registers a server push handler under 623. Each call to AddFriendUpdate registers
         // it again, so it should be called once during setup. The method always returns true.
-        NetworkMsg.registerServerInformHandler(623, (Data) =>
+        NetworkMsg.registerServerInformHandler(MessageCommand.BecomeFriendsCommand, (Data) =>
         {
             Protocol.BecomeFriendResp respDate = Data as Protocol.BecomeFriendResp;
             if (respDate == null)
@@ -1916,7 +1911,7 @@ public class FriendManager
     {
         // This push handler for 624 reuses removeFriend, which turns the player into a stranger
         // rather than deleting the entry. Unknown ids are traced and ignored.
-        NetworkMsg.registerServerInformHandler(624, (Data) =>
+        NetworkMsg.registerServerInformHandler(MessageCommand.DefriendCommmand, (Data) =>
         {
             Protocol.DefriendResp respDate = Data as Protocol.DefriendResp;
             if (respDate == null)
@@ -1935,7 +1930,7 @@ public class FriendManager
     {
         // On this push the response is cast but not read. A new-message badge is added and the
         // whole friend list is refetched, which replaces every cached entry and fires eventGetAll.
-        NetworkMsg.registerServerInformHandler(626, (data) =>
+        NetworkMsg.registerServerInformHandler(MessageCommand.FriendInviteCommand, (data) =>
         {
             Protocol.FriendInviteResp resp = data as Protocol.FriendInviteResp;
             // The badge is raised before the refetch, so it appears even if the refetch later
