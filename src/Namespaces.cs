@@ -1,4 +1,4 @@
-// Namespaces the first commit's files import and that hold nothing of this program yet.
+// Namespaces the game's files import that hold none of its types.
 namespace Zaldara { }
 namespace BSGame { }
 namespace Eternity.FlatBuffer { }
@@ -7,4 +7,3 @@ namespace GameCommon { }
 namespace gothic.main { }
 namespace Game.UI { }
 namespace Data { }
-namespace xclient { }

@@ -159,7 +159,7 @@ public static class Player
     }
 
     /// <summary>
-    /// The arena's data is not loaded in this program yet: null, as before the player's arena
+    /// The arena's data is not loaded in this program: null, as before the player's arena
     /// team is known.
     /// </summary>
     public static PVPManager getPVPManager()
