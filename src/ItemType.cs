@@ -19,7 +19,5 @@ public enum ItemType
 	Card,
 	CardShard,
 	Start = 1,
-	End = 28,
-	Tool = Start,
-	SoulStoneCandidate = End
+	End = 28
 }

@@ -35,9 +35,9 @@ public class PackagetabsTable
             PackagetabsConfig tab = new PackagetabsConfig();
             tab.tabsid = allTabId;
             tab.tabsname = Text.getText("bagAll");
-            // Every integer from Tool to SoulStoneCandidate inclusive is cast and added, including
+            // Every integer from Start to End inclusive is cast and added, including
             // any value in that range that no enum member names.
-            for (int i = (int)ItemType.Tool; i <= (int)ItemType.SoulStoneCandidate; i++)
+            for (int i = (int)ItemType.Start; i <= (int)ItemType.End; i++)
             {
                 tab.tabstype.Add((ItemType)i);  
             }
