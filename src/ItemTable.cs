@@ -42,23 +42,11 @@ public static class ItemTable
 
 public class ItemConfig
 {
-    /// <summary>
-    /// The item types as seen from an item (ItemConfig.ItemType.Card); the same values as the
-    /// global ItemType.
-    /// </summary>
-    public static class ItemType
-    {
-        public const global::ItemType Equipment = global::ItemType.Equipment;
-        public const global::ItemType SoulStone = global::ItemType.SoulStone;
-        public const global::ItemType Card = global::ItemType.Card;
-        public const global::ItemType CardShard = global::ItemType.CardShard;
-    }
-
     public int Id;
     public string name;
     public string discription;
     public int iconID;
-    public global::ItemType itemType;
+    public ItemType itemType;
     public EquipmentRare itemRare;
     public int rareValue;
     public int slot;
@@ -68,7 +56,7 @@ public class ItemConfig
 
     public bool isEquipType()
     {
-        return itemType == global::ItemType.Equipment || itemType == global::ItemType.AdvancedEquipment;
+        return itemType == ItemType.Equipment || itemType == ItemType.AdvancedEquipment;
     }
 
     public static ItemConfig readItem(XmlElement ele)
@@ -78,7 +66,7 @@ public class ItemConfig
         item.name = ele.GetAttribute("name");
         item.discription = ele.GetAttribute("desc");
         item.iconID = XmlLoad.convertInt(ele.GetAttribute("icon"));
-        item.itemType = (global::ItemType)XmlLoad.convertInt(ele.GetAttribute("type"));
+        item.itemType = (ItemType)XmlLoad.convertInt(ele.GetAttribute("type"));
         item.itemRare = (EquipmentRare)XmlLoad.convertInt(ele.GetAttribute("rare"));
         item.rareValue = XmlLoad.convertInt(ele.GetAttribute("rarevalue"));
         item.slot = XmlLoad.convertInt(ele.GetAttribute("slot"));

@@ -283,7 +283,7 @@ public class SummonResult : MonoBehaviour
 			{
 				GoodsSprite = UIFunc.getItemIconName(item);
 				GoodsBg = string.Empty;
-				if(item.itemType == ItemConfig.ItemType.CardShard || item.itemType == ItemConfig.ItemType.Card)
+				if(item.itemType == ItemType.CardShard || item.itemType == ItemType.Card)
 				{
 					GoodsBg = UIFunc.getRareSmallCardFrameName((int)item.itemRare);
 				}
@@ -361,14 +361,14 @@ public class SummonResult : MonoBehaviour
 		obj.transform.localScale = Vector3.one;
 		obj.GetComponent<UIPanel>().depth = parent.transform.GetComponent<UIPanel>().depth + 1;
 		UIManager.inst.setSprite(obj.findInChild<UISprite>("CurrentClickObj"), IconTable.getIcon(itemConfig.iconID));
-		if(itemConfig.itemType == ItemConfig.ItemType.SoulStone)
+		if(itemConfig.itemType == ItemType.SoulStone)
 		{
 			obj.findInChild("GoodsSprite").SetActive(false);
 		}
 		obj.findInChild<UISprite>("GoodsSprite").spriteName = UIFunc.getRareFrameName((int)itemConfig.itemRare);
 		obj.findInChild<UILabel>("NameLabel").text = UIFunc.getItemRareColor(itemConfig.itemRare)+itemConfig.name;
 		string discriptionStr =  itemConfig.discription;
-		if(itemConfig.itemType == ItemConfig.ItemType.Equipment)
+		if(itemConfig.itemType == ItemType.Equipment)
 		{
 			discriptionStr = UIFunc.getItemEffectStr(itemConfig);
 		}
