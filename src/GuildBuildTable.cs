@@ -70,46 +70,46 @@ public class GuildBuildTable : MonoBehaviour {
         Log.trace("guild", "config.memberCount = " + config.memberCount);
         Log.trace("guild", "config.inventory = " + config.inventory);
         
-        string strExt = string.Empty;
-        string strFF = null;
-        string strAtr = string.Empty;
-        string strValue = string.Empty;
+        string funcKey = string.Empty;
+        string func = null;
+        string attrKey = string.Empty;
+        string valueKey = string.Empty;
         // Reads up to seven bonus slots f0..f6, each pairing an attribute id xN with a value yN.
         for (int i = 0; i < 7; i++) {
-            strExt = "f" + i;
-            strFF = nodeElement.GetAttribute(strExt);
+            funcKey = "f" + i;
+            func = nodeElement.GetAttribute(funcKey);
             // GetAttribute returns an empty string for a missing attribute, so the loop runs all
             // seven slots and unknown or empty kinds are ignored.
-            if (strFF == null) {
+            if (func == null) {
                 break;
             }
-            strAtr = "x" + i;
-            strValue = "y" + i;
+            attrKey = "x" + i;
+            valueKey = "y" + i;
             // The four kinds differ only in the SkillFunc they set; the attribute and value are
             // read the same way for each.
-            if (strFF == "attr") {
+            if (func == "attr") {
                 ItemAddFuncAttrib itemAtt = new ItemAddFuncAttrib();
                 itemAtt.func = SkillFunc.attribution;
-                itemAtt.atrribution = (AttributeEnum)XmlLoad.convertInt(nodeElement.GetAttribute(strAtr));
-                itemAtt.value = XmlLoad.convertFloat(nodeElement.GetAttribute(strValue));
+                itemAtt.atrribution = (AttributeEnum)XmlLoad.convertInt(nodeElement.GetAttribute(attrKey));
+                itemAtt.value = XmlLoad.convertFloat(nodeElement.GetAttribute(valueKey));
                 config.itemAttributes.Add(itemAtt);
-            } else if (strFF == "attp") {
+            } else if (func == "attp") {
                 ItemAddFuncAttrib itemAtt = new ItemAddFuncAttrib();
                 itemAtt.func = SkillFunc.attrPercent;
-                itemAtt.atrribution = (AttributeEnum)XmlLoad.convertInt(nodeElement.GetAttribute(strAtr));
-                itemAtt.value = XmlLoad.convertFloat(nodeElement.GetAttribute(strValue));
+                itemAtt.atrribution = (AttributeEnum)XmlLoad.convertInt(nodeElement.GetAttribute(attrKey));
+                itemAtt.value = XmlLoad.convertFloat(nodeElement.GetAttribute(valueKey));
                 config.itemAttributes.Add(itemAtt);
-            } else if (strFF == "attrp") {
+            } else if (func == "attrp") {
                 ItemAddFuncAttrib itemAtt = new ItemAddFuncAttrib();
                 itemAtt.func = SkillFunc.attributionPercent;
-                itemAtt.atrribution = (AttributeEnum)XmlLoad.convertInt(nodeElement.GetAttribute(strAtr));
-                itemAtt.value = XmlLoad.convertFloat(nodeElement.GetAttribute(strValue));
+                itemAtt.atrribution = (AttributeEnum)XmlLoad.convertInt(nodeElement.GetAttribute(attrKey));
+                itemAtt.value = XmlLoad.convertFloat(nodeElement.GetAttribute(valueKey));
                 config.itemAttributes.Add(itemAtt);
-            } else if (strFF == "aexp") {
+            } else if (func == "aexp") {
                 ItemAddFuncAttrib itemAtt = new ItemAddFuncAttrib();
                 itemAtt.func = SkillFunc.attributionExperience;
-                itemAtt.atrribution = (AttributeEnum)XmlLoad.convertInt(nodeElement.GetAttribute(strAtr));
-                itemAtt.value = XmlLoad.convertFloat(nodeElement.GetAttribute(strValue));
+                itemAtt.atrribution = (AttributeEnum)XmlLoad.convertInt(nodeElement.GetAttribute(attrKey));
+                itemAtt.value = XmlLoad.convertFloat(nodeElement.GetAttribute(valueKey));
                 config.itemAttributes.Add(itemAtt);
             }
         }

@@ -33,11 +33,11 @@ class HeroLevelUpExpTable {
             }
             
             int exp = XmlLoad.convertInt(element.GetAttribute("v"));
-            int i = XmlLoad.convertInt(element.GetAttribute("lv"));
+            int lv = XmlLoad.convertInt(element.GetAttribute("lv"));
             int cost = XmlLoad.convertInt(element.GetAttribute("cost"));
-            Log.trace("HeroLevelUpExpTable", "\n i: " + i + ", exp: " + exp);
-            herolLevelUpExpTable.Add(i, exp);
-            herolLevelUpCost.Add(i, cost);
+            Log.trace("HeroLevelUpExpTable", "\n i: " + lv + ", exp: " + exp);
+            herolLevelUpExpTable.Add(lv, exp);
+            herolLevelUpCost.Add(lv, cost);
         }
     }
     

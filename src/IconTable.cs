@@ -10,15 +10,15 @@ public class IconTable {
     /// <summary>
     /// Shared static scratch fields, so load and getIcon are not reentrant.
     /// </summary>
-    static string strTemp;
-    static string strTemp1;
-    static int m;
-    static int n;
+    static string fileName;
+    static string iconName;
+    static int slash;
+    static int dot;
     /// <summary>
     /// Empty string both for unknown ids and for ids stored with an empty name.
     /// </summary>
     public static string getIcon(int id) {
-        if (iconTable.TryGetValue(id, out strTemp1) && !string.IsNullOrEmpty(strTemp1)) {
+        if (iconTable.TryGetValue(id, out iconName) && !string.IsNullOrEmpty(iconName)) {
             return iconTable[id];
         }
         return string.Empty;
@@ -38,18 +38,18 @@ public class IconTable {
             try {
                 string str = element.GetAttribute("id");
                 if (!string.IsNullOrEmpty(str)) {
-                    strTemp = element.GetAttribute("file");
+                    fileName = element.GetAttribute("file");
                     
                     // Keeps only the file name between the last '/' and the last '.', e.g.
                     // "ui/icon/sword.png" becomes "sword"; without both characters the path is
                     // kept unchanged.
-                    m = strTemp.LastIndexOf('/');
-                    n = strTemp.LastIndexOf('.');
-                    if (m != -1 && n != -1) {
-                        strTemp = strTemp.Substring(m + 1, n - m - 1);
+                    slash = fileName.LastIndexOf('/');
+                    dot = fileName.LastIndexOf('.');
+                    if (slash != -1 && dot != -1) {
+                        fileName = fileName.Substring(slash + 1, dot - slash - 1);
                     }
                     
-                    iconTable.Add(XmlLoad.convertInt(element.GetAttribute("id")), strTemp);
+                    iconTable.Add(XmlLoad.convertInt(element.GetAttribute("id")), fileName);
                 }
                 
             } catch (Exception e) {

@@ -484,26 +484,26 @@ public class LevelDetailConfig{
 	
 	//read the mob from each stage
 	public static StageConfig readStage(XmlNode node){
-		XmlElement mob = node as XmlElement;
-		if(mob == null){
+		XmlElement ele = node as XmlElement;
+		if(ele == null){
 			return null;
 		}
 		StageConfig stage = new StageConfig();
 		
-		stage.Id = mob.GetAttribute("id");
-		stage.groupId = mob.GetAttribute("gp");
+		stage.Id = ele.GetAttribute("id");
+		stage.groupId = ele.GetAttribute("gp");
 		// GetAttribute returns an empty string, not null, for a missing attribute, so a stage
 		// without "id" still passes this check and is keyed by "".
 		if(stage.Id == null){
 			return null;
 		}
-		stage.faceAnchor = XmlLoad.convertBool(mob.GetAttribute("face"));
-		stage.index = XmlLoad.convertInt(mob.GetAttribute("index"));
+		stage.faceAnchor = XmlLoad.convertBool(ele.GetAttribute("face"));
+		stage.index = XmlLoad.convertInt(ele.GetAttribute("index"));
 		
 		List<LevelMob> cfgs = new List<LevelMob>();
 		// Only <p> children become mobs; a <plot> child sets the helper pop, and with several, the
 		// last one wins.
-		foreach(XmlNode child in mob){
+		foreach(XmlNode child in ele){
 			XmlElement m = child as XmlElement;
 			if(m == null){
 				continue;
@@ -523,7 +523,7 @@ public class LevelDetailConfig{
 		
 		stage.stageMobs = cfgs;
 		
-		string type = mob.GetAttribute("type");
+		string type = ele.GetAttribute("type");
 		// No type, or an unrecognised one, means a Normal stage; matching ignores case.
 		if(type == null || type == string.Empty){
 			stage.stageType = StageEnum.Normal;
@@ -555,7 +555,7 @@ public class LevelDetailConfig{
 				break;
 			case "hidehelper":
 				stage.stageType = StageEnum.HideHelper;
-				stage.hideAnchor = mob.GetAttribute("hide");
+				stage.hideAnchor = ele.GetAttribute("hide");
 				break;
 			case "battleborn":
 				stage.stageType = StageEnum.BattleBorn;
@@ -579,16 +579,16 @@ public class LevelDetailConfig{
 	}
 	
 	public static BoxConfig readBox(XmlNode node){
-		XmlElement mob = node as XmlElement;
-		if(mob == null){
+		XmlElement ele = node as XmlElement;
+		if(ele == null){
 			return null;
 		}
 		
 		BoxConfig config = new BoxConfig();
-		config.Id = mob.GetAttribute("id");
-		config.param = XmlLoad.convertFloat(mob.GetAttribute("p"));
+		config.Id = ele.GetAttribute("id");
+		config.param = XmlLoad.convertFloat(ele.GetAttribute("p"));
 		
-		string dt = mob.GetAttribute("dt");
+		string dt = ele.GetAttribute("dt");
 		// Both "box" and "hp" give an HP drop. Any other value, including a missing "dt", discards
 		// the whole box.
 		switch(dt){

@@ -265,32 +265,32 @@ public  class MobConfig
         }
         m.lookID = XmlLoad.convertInt(parent.GetAttribute("look"));
         m.iconID = XmlLoad.convertInt(parent.GetAttribute("icon"));
-        string temp = string.Empty;
-        string temp2 = "equps: ";
-        string temp3 = "AttribsNormal: ";
-        string temp4 = "Growable: ";
+        string attrName = string.Empty;
+        string equipLog = "equps: ";
+        string normalLog = "AttribsNormal: ";
+        string growableLog = "Growable: ";
         for (int i = 0; i < m.equipIDS.Length; i++)
         {
-            temp = "eq" + i.ToString();
-            m.equipIDS[i] = XmlLoad.convertInt(parent.GetAttribute(temp));
-            temp2 += ", " + m.equipIDS[i];
+            attrName = "eq" + i.ToString();
+            m.equipIDS[i] = XmlLoad.convertInt(parent.GetAttribute(attrName));
+            equipLog += ", " + m.equipIDS[i];
         }
         // Only b0 to b22 are read from the config; slot 23 always takes the shared crit rate
         // below.
         for (int i = 0; i < m.attribsNormal.Length - 1; i++)
         {
-            temp = "b" + i.ToString();
-            m.attribsNormal[i] = XmlLoad.convertFloat(parent.GetAttribute(temp));
-            temp3 += ", " + m.attribsNormal[i];
+            attrName = "b" + i.ToString();
+            m.attribsNormal[i] = XmlLoad.convertFloat(parent.GetAttribute(attrName));
+            normalLog += ", " + m.attribsNormal[i];
         }
 
         m.attribsNormal[23] = FormulaTable.g_f_attrib_crit_rate;
 
         for (int i = 0; i < m.atrribsGrowable.Length; i++)
         {
-            temp = "g" + i.ToString();
-            m.atrribsGrowable[i] = XmlLoad.convertFloat(parent.GetAttribute(temp));
-            temp4 += ", " + m.atrribsGrowable[i];
+            attrName = "g" + i.ToString();
+            m.atrribsGrowable[i] = XmlLoad.convertFloat(parent.GetAttribute(attrName));
+            growableLog += ", " + m.atrribsGrowable[i];
         }
 
         m.rankNeed = XmlLoad.convertInt(parent.GetAttribute("rankNeed"));
@@ -309,9 +309,9 @@ public  class MobConfig
             + ", rankNeed:" + m.rankNeed + ", cost1Id:" + m.cost1Id + ", cost1Count:" + m.cost1Count + ", cost2Id:" + m.cost2Id + ", cost2Count:" + m.cost2Count
             + ", cost3Id:" + m.cost3Id + ", cost3Count:" + m.cost3Count + ", costJobId:" + m.costJobId + ", costHeroCount:" + m.costHeroCount + ", costCoin:" + m.costCoin
             + "\n");
-        Log.trace("f", temp2 + "\n");
-        Log.trace("f", temp3 + "\n");
-        Log.trace("f", temp4 + "\n");
+        Log.trace("f", equipLog + "\n");
+        Log.trace("f", normalLog + "\n");
+        Log.trace("f", growableLog + "\n");
 
         return m;
     }
@@ -528,14 +528,14 @@ public class ModuleUnlockTable
             if (v.condition.Length >= 2 && v.condition[0] == level && Player.getPVEManager().finalNormalLevel >= v.condition[1])
             {
                 count++;
-                string temp = Text.getText(v.desc);
+                string tip = Text.getText(v.desc);
                 if (count == 1)
                 {
-                    descs = temp;
+                    descs = tip;
                 }
                 else
                 {
-                    descs = descs + ";" + temp;
+                    descs = descs + ";" + tip;
                 }
             }
         }

@@ -36,32 +36,32 @@ public class PVPRewardConfig
             reward.rank1 = XmlLoad.convertInt(elem.GetAttribute("rank1"));
 
 
-            int p0 = XmlLoad.convertInt(elem.GetAttribute("g0"));
-            int v0 = XmlLoad.convertInt(elem.GetAttribute("gn0"));
-            TaskAward a0 = new TaskAward();
-            a0.count = v0;
-            a0.type = p0;
+            int type0 = XmlLoad.convertInt(elem.GetAttribute("g0"));
+            int count0 = XmlLoad.convertInt(elem.GetAttribute("gn0"));
+            TaskAward award0 = new TaskAward();
+            award0.count = count0;
+            award0.type = type0;
 
-            int p1 = XmlLoad.convertInt(elem.GetAttribute("g1"));
-            int v1 = XmlLoad.convertInt(elem.GetAttribute("gn1"));
-            TaskAward a1 = new TaskAward();
-            a1.count = v1;
-            a1.type = p1;
+            int type1 = XmlLoad.convertInt(elem.GetAttribute("g1"));
+            int count1 = XmlLoad.convertInt(elem.GetAttribute("gn1"));
+            TaskAward award1 = new TaskAward();
+            award1.count = count1;
+            award1.type = type1;
 
-            int p2 = XmlLoad.convertInt(elem.GetAttribute("g3"));
-            int v2 = XmlLoad.convertInt(elem.GetAttribute("gn3"));
-            int item = XmlLoad.convertInt(elem.GetAttribute("gx3"));
-            TaskAward a2 = new TaskAward();
-            a2.count = v2;
-            a2.type = p2;
-            a2.itemId = item;
+            int type2 = XmlLoad.convertInt(elem.GetAttribute("g3"));
+            int count2 = XmlLoad.convertInt(elem.GetAttribute("gn3"));
+            int itemId = XmlLoad.convertInt(elem.GetAttribute("gx3"));
+            TaskAward award2 = new TaskAward();
+            award2.count = count2;
+            award2.type = type2;
+            award2.itemId = itemId;
 
             // Each reward always holds exactly three awards in this fixed order, built from
             // whatever the row holds.
             reward.awardList = new List<TaskAward>();
-            reward.awardList.Add(a0);
-            reward.awardList.Add(a1);
-            reward.awardList.Add(a2);
+            reward.awardList.Add(award0);
+            reward.awardList.Add(award1);
+            reward.awardList.Add(award2);
             PVPRewardList.Add(reward);
         }
     }

@@ -38,11 +38,11 @@ public class PlouderConfig
             // rows that have it get a new shard list.
             if (!string.IsNullOrEmpty(pieceidStr))
             {
-                string[] strArray = pieceidStr.Split(',');
+                string[] pieceIds = pieceidStr.Split(',');
                 adEquip.AdEquipmentShard = new List<int>();
-                for (int j = 0; j < strArray.Length; j++)
+                for (int j = 0; j < pieceIds.Length; j++)
                 {
-                    adEquip.AdEquipmentShard.Add(XmlLoad.convertInt(strArray[j]));
+                    adEquip.AdEquipmentShard.Add(XmlLoad.convertInt(pieceIds[j]));
                 }
             }
 
