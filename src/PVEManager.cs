@@ -21,12 +21,12 @@ public class PVEManager
         for (int i = 1; i <= FormulaTable.g_nPveMaxMap; i++)
         {           
             //初始化
-            PVEMap info1 = new PVEMap();
-            info1.mapIndex = i;
-            info1.finishedNum = 0;
-            info1.levelInfo = new List<LevelInfo>();
-            info1.levelStarAwardInfo = new LevelStarAwardInfo();
-            info1.levelStarAwardInfo.areaId = i;
+            PVEMap normalMap = new PVEMap();
+            normalMap.mapIndex = i;
+            normalMap.finishedNum = 0;
+            normalMap.levelInfo = new List<LevelInfo>();
+            normalMap.levelStarAwardInfo = new LevelStarAwardInfo();
+            normalMap.levelStarAwardInfo.areaId = i;
             // A normal map has 18 stages with ids 10000 + map*100 + index. For example, map 2
             // stage 5 gets id 10205.
             for (int j = 1; j <= 18; j++)
@@ -37,17 +37,17 @@ public class PVEManager
                 level.challengeNum = 0;
                 level.maxResetNum = 0;
                 level.star = 0;
-                info1.levelInfo.Add(level);
+                normalMap.levelInfo.Add(level);
             }
-            normalMapList.Add(info1);
+            normalMapList.Add(normalMap);
 
 
-            PVEMap info2 = new PVEMap();
-            info2.mapIndex = i;
-            info2.finishedNum = 0;
-            info2.levelInfo = new List<LevelInfo>();
-            info2.levelStarAwardInfo = new LevelStarAwardInfo();
-            info2.levelStarAwardInfo.areaId = i;
+            PVEMap eliteMap = new PVEMap();
+            eliteMap.mapIndex = i;
+            eliteMap.finishedNum = 0;
+            eliteMap.levelInfo = new List<LevelInfo>();
+            eliteMap.levelStarAwardInfo = new LevelStarAwardInfo();
+            eliteMap.levelStarAwardInfo.areaId = i;
             // An elite map only holds indices 3, 6, ..., 18, which is 6 stages. Map 2 stage 6 gets
             // id 20206 and is stored in slot 1.
             for (int j = 3; j <= 18; j += 3)
@@ -58,9 +58,9 @@ public class PVEManager
                 level.challengeNum = 0;
                 level.maxResetNum = 0;
                 level.star = 0;
-                info2.levelInfo.Add(level);
+                eliteMap.levelInfo.Add(level);
             }
-            eliteMapList.Add(info2);
+            eliteMapList.Add(eliteMap);
         } 
     }
 
@@ -561,11 +561,11 @@ public class PVEManager
         PVEMap map = null;
         if (levelType == LevelTypeEnum.IZonesLevelNormal)
         {     
-            foreach (PVEMap map1 in normalMapList)
+            foreach (PVEMap candidate in normalMapList)
             {
-                if(map1.mapIndex == mapIndex)
+                if(candidate.mapIndex == mapIndex)
                 {
-                    map = map1;
+                    map = candidate;
                     break;
                 }
             }
@@ -577,11 +577,11 @@ public class PVEManager
         }
         else if (levelType == LevelTypeEnum.IZonesLevelElite)
         {
-            foreach (PVEMap map1 in eliteMapList)
+            foreach (PVEMap candidate in eliteMapList)
             {
-                if (map1.mapIndex == mapIndex)
+                if (candidate.mapIndex == mapIndex)
                 {
-                    map = map1;
+                    map = candidate;
                     break;
                 }
             }

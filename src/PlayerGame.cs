@@ -72,10 +72,10 @@ public static class PlayerGame
         BSTimer.clear();
         BuffDriver.Instance.clear();
         AuraPool.clear();
-        foreach (GameObject obj in GameObject.FindObjectsOfType<GameObject>())
+        foreach (GameObject go in GameObject.FindObjectsOfType<GameObject>())
         {
-            if (obj.transform.parent == null && !sceneBeforeFight.Contains(obj))
-                GameObject.Destroy(obj);
+            if (go.transform.parent == null && !sceneBeforeFight.Contains(go))
+                GameObject.Destroy(go);
         }
         sceneBeforeFight = null;
     }
@@ -93,9 +93,9 @@ public static class PlayerGame
             anchor.stageIndex = i;
             anchor.transform.position = new Vector3(14 * i, 0, 0);
         }
-        int t = 0;
+        int towerIndex = 0;
         foreach (TowerConfig tower in level.towerList.Values)
-            placeBuilding(tower.Id, tower.towerType, new Vector3(14 * ++t - 7, 0, 3));
+            placeBuilding(tower.Id, tower.towerType, new Vector3(14 * ++towerIndex - 7, 0, 3));
         foreach (WorldBossConfig part in level.WorldBossList.Values)
         {
             if (part.part == WorldBossPart.BODY)
