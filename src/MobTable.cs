@@ -237,13 +237,13 @@ public  class MobConfig
     public int lookID { get; set; }
     public int iconID { get; set; }
     public string name { get; set; }
-    public int[] equipIDS = new int[6];
-    public float[] attribsNormal = new float[24];
+    public int[] equipIDS = new int[GlobalModelConst.PET_EQUIP_COUNT];
+    public float[] attribsNormal = new float[(int)AttributeEnum.ATTRIB_NORMAL_COUNT];
 
     /// <summary>
     /// Here the misspelling is the real field name and must be kept as it stands.
     /// </summary>
-    public float[] atrribsGrowable = new float[5];
+    public float[] atrribsGrowable = new float[(int)AttributeEnum.ATTRIB_GROWABLE_COUNT];
     public static MobConfig readMob(XmlNode node)
     {
         XmlElement parent = node as XmlElement;
@@ -259,7 +259,7 @@ public  class MobConfig
         m.evolve = XmlLoad.convertInt(parent.GetAttribute("ev"));
         m.type = XmlLoad.convertInt(parent.GetAttribute("type"));
         // Types outside 0 to 2 fall back to 0, matching MOB_TYPE_MAX of 3.
-        if (m.type >= 3 || m.type < 0)
+        if (m.type >= GlobalModelConst.MOB_TYPE_MAX || m.type < 0)
         {
             m.type = 0;
         }
@@ -284,7 +284,7 @@ public  class MobConfig
             normalLog += ", " + m.attribsNormal[i];
         }
 
-        m.attribsNormal[23] = FormulaTable.g_f_attrib_crit_rate;
+        m.attribsNormal[(int)AttributeEnum.ATTRIB_CRIT_RATE] = FormulaTable.g_f_attrib_crit_rate;
 
         for (int i = 0; i < m.atrribsGrowable.Length; i++)
         {
@@ -328,7 +328,7 @@ public  class MobConfig
     {
         // Six is the length of equipIDS and PET_EQUIP_COUNT; out-of-range slots return 0 instead
         // of throwing.
-        if (index < 0 || index >= 6)
+        if (index < 0 || index >= GlobalModelConst.PET_EQUIP_COUNT)
         {
             return 0;
         }
@@ -342,7 +342,7 @@ public  class MobConfig
 
     public static bool getEquipIdLegalOrNot(int index)
     {
-        if (index < 0 || index >= 6)
+        if (index < 0 || index >= GlobalModelConst.PET_EQUIP_COUNT)
         {
             return false;
         }

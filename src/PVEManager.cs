@@ -248,7 +248,7 @@ public class PVEManager
         NetworkMsg.getSWeepLevelReq(levelId, sweepNum, delegate (object resp, int errCode)
         {
             // A lack of sweep tickets or stamina goes on to its own branch below.
-            if (errCode != 0 && errCode != 1203 && errCode != 1202)
+            if (errCode != 0 && errCode != 1203 && errCode != Errors.LackStamina)
             {
                 Log.error("net", "tryGetSweepData(), failed,errCode: " + errCode);
                 return;
@@ -316,7 +316,7 @@ public class PVEManager
                     Log.error("net", "tryGetSweepData(), LackSweepTicket failed,errCode: " + errCode);
                     return;
                 }
-                else if (errCode == 1202)
+                else if (errCode == Errors.LackStamina)
                 {
                     Log.error("net", "tryGetSweepData(), LackStamina failed,errCode: " + errCode);
                     return;

@@ -13,7 +13,7 @@ public class PendingQueue {
     public void addQueue(Request message)
     {
         // Refresh 请求插入队列头部
-        if (message.command == 1)
+        if (message.command == MessageCommand.LoginCommand)
         {
             // Several refresh requests stack in reverse order: the newest one is sent first.
             pendingMsg.AddFirst(message);
