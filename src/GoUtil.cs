@@ -20,7 +20,7 @@ public static class GoUtil
     /// <summary>A copy of the prefab named name under parent, at its origin (a list's row).</summary>
     public static GameObject addChild(GameObject parent, GameObject prefab, string name)
     {
-        GameObject go = (GameObject)Object.Instantiate(prefab, parent.transform);
+        GameObject go = Object.Instantiate(prefab, parent.transform);
         go.name = name;
         go.transform.localPosition = Vector3.zero;
         return go;

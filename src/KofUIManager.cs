@@ -98,7 +98,7 @@ public class KofChooseheroCtr : MonoBehaviour
 
     public void LoadChooseHeroPanelModel(int heroId, int index)
     {
-        GameObject model = (GameObject)Instantiate(HeroResource.getHeroPrefeb(heroId));
+        GameObject model = Instantiate(HeroResource.getHeroPrefeb(heroId));
         model.name = heroId.ToString();
         model.transform.parent = GoUtil.child(gameObject, "Model" + index).transform;
         model.transform.localPosition = Vector3.zero;

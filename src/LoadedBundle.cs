@@ -91,7 +91,7 @@ public class LoadedBundle {
 			return cacheInstance as T;
 		}
 		if(assetBundle == null) {
-			return null as T;
+			return null;
 		}
 		T t = assetBundle.LoadAsset<T>(assetName);
 		if(t != null && assetCache) {

@@ -125,12 +125,10 @@ public  class MobTable
     /// </summary>
     public static MobConfig getMobJobIdAndEvolve(int jobID, int evolve)
     {
-        MobConfig res ;
         int mobID ;
         KeyValuePair<int, int> tmpKVp = new KeyValuePair<int, int>(jobID, evolve);
         jobMapMob.TryGetValue(tmpKVp ,out mobID);
-        res = getMobById(mobID);
-        return res;
+        return getMobById(mobID);
     }
 }
 
@@ -203,8 +201,7 @@ public  class JobDescriptionConfig
         md.place = md.place.Replace("\\n", "\n");
         md.description = md.description.Replace("\\r\\n", "\r\n");
         md.description = md.description.Replace("\\n", "\n");
-        string temp_show = parent.GetAttribute("show");
-        md.show = UIFunc.LoadConfigNewline(temp_show);
+        md.show = UIFunc.LoadConfigNewline(parent.GetAttribute("show"));
 
         return md;
     }

@@ -86,10 +86,8 @@ public class PVEManager
     }
 
     //设置玩家信息
-    public void setPlayerPVEData(Protocol.GetPVEDataResp Data)
+    public void setPlayerPVEData(Protocol.GetPVEDataResp pveInfo)
     {
-        Protocol.GetPVEDataResp pveInfo = Data;
-
         // Assigning through the property also recomputes finalNormalMap. The branches below then
         // set it again.
         finalNormalLevel = pveInfo.finalNormalLevelId;
