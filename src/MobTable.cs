@@ -125,12 +125,10 @@ public  class MobTable
     /// </summary>
     public static MobConfig getMobJobIdAndEvolve(int jobID, int evolve)
     {
-        MobConfig res ;
         int mobID ;
         KeyValuePair<int, int> tmpKVp = new KeyValuePair<int, int>(jobID, evolve);
         jobMapMob.TryGetValue(tmpKVp ,out mobID);
-        res = getMobById(mobID);
-        return res;
+        return getMobById(mobID);
     }
 }
 
@@ -203,8 +201,7 @@ public  class JobDescriptionConfig
         md.place = md.place.Replace("\\n", "\n");
         md.description = md.description.Replace("\\r\\n", "\r\n");
         md.description = md.description.Replace("\\n", "\n");
-        string temp_show = parent.GetAttribute("show");
-        md.show = UIFunc.LoadConfigNewline(temp_show);
+        md.show = UIFunc.LoadConfigNewline(parent.GetAttribute("show"));
 
         return md;
     }
@@ -237,13 +234,13 @@ public  class MobConfig
     public int lookID { get; set; }
     public int iconID { get; set; }
     public string name { get; set; }
-    public int[] equipIDS = new int[6];
-    public float[] attribsNormal = new float[24];
+    public int[] equipIDS = new int[GlobalModelConst.PET_EQUIP_COUNT];
+    public float[] attribsNormal = new float[(int)AttributeEnum.ATTRIB_NORMAL_COUNT];
 
     /// <summary>
     /// Here the misspelling is the real field name and must be kept as it stands.
     /// </summary>
-    public float[] atrribsGrowable = new float[5];
+    public float[] atrribsGrowable = new float[(int)AttributeEnum.ATTRIB_GROWABLE_COUNT];
     public static MobConfig readMob(XmlNode node)
     {
         XmlElement parent = node as XmlElement;
@@ -259,38 +256,38 @@ public  class MobConfig
         m.evolve = XmlLoad.convertInt(parent.GetAttribute("ev"));
         m.type = XmlLoad.convertInt(parent.GetAttribute("type"));
         // Types outside 0 to 2 fall back to 0, matching MOB_TYPE_MAX of 3.
-        if (m.type >= 3 || m.type < 0)
+        if (m.type >= GlobalModelConst.MOB_TYPE_MAX || m.type < 0)
         {
             m.type = 0;
         }
         m.lookID = XmlLoad.convertInt(parent.GetAttribute("look"));
         m.iconID = XmlLoad.convertInt(parent.GetAttribute("icon"));
-        string temp = string.Empty;
-        string temp2 = "equps: ";
-        string temp3 = "AttribsNormal: ";
-        string temp4 = "Growable: ";
+        string attrName = string.Empty;
+        string equipLog = "equps: ";
+        string normalLog = "AttribsNormal: ";
+        string growableLog = "Growable: ";
         for (int i = 0; i < m.equipIDS.Length; i++)
         {
-            temp = "eq" + i.ToString();
-            m.equipIDS[i] = XmlLoad.convertInt(parent.GetAttribute(temp));
-            temp2 += ", " + m.equipIDS[i];
+            attrName = "eq" + i.ToString();
+            m.equipIDS[i] = XmlLoad.convertInt(parent.GetAttribute(attrName));
+            equipLog += ", " + m.equipIDS[i];
         }
         // Only b0 to b22 are read from the config; slot 23 always takes the shared crit rate
         // below.
         for (int i = 0; i < m.attribsNormal.Length - 1; i++)
         {
-            temp = "b" + i.ToString();
-            m.attribsNormal[i] = XmlLoad.convertFloat(parent.GetAttribute(temp));
-            temp3 += ", " + m.attribsNormal[i];
+            attrName = "b" + i.ToString();
+            m.attribsNormal[i] = XmlLoad.convertFloat(parent.GetAttribute(attrName));
+            normalLog += ", " + m.attribsNormal[i];
         }
 
-        m.attribsNormal[23] = FormulaTable.g_f_attrib_crit_rate;
+        m.attribsNormal[(int)AttributeEnum.ATTRIB_CRIT_RATE] = FormulaTable.g_f_attrib_crit_rate;
 
         for (int i = 0; i < m.atrribsGrowable.Length; i++)
         {
-            temp = "g" + i.ToString();
-            m.atrribsGrowable[i] = XmlLoad.convertFloat(parent.GetAttribute(temp));
-            temp4 += ", " + m.atrribsGrowable[i];
+            attrName = "g" + i.ToString();
+            m.atrribsGrowable[i] = XmlLoad.convertFloat(parent.GetAttribute(attrName));
+            growableLog += ", " + m.atrribsGrowable[i];
         }
 
         m.rankNeed = XmlLoad.convertInt(parent.GetAttribute("rankNeed"));
@@ -309,9 +306,9 @@ public  class MobConfig
             + ", rankNeed:" + m.rankNeed + ", cost1Id:" + m.cost1Id + ", cost1Count:" + m.cost1Count + ", cost2Id:" + m.cost2Id + ", cost2Count:" + m.cost2Count
             + ", cost3Id:" + m.cost3Id + ", cost3Count:" + m.cost3Count + ", costJobId:" + m.costJobId + ", costHeroCount:" + m.costHeroCount + ", costCoin:" + m.costCoin
             + "\n");
-        Log.trace("f", temp2 + "\n");
-        Log.trace("f", temp3 + "\n");
-        Log.trace("f", temp4 + "\n");
+        Log.trace("f", equipLog + "\n");
+        Log.trace("f", normalLog + "\n");
+        Log.trace("f", growableLog + "\n");
 
         return m;
     }
@@ -328,7 +325,7 @@ public  class MobConfig
     {
         // Six is the length of equipIDS and PET_EQUIP_COUNT; out-of-range slots return 0 instead
         // of throwing.
-        if (index < 0 || index >= 6)
+        if (index < 0 || index >= GlobalModelConst.PET_EQUIP_COUNT)
         {
             return 0;
         }
@@ -342,7 +339,7 @@ public  class MobConfig
 
     public static bool getEquipIdLegalOrNot(int index)
     {
-        if (index < 0 || index >= 6)
+        if (index < 0 || index >= GlobalModelConst.PET_EQUIP_COUNT)
         {
             return false;
         }
@@ -528,14 +525,14 @@ public class ModuleUnlockTable
             if (v.condition.Length >= 2 && v.condition[0] == level && Player.getPVEManager().finalNormalLevel >= v.condition[1])
             {
                 count++;
-                string temp = Text.getText(v.desc);
+                string tip = Text.getText(v.desc);
                 if (count == 1)
                 {
-                    descs = temp;
+                    descs = tip;
                 }
                 else
                 {
-                    descs = descs + ";" + temp;
+                    descs = descs + ";" + tip;
                 }
             }
         }
