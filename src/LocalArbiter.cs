@@ -132,7 +132,7 @@ public class LocalArbiter : IArbiterPrimitive
 				// Chance to hit falls as target level rises and the effective skill level drops.
 				// For example, with params 1, 2, 0, target level 8 and addLv 0, hit = 100/10 = 10,
 				// so hitInt is 10000 and the roll never misses.
-				float hit = (100.0f / (float)(hitParam1 * ((float)targetLevel + hitParam2 - System.Math.Max(hitParam3, (float)addLv))));
+				float hit = (100.0f / (hitParam1 * ((float)targetLevel + hitParam2 - System.Math.Max(hitParam3, (float)addLv))));
 				int hitInt = (int)(hit * 1000);
 				// A non-positive hitInt skips the roll, so a zero or negative divisor never causes
 				// a miss.
@@ -196,7 +196,7 @@ public class LocalArbiter : IArbiterPrimitive
 		{
 			// The crit bonus is scaled by the net chance as well as the ratio: chance 0.3 with
 			// ratio 2.0 gives crit 0.3, so damage ×1.3.
-			crit = (float)(tmp2 - tmp1) * (float)(casterBd[(int)HeroAttribute.CriticalDamageRatio] - 1.0f);
+			crit = (tmp2 - tmp1) * (casterBd[(int)HeroAttribute.CriticalDamageRatio] - 1.0f);
 		}
 		bool isCrit = false;
 		if (crit > 0)
@@ -376,7 +376,7 @@ public class LocalArbiter : IArbiterPrimitive
 			// 被击回怒
 
 			int rage = (int)(0.5f + (FormulaTable.g_fPetSkillGenRage[(int)SkillGenRageType.SkillHurtAdd] *
-				100.0f * (float)damage / (float)(targetBd[(int)HeroAttribute.Health])));
+				100.0f * (float)damage / targetBd[(int)HeroAttribute.Health]));
 			IAttacker attacker = target as IAttacker;
 			if (attacker != null)
 			{

@@ -103,7 +103,7 @@ public class UnitSpawner
     /// </summary>
     public static ICharacter createChar(HeroData heroData, CampEnum camp, bool withAi)
     {
-        GameObject prefeb = HeroResource.getHeroPrefeb((int)heroData.getJobId());
+        GameObject prefeb = HeroResource.getHeroPrefeb(heroData.getJobId());
         GameObject gameObj = Spawner.Spawn(prefeb);
         UnityUtil.SetLayerRecursively(gameObj, 9);
         LogicCharacter chara = gameObj.AddComponent<LogicCharacter>();
