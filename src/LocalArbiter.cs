@@ -316,8 +316,6 @@ public class LocalArbiter : IArbiterPrimitive
 			}
 		}
 
-		SkillPerform skillperform = act.skillPerform;
-
 		return abChain;
 	}
 
@@ -422,8 +420,7 @@ public class LocalArbiter : IArbiterPrimitive
 			  break;
 		}
 
-        ArbitrationChain chain = makeHealing(cure, target, caster, act.action);
-        return chain;
+        return makeHealing(cure, target, caster, act.action);
     }
 
     public ArbitrationChain makeHealing(int cure, ITarget target, IAttacker caster, ISkillAct act)

@@ -36,31 +36,30 @@ class SkillConfigLoad
     /// <returns></returns>
     private static SkillConfig readSkill(XmlElement skill)
     {
-        XmlElement skill_element = skill;
         SkillConfig skillconfig = new SkillConfig();
-        skillconfig.Id = XmlLoad.convertInt(skill_element.GetAttribute("id"));
-        skillconfig.targetConfig = readTargetConfig(skill_element);
-        skillconfig.distance = XmlLoad.convertFloat(skill_element.GetAttribute("dis"));
-        skillconfig.duration = XmlLoad.convertInt(skill_element.GetAttribute("dur"));
-        skillconfig.cdMillisecond = XmlLoad.convertInt(skill_element.GetAttribute("cd"));
-        skillconfig.chantTime = XmlLoad.convertInt(skill_element.GetAttribute("chant"));
-        skillconfig.attackSpeed = XmlLoad.convertFloat(skill_element.GetAttribute("speed"));
+        skillconfig.Id = XmlLoad.convertInt(skill.GetAttribute("id"));
+        skillconfig.targetConfig = readTargetConfig(skill);
+        skillconfig.distance = XmlLoad.convertFloat(skill.GetAttribute("dis"));
+        skillconfig.duration = XmlLoad.convertInt(skill.GetAttribute("dur"));
+        skillconfig.cdMillisecond = XmlLoad.convertInt(skill.GetAttribute("cd"));
+        skillconfig.chantTime = XmlLoad.convertInt(skill.GetAttribute("chant"));
+        skillconfig.attackSpeed = XmlLoad.convertFloat(skill.GetAttribute("speed"));
 		skillconfig.levelProperty = readLevelProperty(skill);
 		// passive comes back as an empty list, not null, when the skill has no passiveAdd.
 		skillconfig.passive = readLevelPassive(skill);
-        skillconfig.passiveFlag = XmlLoad.convertBool(skill_element.GetAttribute("passive"));
-        skillconfig.iconId = XmlLoad.convertInt(skill_element.GetAttribute("icon"));
+        skillconfig.passiveFlag = XmlLoad.convertBool(skill.GetAttribute("passive"));
+        skillconfig.iconId = XmlLoad.convertInt(skill.GetAttribute("icon"));
         // targetNeed keeps its default unless need is present.
-        if(!String.IsNullOrEmpty(skill_element.GetAttribute("need")))
+        if(!String.IsNullOrEmpty(skill.GetAttribute("need")))
         {
-            skillconfig.targetNeed = (TargetCampEnum)XmlLoad.convertInt(skill_element.GetAttribute("need"));
+            skillconfig.targetNeed = (TargetCampEnum)XmlLoad.convertInt(skill.GetAttribute("need"));
         }
-        if (!String.IsNullOrEmpty(skill_element.GetAttribute("input")))
+        if (!String.IsNullOrEmpty(skill.GetAttribute("input")))
         {
             // The first field is the input type and the second is a one-letter parameter: c
             // caster, t target, d crowd. Any other letter, or no second field, leaves inputParam
             // null. For fields 2 and t the type is 2 and the parameter is Target.
-            String[] inputs = XmlLoad.convertStringArray(skill_element.GetAttribute("input"));
+            String[] inputs = XmlLoad.convertStringArray(skill.GetAttribute("input"));
             SkillInputConfig inputSet = new SkillInputConfig();
             if (inputs.Length >= 1)
             {

@@ -370,12 +370,11 @@ public class SkillPerform : MonoBehaviour
 
 	public void pushFeed(PrimitiveType feedAct,string aId,params object[] feedParam)
 	{
-        LinkedList<FeedAct> cache = feedCache;
         FeedAct feed = new FeedAct();
         feed.feedPrimitive = feedAct;
         feed.actId = aId;
         feed.paramArray = feedParam;
-        cache.AddLast(feed);
+        feedCache.AddLast(feed);
     }
 
 	/// <summary>

@@ -517,15 +517,13 @@ public class Team : ITeam
         // The cross product's sign picks which side of the scene's viewing direction the team
         // faces, turning it 60 degrees toward that side.
         var angle =  180 + playerFacingAngle + (Vector3.Dot(Vector3.up, Vector3.Cross(playerFacingDir, facing)) < 0 ? -1 : 1) * 60;
-        Quaternion quatian = Quaternion.Euler(0, angle, 0);
-        return quatian;
+        return Quaternion.Euler(0, angle, 0);
     }
 
     public Quaternion teamQuaternion()
     {
         float angle = BSCommon.AngleAroundAxis(Vector3.forward, facing, Vector3.up);
-        Quaternion quatian = Quaternion.Euler(0, angle, 0);
-        return quatian;
+        return Quaternion.Euler(0, angle, 0);
     }
 
     /// <summary>
