@@ -601,7 +601,7 @@ public class Team : ITeam
     {
         setTeamLeader(teamHero);
         makePosition();
-        GameEvent.pulishGameEvent(23);
+        GameEvent.pulishGameEvent((int)GameEventType.TeamLeaderChange);
         if(onTeamleaderChange != null)
         {
             onTeamleaderChange();
