@@ -83,7 +83,7 @@ public class LocalArbiter : IArbiterPrimitive
             return ArbitrationChain.createNew();
         }
         HeroBattleData targetBd = target.getBattleData();
-        ActConfig param = act.getConfig();
+        ActConfig config = act.getConfig();
         HeroBattleData casterBd = caster.getBattleData();
         if (target.isTrivialTarget())
         {
@@ -97,8 +97,8 @@ public class LocalArbiter : IArbiterPrimitive
         int targetLevel = targetBd.getLevel();
 
 		SkillData data = new SkillData(casterBd, act.skillConfig, skillLevel);
-		float param1 = XmlLoad.convertFloat(param.actParam[0]);
-		float param2 = XmlLoad.convertFloat(param.actParam[1]);
+		float flatDamage = XmlLoad.convertFloat(config.actParam[0]);
+		float attackPercent = XmlLoad.convertFloat(config.actParam[1]);
 		ICharacter targetChar = target as ICharacter;
 		/// 免疫
 		if (targetBd.hasAttribute((int)HeroAttribute.Invincible))
@@ -164,20 +164,20 @@ public class LocalArbiter : IArbiterPrimitive
 		float defense = targetBd[(int)HeroAttribute.PhysicalDefense];
 		float penetrateRate = casterBd[(int)HeroAttribute.PenetrateRate];
 		float penetrate = casterBd[(int)HeroAttribute.PhysicalPenetrate];
-		float returnValue = casterBd[(int)HeroAttribute.PhysicalAttackPower];
+		float attackDamage = casterBd[(int)HeroAttribute.PhysicalAttackPower];
 		if (act.ActType == ActEnum.AttackMagic)
 		{
 			defense = targetBd[(int)HeroAttribute.MagicDefense];
 			penetrateRate = casterBd[(int)HeroAttribute.MagicPenetrateRate];
 			penetrate = casterBd[(int)HeroAttribute.MagicPenetrate];
-			returnValue = casterBd[(int)HeroAttribute.MagicAttackPower];
+			attackDamage = casterBd[(int)HeroAttribute.MagicAttackPower];
 		}
-		returnValue = (int)(returnValue * param2 / 100.0f);
+		attackDamage = (int)(attackDamage * attackPercent / 100.0f);
 		// Defense adds to the divisor, never below 1. For example, defense 200 with (globalTA -
 		// penetrateRate) = 1 and no flat penetrate gives a factor of 3, a third of the base.
 		float defenseFactor = System.Math.Max((defense * (globalTA - penetrateRate) - penetrate * globalMA) / 100.0f, 0.0f) + 1.0f;
-		returnValue = (int)(returnValue * globalPA / defenseFactor);
-		returnValue += (int)data.getAttackCure(target, param1);
+		attackDamage = (int)(attackDamage * globalPA / defenseFactor);
+		attackDamage += (int)data.getAttackCure(target, flatDamage);
 
 		/// 暴击概率
 		float part = (1.0f - targetBd[(int)HeroAttribute.DamageReduction]) * (1.0f - targetBd[(int)HeroAttribute.DamagePhysicalReduction]);
@@ -187,16 +187,16 @@ public class LocalArbiter : IArbiterPrimitive
 		}
 
 		float crit = 0.0f;
-		float tmp2 = casterBd[(int)HeroAttribute.CriticalDamageChance];
-		float tmp1 = targetBd[(int)HeroAttribute.CriticalDamageReduceChance];
+		float critChance = casterBd[(int)HeroAttribute.CriticalDamageChance];
+		float critResist = targetBd[(int)HeroAttribute.CriticalDamageReduceChance];
 		// Crit chance is caster chance minus target resistance; when that is zero or less, no crit
 		// occurs.
-		int critInt = (int)((tmp2 - tmp1) * 1000);
+		int critInt = (int)((critChance - critResist) * 1000);
 		if (critInt > 0 && BSRandom.random(1000) < critInt)
 		{
 			// The crit bonus is scaled by the net chance as well as the ratio: chance 0.3 with
 			// ratio 2.0 gives crit 0.3, so damage ×1.3.
-			crit = (tmp2 - tmp1) * (casterBd[(int)HeroAttribute.CriticalDamageRatio] - 1.0f);
+			crit = (critChance - critResist) * (casterBd[(int)HeroAttribute.CriticalDamageRatio] - 1.0f);
 		}
 		bool isCrit = false;
 		if (crit > 0)
@@ -234,17 +234,17 @@ public class LocalArbiter : IArbiterPrimitive
 
 		ArbitrationChain abChain = ArbitrationChain.createNew();
 		// Damage after all factors never drops below 1 before shields.
-		int damage2 = (int)(returnValue * part * addtion < 1 ? 1 : returnValue * part * addtion);
+		int damage = (int)(attackDamage * part * addtion < 1 ? 1 : attackDamage * part * addtion);
 
 		int shieldReduction = (int)(targetBd[(int)HeroAttribute.DamageShield]);
 		if (shieldReduction > 0)
 		{
 			// The shield soaks up to its full value and is drained by what it took; full
 			// absorption ends the action with no rage, leech or reflect.
-			int toReduc = shieldReduction < damage2 ? shieldReduction : damage2;
+			int toReduc = shieldReduction < damage ? shieldReduction : damage;
 			targetBd.addAttribute((int)HeroAttribute.DamageShield, -toReduc);
-			damage2 -= toReduc;
-			if (damage2 == 0)
+			damage -= toReduc;
+			if (damage == 0)
 			{
 				return abChain.add(ArbitrateResult.Absorb, target, toReduc);
 			}
@@ -257,9 +257,9 @@ public class LocalArbiter : IArbiterPrimitive
 		// Read before makeDamage so that reflection is capped by the value before this hit.
 		int maxDamage = (int)targetBd[(int)HeroAttribute.TotalDamage];
 
-		makeDamage(damage2, caster, target, act.action, isCrit, false, triggerElement, abChain);
+		makeDamage(damage, caster, target, act.action, isCrit, false, triggerElement, abChain);
 
-		if (damage2 > 0)
+		if (damage > 0)
 		{
 			float reduceHP = casterBd[(int)HeroAttribute.AttackReduceCureRatio];
 			if (act.ActType == ActEnum.AttackMagic)
@@ -269,7 +269,7 @@ public class LocalArbiter : IArbiterPrimitive
 			if (reduceHP > 0)
 			{
 				// Leech is capped at the caster's Health attribute value.
-				int reduce = (int)(+damage2 * reduceHP);
+				int reduce = (int)(+damage * reduceHP);
 				if (reduce > casterBd[(int)HeroAttribute.Health])
 				{
 					reduce = (int)casterBd[(int)HeroAttribute.Health];
@@ -283,12 +283,12 @@ public class LocalArbiter : IArbiterPrimitive
 		}
 
 		float reflectRate = targetBd[(int)HeroAttribute.DamageReflectRate];
-		if (damage2 > 0 && reflectRate > 0.0f)
+		if (damage > 0 && reflectRate > 0.0f)
 		{
-			int reflectDamage = System.Math.Min(maxDamage, damage2);
+			int reflectDamage = System.Math.Min(maxDamage, damage);
 			// DamageReflectRate is a percent: rate 20 on 150 damage reflects 30.
-			int reflectDamage2 = (int)(reflectDamage * reflectRate / 100.0f);
-			if (reflectDamage2 <= 0)
+			int reflectedDamage = (int)(reflectDamage * reflectRate / 100.0f);
+			if (reflectedDamage <= 0)
 			{
 				return abChain;
 			}
@@ -312,7 +312,7 @@ public class LocalArbiter : IArbiterPrimitive
 			IAttacker attacker = target as IAttacker;
 			if (attacker != null)
 			{
-				makeDamage(reflectDamage2, attacker, caster, null, false, true, ElementType.None, abChain);
+				makeDamage(reflectedDamage, attacker, caster, null, false, true, ElementType.None, abChain);
 			}
 		}
 
@@ -391,7 +391,7 @@ public class LocalArbiter : IArbiterPrimitive
 	public ArbitrationChain calcHeal(IAttacker caster, ITarget target, ActPerform act, SkillColumn skillColumn)
 	{
 		HeroBattleData targetBd = target.getBattleData();
-		ActConfig param = act.getConfig();
+		ActConfig config = act.getConfig();
 		HeroBattleData casterBd = caster.getBattleData();
 
 		int skillLevel = casterBd.getSkillLevel(skillColumn);
@@ -399,10 +399,10 @@ public class LocalArbiter : IArbiterPrimitive
 		int targetLevel = targetBd.getLevel();
 		SkillData data = new SkillData(casterBd, act.skillConfig, skillLevel);
 
-		float param1 = XmlLoad.convertFloat(param.actParam[0]);
-		float param2 = XmlLoad.convertFloat(param.actParam[1]);
-		float type = XmlLoad.convertFloat(param.actParam[2]);
-		float ratio = XmlLoad.convertFloat(param.actParam[3]);
+		float baseValue = XmlLoad.convertFloat(config.actParam[0]);
+		float levelStep = XmlLoad.convertFloat(config.actParam[1]);
+		float type = XmlLoad.convertFloat(config.actParam[2]);
+		float ratio = XmlLoad.convertFloat(config.actParam[3]);
 
 		float casterMagicPower = casterBd[(int)HeroAttribute.MagicAttackPower];
 		int cure = (int)(ratio * casterBd[(int)HeroAttribute.MagicAttackPower] / 100.0f);
@@ -410,13 +410,13 @@ public class LocalArbiter : IArbiterPrimitive
 		switch ((int)type)
 		{
 			case 0:
-			  cure += (int)(param1 + param2 * skillLevel);
+			  cure += (int)(baseValue + levelStep * skillLevel);
 			  break;
 			case 1:
-			  cure += (int)(casterMagicPower * (param1 / 100.0f + param2 / 100.0f * skillLevel));
+			  cure += (int)(casterMagicPower * (baseValue / 100.0f + levelStep / 100.0f * skillLevel));
 			  break;
 			case 2:
-			  cure += (int)(target.getMaxHealth() * (param1 / 100.0f + param2 / 100.0f * skillLevel));
+			  cure += (int)(target.getMaxHealth() * (baseValue / 100.0f + levelStep / 100.0f * skillLevel));
 			  break;
 		}
 

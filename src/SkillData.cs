@@ -18,10 +18,10 @@ public class SkillData
 	/// Flat damage an attack act adds: its base (actParam[0]) plus the skill's levelAttack per
 	/// level, as SkillConfig.skillpassivedata counts it.
 	/// </summary>
-	public float getAttackCure(ITarget target, float param1)
+	public float getAttackCure(ITarget target, float flatDamage)
 	{
 		if (config == null || config.levelProperty == null)
-			return param1;
-		return config.levelProperty.levelAttack * skillLevel + param1;
+			return flatDamage;
+		return config.levelProperty.levelAttack * skillLevel + flatDamage;
 	}
 }
