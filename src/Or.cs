@@ -17,14 +17,14 @@ public class Or : BehaviorNode, IBtCondition
     /// </summary>
     public override BTCode Behave()
     {
-        IBtNode[] bs = children;
-        int cnt = bs.Length;
-        for (int i = 0; i < cnt; ++i)
+        IBtNode[] behaviors = children;
+        int count = behaviors.Length;
+        for (int i = 0; i < count; ++i)
         {
-            IBtNode b = bs[i];
+            IBtNode behavior = behaviors[i];
             try
             {
-                BTCode result = b.Behave();
+                BTCode result = behavior.Behave();
                 if (result == BTCode.Success)
                 {
                     return BTCode.Success;

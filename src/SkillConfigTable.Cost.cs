@@ -22,7 +22,7 @@ internal class SkillUpCostTable
                 continue;
             }
 
-            int i = XmlLoad.convertInt(element.GetAttribute("lv"));
+            int lv = XmlLoad.convertInt(element.GetAttribute("lv"));
             int coin = XmlLoad.convertInt(element.GetAttribute("v"));
             int stoneId = XmlLoad.convertInt(element.GetAttribute("stoneId"));
             int stoneCount = XmlLoad.convertInt(element.GetAttribute("stoneCount"));
@@ -34,33 +34,33 @@ internal class SkillUpCostTable
 
             // The four job cost arrays are stored in job order 0 to 3, so index i of
             // skillCostItem2_Id holds jobCost i.
-            List<int[]> skillIDs = new List<int[]>();
-            skillIDs.Add(jobCost0);
-            skillIDs.Add(jobCost1);
-            skillIDs.Add(jobCost2);
-            skillIDs.Add(jobCost3);
+            List<int[]> jobCosts = new List<int[]>();
+            jobCosts.Add(jobCost0);
+            jobCosts.Add(jobCost1);
+            jobCosts.Add(jobCost2);
+            jobCosts.Add(jobCost3);
 
 
             int skillCostItem2_Num = XmlLoad.convertInt(element.GetAttribute("costCount"));
 
-            Log.trace("SkillUpCostTable", "\n i: " + i + ", coin: " + coin + ", stoneId: " + stoneId + ", stoneCount: "
-                    + stoneCount+ ",skillCostItem2_List:" +skillIDs+ ",skillCostItem2_Num:"
+            Log.trace("SkillUpCostTable", "\n i: " + lv + ", coin: " + coin + ", stoneId: " + stoneId + ", stoneCount: "
+                    + stoneCount+ ",skillCostItem2_List:" +jobCosts+ ",skillCostItem2_Num:"
                     + skillCostItem2_Num);
 
-            SkillUpCost combine = new SkillUpCost(coin, stoneId, stoneCount, skillIDs, skillCostItem2_Num);
-            skillLevelCostTable.Add(i, combine);
+            SkillUpCost cost = new SkillUpCost(coin, stoneId, stoneCount, jobCosts, skillCostItem2_Num);
+            skillLevelCostTable.Add(lv, cost);
         }
     }
 
     /// <summary>
     /// Returns null for a level with no row, such as one past the last level in the table.
     /// </summary>
-    public static SkillUpCost getCombineByLv(int lv)
+    public static SkillUpCost getCostByLv(int lv)
     {
-        SkillUpCost combine;
-        if (skillLevelCostTable.TryGetValue(lv, out combine))
+        SkillUpCost cost;
+        if (skillLevelCostTable.TryGetValue(lv, out cost))
         {
-            return combine;
+            return cost;
         }
         else
         {

@@ -368,11 +368,11 @@ public class SkillPerform : MonoBehaviour
 		}
 	}
 
-	public void pushFeed(PrimitiveType feedAct,string aId,params object[] feedParam)
+	public void pushFeed(PrimitiveType type,string actId,params object[] feedParam)
 	{
         FeedAct feed = new FeedAct();
-        feed.feedPrimitive = feedAct;
-        feed.actId = aId;
+        feed.feedPrimitive = type;
+        feed.actId = actId;
         feed.paramArray = feedParam;
         feedCache.AddLast(feed);
     }

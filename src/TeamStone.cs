@@ -20,11 +20,11 @@ public class TeamStone : MonoBehaviour
 
     public static TeamStone create(Vector3 teamOrigin)
     {
-        var obj = Spawner.createEmpty(teamOrigin,Quaternion.Euler(0,0,0));
+        var go = Spawner.createEmpty(teamOrigin,Quaternion.Euler(0,0,0));
         // AddComponent runs Awake at once on an active object, so the nav agent exists when create
         // returns.
-        TeamStone stone = obj.AddComponent<TeamStone>();
-        obj.name = "TeamStone";
+        TeamStone stone = go.AddComponent<TeamStone>();
+        go.name = "TeamStone";
         return stone;
     }
 

@@ -37,12 +37,12 @@ public class TeamToken
         teamHeros = heros;
         tokenPosition = 0;
         //初始化英雄，添加侦听
-        foreach (var item in heros)
+        foreach (var member in heros)
         {
             // Heroes already dead at setup get no listeners.
-            if (item.Alive)
+            if (member.Alive)
             {
-                ICharacter hero = item.HeroLogic;
+                ICharacter hero = member.HeroLogic;
                 // hero is declared inside the loop, so each closure keeps its own hero.
                 hero.OnCastSkill += (target, skill) => {
                     if (skill == SkillColumn.SkillUltimate)
@@ -60,11 +60,11 @@ public class TeamToken
             // Rebuilds the rotation in job-list order. Heroes with an unlisted job drop out, and a
             // hero matching two ids appears twice.
             List<TeamMember> jobHeroList = new List<TeamMember>();
-            foreach (var item in jobList)
+            foreach (var jobId in jobList)
             {
                 foreach (var hero in heros)
                 {
-                    if(hero.HeroData.getJobId()==item)
+                    if(hero.HeroData.getJobId()==jobId)
                     {
                         jobHeroList.Add(hero);
                     }

@@ -313,12 +313,12 @@ public class UnitSpawner
 
     public static ICage createCage(Building cage, CageConfig config)
     {
-        LogicCage patrolCage = cage.gameObject.AddComponent<LogicCage>();
-        patrolCage.camp = cage.camp;
-        patrolCage.setCageConfig(config);
+        LogicCage logicCage = cage.gameObject.AddComponent<LogicCage>();
+        logicCage.camp = cage.camp;
+        logicCage.setCageConfig(config);
 
-        sceneUnits.addCage(patrolCage);
-        return patrolCage;
+        sceneUnits.addCage(logicCage);
+        return logicCage;
     }
     public static List<ICage> getCages()
     {
