@@ -474,22 +474,22 @@ public class LocalArbiter : IArbiterPrimitive
 		int group = buff.getBuffGroup();
 		int grouppattern = buff.getBuffGroupPattern();
 		int valueType = buff.getEnum();
-		float value2 = 0.0f;
+		float scaledValue = 0.0f;
 		switch (valueType)
 		{
 			case 0:
-			  value2 = value + levelvalue * level;
+			  scaledValue = value + levelvalue * level;
 			  break;
 			case 1:
 			  // Types 1 and 2 both read the value as a percent.
-			  value2 = value / 100.0f + levelvalue * level / 100.0f;
+			  scaledValue = value / 100.0f + levelvalue * level / 100.0f;
 			  break;
 			case 2:
-			  value2 = value / 100.0f + levelvalue * level / 100.0f;
+			  scaledValue = value / 100.0f + levelvalue * level / 100.0f;
 			  break;
 		}
 
-		return ArbitrationChain.createNew().add(ArbitrateResult.AddBuff, target, nextOverTimeId++, attribute, value2);
+		return ArbitrationChain.createNew().add(ArbitrateResult.AddBuff, target, nextOverTimeId++, attribute, scaledValue);
 	}
 
 	public ArbitrationChain calcHot(IAttacker caster, ITarget target, ISkillAct act, SkillColumn skillColumn)
@@ -517,22 +517,22 @@ public class LocalArbiter : IArbiterPrimitive
 		int group = buff.getBuffGroup();
 		int grouppattern = buff.getBuffGroupPattern();
 		int valueType = buff.getEnum();
-		float value2 = 0.0f;
+		float scaledValue = 0.0f;
 		switch (valueType)
 		{
 			case 0:
-			  value2 = value + levelvalue * level;
+			  scaledValue = value + levelvalue * level;
 			  break;
 			case 1:
-			  value2 = value / 100.0f + levelvalue * level / 100.0f;
+			  scaledValue = value / 100.0f + levelvalue * level / 100.0f;
 			  break;
 			case 2:
 			  // Type 2 is a share of the target's max health, fixed when the effect is applied.
-			  value2 = (int)(target.getMaxHealth() * (value / 100.0f + levelvalue / 100.0f * level));
+			  scaledValue = (int)(target.getMaxHealth() * (value / 100.0f + levelvalue / 100.0f * level));
 			  break;
 		}
 
-		return ArbitrationChain.createNew().add(ArbitrateResult.AddHot, target, nextOverTimeId++, value2);
+		return ArbitrationChain.createNew().add(ArbitrateResult.AddHot, target, nextOverTimeId++, scaledValue);
 	}
 	public ArbitrationChain calcDot(IAttacker caster, ITarget target, ISkillAct act, SkillColumn skillColumn)
 	{
@@ -557,20 +557,20 @@ public class LocalArbiter : IArbiterPrimitive
 		float levelvalue = buff.getLevelValue();
 		int delaytime = buff.getBuffDelayTime();
 		int valueType = buff.getEnum();
-		float value2 = 0.0f;
+		float scaledValue = 0.0f;
 		switch (valueType)
 		{
 			case 0:
-			  value2 = value + levelvalue * level;
+			  scaledValue = value + levelvalue * level;
 			  break;
 			case 1:
-			  value2 = value / 100.0f + levelvalue * level / 100.0f;
+			  scaledValue = value / 100.0f + levelvalue * level / 100.0f;
 			  break;
 			case 2:
-			  value2 = (int)(target.getMaxHealth() * (value / 100.0f + levelvalue / 100.0f * level));
+			  scaledValue = (int)(target.getMaxHealth() * (value / 100.0f + levelvalue / 100.0f * level));
 			  break;
 		}
-		return ArbitrationChain.createNew().add(ArbitrateResult.AddDot, target, nextOverTimeId++, value2);
+		return ArbitrationChain.createNew().add(ArbitrateResult.AddDot, target, nextOverTimeId++, scaledValue);
 	}
 
 }
