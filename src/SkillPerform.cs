@@ -368,14 +368,13 @@ public class SkillPerform : MonoBehaviour
 		}
 	}
 
-	public void pushFeed(PrimitiveType feedAct,string aId,params object[] feedParam)
+	public void pushFeed(PrimitiveType type,string actId,params object[] feedParam)
 	{
-        LinkedList<FeedAct> cache = feedCache;
         FeedAct feed = new FeedAct();
-        feed.feedPrimitive = feedAct;
-        feed.actId = aId;
+        feed.feedPrimitive = type;
+        feed.actId = actId;
         feed.paramArray = feedParam;
-        cache.AddLast(feed);
+        feedCache.AddLast(feed);
     }
 
 	/// <summary>

@@ -103,7 +103,7 @@ public class UnitSpawner
     /// </summary>
     public static ICharacter createChar(HeroData heroData, CampEnum camp, bool withAi)
     {
-        GameObject prefeb = HeroResource.getHeroPrefeb((int)heroData.getJobId());
+        GameObject prefeb = HeroResource.getHeroPrefeb(heroData.getJobId());
         GameObject gameObj = Spawner.Spawn(prefeb);
         UnityUtil.SetLayerRecursively(gameObj, 9);
         LogicCharacter chara = gameObj.AddComponent<LogicCharacter>();
@@ -313,12 +313,12 @@ public class UnitSpawner
 
     public static ICage createCage(Building cage, CageConfig config)
     {
-        LogicCage patrolCage = cage.gameObject.AddComponent<LogicCage>();
-        patrolCage.camp = cage.camp;
-        patrolCage.setCageConfig(config);
+        LogicCage logicCage = cage.gameObject.AddComponent<LogicCage>();
+        logicCage.camp = cage.camp;
+        logicCage.setCageConfig(config);
 
-        sceneUnits.addCage(patrolCage);
-        return patrolCage;
+        sceneUnits.addCage(logicCage);
+        return logicCage;
     }
     public static List<ICage> getCages()
     {
