@@ -106,7 +106,7 @@ public class CameraDrag
         UnityEngine.Ray ray = new UnityEngine.Ray(defaultCamera.position, defaultCamera.rotation * UnityEngine.Vector3.forward);
         // Plane distance is negated so the plane sits at height lengthUnit(2) + offsetTarget.y
         // above the origin.
-        UnityEngine.Plane plane = new UnityEngine.Plane(UnityEngine.Vector3.up, -(SceneConst.lengthUnit((float)2f) + offsetTarget.y));
+        UnityEngine.Plane plane = new UnityEngine.Plane(UnityEngine.Vector3.up, -(SceneConst.lengthUnit(2f) + offsetTarget.y));
         UnityEngine.Vector3 position = BSCommon.PlaneRayIntersection(plane, ray);
         UnityEngine.Vector3 offset = defaultCamera.position - position;
         UnityEngine.Vector3 hAxis = UnityEngine.Vector3.Cross(offset, UnityEngine.Vector3.up);
@@ -135,7 +135,7 @@ public class CameraDrag
     {
         CameraPosition cameraP = CameraPosition.getCurrentMain();
         UnityEngine.Ray ray = new UnityEngine.Ray(cameraP.position, UnityEngine.Camera.main.transform.forward);
-        UnityEngine.Plane plane = new UnityEngine.Plane(UnityEngine.Vector3.up, (SceneConst.lengthUnit((float)-2f) - offsetTarget.y));
+        UnityEngine.Plane plane = new UnityEngine.Plane(UnityEngine.Vector3.up, (SceneConst.lengthUnit(-2f) - offsetTarget.y));
         UnityEngine.Vector3 position = BSCommon.PlaneRayIntersection(plane, ray);
         UnityEngine.Vector3 zoffset = cameraP.position - position;
         // Divides by cameraZoom, so a zoom of 0 gives an infinite position.
@@ -219,8 +219,7 @@ public class LoadingTipConfig
 
     public static string getDurable(int level)
     {
-        string res = string.Empty;
-        return res;
+        return string.Empty;
     }
 
     /// <summary>
