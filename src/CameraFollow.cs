@@ -183,8 +183,6 @@ class CameraFollow : MonoBehaviour
 				changeElapse = changeProcessTime;
 				changing = false;
 			}
-			Vector3 cpos = target.position + finalCameraOffset.offset;
-			
 			// The end pose is recomputed every frame, so a moving target is tracked while the ease
 			// runs.
 			// A change of no duration lands on the end pose at once.

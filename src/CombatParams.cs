@@ -82,19 +82,14 @@ class CombatParams
         fightParam.min = XmlLoad.convertFloat(ele.GetAttribute("finaloutcome_min"));
 
         string attributeTypeName = string.Empty;
-        // infoStr is built but never logged or returned.
-        string infoStr = node.Name + ": ";
 
         fightParam.fightParam[0] = XmlLoad.convertInt(ele.GetAttribute("base"));
-        infoStr += ", " + fightParam.fightParam[0];
 
         for (int i = 1; i < fightParam.fightParam.Length; i++)
         {
             attributeTypeName = "C" + i;
             fightParam.fightParam[i] = XmlLoad.convertFloat(ele.GetAttribute(attributeTypeName));
-            infoStr += ", " + fightParam.fightParam[i];
         }
-        infoStr += ", min: " + fightParam.min + ", max: " + fightParam.max;
 
         return fightParam;
     }
@@ -130,7 +125,6 @@ class CombatParams
         attrib.attribType = XmlLoad.convertInt(ele.GetAttribute("type_id"));
 
         string attributeTypeName = string.Empty;
-        string infoStr = node.Name + ": ";
 
         // Reads a0 to a23 into the 24 slots; missing attributes are passed to XmlLoad.convertFloat
         // as empty strings.
@@ -138,7 +132,6 @@ class CombatParams
         {
             attributeTypeName = "a" + i;
             attrib.combatAttrbsNormal[i] = XmlLoad.convertFloat(ele.GetAttribute(attributeTypeName));
-            infoStr += ", " + attrib.combatAttrbsNormal[i];
         }
 
         return attrib;

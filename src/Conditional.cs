@@ -29,7 +29,6 @@ public class Conditional : BehaviorNode,IBtCondition
     /// </summary>
     public override BTCode Behave()
     {
-        bool v = true;
         try
         {
             bool result = criteria();
@@ -39,7 +38,7 @@ public class Conditional : BehaviorNode,IBtCondition
                 traceResult(false);
                 return ReturnCode;
             }
-            else if (result == v)
+            else if (result)
             {
                 traceResult(true);
                 this.ReturnCode = BTCode.Success;
