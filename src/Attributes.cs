@@ -8,15 +8,14 @@ using UnityEngine;
 /// </summary>
 public class Attributes : ICloneable
 {
-    public float[] attrbs = new float[33];
+    public float[] attrbs = new float[(int)AttributeEnum.ATTRIB_COUNT];
 
     public Attributes() { }
 
     public object Clone()
     {
         Attributes obj = new Attributes();
-        // The bound is hardcoded to 33 and must change together with the array size.
-        for (int i = 0; i < 33; i++)
+        for (int i = 0; i < (int)AttributeEnum.ATTRIB_COUNT; i++)
             obj.attrbs[i] = this.attrbs[i];
         return obj;
     }

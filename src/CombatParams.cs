@@ -43,7 +43,7 @@ class CombatParams
     {
         // Only flags 1 through 7 are looked up; anything else returns null, and a missing id also
         // returns null.
-        if((int)flag < 1 || (int)flag >= 8)
+        if((int)flag < 1 || (int)flag >= (int)FIGHTPARDATA_FLAG.FIGHTPARDATA_FLAG_COUNT)
             {
                 return null;
             }
