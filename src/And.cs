@@ -18,15 +18,15 @@ public class And : BehaviorNode, IBtCondition
     /// </summary>
     public override BTCode Behave()
     {
-        IBtNode[] bs = children;
-        int cnt = bs.Length;
+        IBtNode[] nodes = children;
+        int cnt = nodes.Length;
 
         for (int i = 0; i < cnt; ++i)
         {
-            IBtNode b = bs[i];
+            IBtNode node = nodes[i];
             try
             {
-                BTCode result = b.Behave();
+                BTCode result = node.Behave();
                 if (result != BTCode.Success)
                 {
                     return BTCode.Failure;

@@ -14,9 +14,9 @@ public class Attributes : ICloneable
 
     public object Clone()
     {
-        Attributes obj = new Attributes();
+        Attributes copy = new Attributes();
         for (int i = 0; i < (int)AttributeEnum.ATTRIB_COUNT; i++)
-            obj.attrbs[i] = this.attrbs[i];
-        return obj;
+            copy.attrbs[i] = this.attrbs[i];
+        return copy;
     }
 }

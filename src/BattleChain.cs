@@ -111,20 +111,20 @@ public class BattleChain
     /// </summary>
     private static bool checkBattle()
     {
-        bool team1 = false,
-            team2 = false;
+        bool hasRed = false,
+            hasBlue = false;
         foreach (ITarget target in targetChain)
         {
             if (target.camp == CampEnum.CampBlue)
             {
-                team2 = true;
+                hasBlue = true;
             }
             if (target.camp == CampEnum.CampRed)
             {
-                team1 = true;
+                hasRed = true;
             }
         }
-        return team1 && team2;
+        return hasRed && hasBlue;
     }
 
     public static bool isBattle()

@@ -14,28 +14,28 @@ public class BuffPool
     /// Replaces a buff with the same caster, skill and attribute; within a group, MAX keeps the
     /// larger value, NEW keeps the existing one and drops the new one, APPEND replaces.
     /// </summary>
-    public void addBuff(IBuff bp)
+    public void addBuff(IBuff newBuff)
     {
         IBuff existBuff = null;
 
         // Hooked before the group checks, so it is attached even if the buff is rejected.
-        bp.OnFinish += delegate()
+        newBuff.OnFinish += delegate()
             {
-                removeBuff(bp);
+                removeBuff(newBuff);
             };
         
         foreach(IBuff buff in pool)
         {
-			if (buff.caster == bp.caster && buff.skillId == bp.skillId && buff.buffAttribute == bp.buffAttribute)
+			if (buff.caster == newBuff.caster && buff.skillId == newBuff.skillId && buff.buffAttribute == newBuff.buffAttribute)
 			{
 				existBuff = buff;
 			}
-			else if (buff.buffGroup == bp.buffGroup && buff.buffAttribute == bp.buffAttribute)
+			else if (buff.buffGroup == newBuff.buffGroup && buff.buffAttribute == newBuff.buffAttribute)
             {
-                switch (bp.buffGroupPattern)
+                switch (newBuff.buffGroupPattern)
                 {
 				case BUFFGROUPPATTERN.BUFFGROUHPATTERN_BEN_MAX:
-                        if (bp.getValue(bp.buffAttribute) > buff.getValue(buff.buffAttribute))
+                        if (newBuff.getValue(newBuff.buffAttribute) > buff.getValue(buff.buffAttribute))
                             existBuff = buff;
                         else
                             return;
@@ -52,18 +52,18 @@ public class BuffPool
         if (existBuff != null)
             forceRemoveBuff(existBuff);
         
-        pool.Add(bp);
+        pool.Add(newBuff);
         
-        if (bp.getValue(bp.buffAttribute) > 0)
+        if (newBuff.getValue(newBuff.buffAttribute) > 0)
         {
-            string uid = bp.target.getBattleData().heroData.getUID();
+            string uid = newBuff.target.getBattleData().heroData.getUID();
             PlayerGame.getCurrentGame().getEventBus().publish(EventBusEventNmae.UpdateBuff,
                 playerBodyBuff(pool), uid);
         }
-        if (bp.buffAttribute == (int)AttributeEnum.ATTRIB_HPMAX)
+        if (newBuff.buffAttribute == (int)AttributeEnum.ATTRIB_HPMAX)
         {
             if(MaxHPListener != null)
-                MaxHPListener((int)AttributeEnum.ATTRIB_HP, (int)bp.getValue((int)AttributeEnum.ATTRIB_HPMAX));
+                MaxHPListener((int)AttributeEnum.ATTRIB_HP, (int)newBuff.getValue((int)AttributeEnum.ATTRIB_HPMAX));
         }
     }
 

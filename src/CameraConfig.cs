@@ -21,30 +21,30 @@ public  class CameraSetting
     /// </summary>
     public static CameraSetting readCameraSetting(XmlNode node)
     {
-        XmlElement parent = node as XmlElement;
-        if (parent == null)
+        XmlElement element = node as XmlElement;
+        if (element == null)
         {
             return null;
         }
         CameraSetting setting = new CameraSetting();
-        setting.tag = parent.GetAttribute("tag");
-        setting.offset.offset = converVector(parent.GetAttribute("offset"));
-        setting.offset.euler = converVector(parent.GetAttribute("euler"));
-        setting.offset.fov = XmlLoad.convertFloat(parent.GetAttribute("fov"));
+        setting.tag = element.GetAttribute("tag");
+        setting.offset.offset = converVector(element.GetAttribute("offset"));
+        setting.offset.euler = converVector(element.GetAttribute("euler"));
+        setting.offset.fov = XmlLoad.convertFloat(element.GetAttribute("fov"));
 
         // zoom, vrot and hrot are optional; when absent the CameraDrag defaults stay (zoom 1, no
         // rotation).
-        if (parent.HasAttribute("zoom"))
+        if (element.HasAttribute("zoom"))
         {
-            setting.drag.cameraZoom = XmlLoad.convertFloat(parent.GetAttribute("zoom"));
+            setting.drag.cameraZoom = XmlLoad.convertFloat(element.GetAttribute("zoom"));
         }
-        if (parent.HasAttribute("vrot"))
+        if (element.HasAttribute("vrot"))
         {
-            setting.drag.cameraVerticalMove = XmlLoad.convertFloat(parent.GetAttribute("vrot"));
+            setting.drag.cameraVerticalMove = XmlLoad.convertFloat(element.GetAttribute("vrot"));
         }
-        if (parent.HasAttribute("hrot"))
+        if (element.HasAttribute("hrot"))
         {
-            setting.drag.cameraHorizonMove = XmlLoad.convertFloat(parent.GetAttribute("hrot"));
+            setting.drag.cameraHorizonMove = XmlLoad.convertFloat(element.GetAttribute("hrot"));
         }
 
         return setting;
@@ -112,11 +112,11 @@ public class CameraDrag
         UnityEngine.Vector3 hAxis = UnityEngine.Vector3.Cross(offset, UnityEngine.Vector3.up);
         // Vertical move is negated so a positive value tilts the camera the opposite way to the
         // pitch axis built from the cross product.
-        float limit = ((this.cameraVerticalMove) * -60f);
+        float vertical = ((this.cameraVerticalMove) * -60f);
         float horizon = this.cameraHorizonMove * 60f;
         CameraPosition res = new CameraPosition();
-        res.position = UnityEngine.Quaternion.AngleAxis(horizon, UnityEngine.Vector3.up) * UnityEngine.Quaternion.AngleAxis(limit, hAxis) * offset + position;
-        res.rotation = UnityEngine.Quaternion.Euler(defaultCamera.rotation.eulerAngles.x + limit, defaultCamera.rotation.eulerAngles.y + horizon, 0f);
+        res.position = UnityEngine.Quaternion.AngleAxis(horizon, UnityEngine.Vector3.up) * UnityEngine.Quaternion.AngleAxis(vertical, hAxis) * offset + position;
+        res.rotation = UnityEngine.Quaternion.Euler(defaultCamera.rotation.eulerAngles.x + vertical, defaultCamera.rotation.eulerAngles.y + horizon, 0f);
         res.fov = defaultCamera.fov;
         // Zoom is applied after the rotation, so the orbit angle does not depend on zoom; a zoom
         // of 2 doubles the distance to the focus point.
@@ -142,12 +142,12 @@ public class CameraDrag
         cameraP.position = position + zoffset / this.cameraZoom;
         UnityEngine.Vector3 offset = cameraP.position - position;
         UnityEngine.Vector3 axis = UnityEngine.Vector3.Cross(offset, UnityEngine.Vector3.up);
-        float limit = (this.cameraVerticalMove) * -60f;
+        float vertical = (this.cameraVerticalMove) * -60f;
         float horizon = this.cameraHorizonMove * 60f;
 
         CameraPosition res = new CameraPosition();
-        res.position = UnityEngine.Quaternion.AngleAxis(-horizon, UnityEngine.Vector3.up) * UnityEngine.Quaternion.AngleAxis(-limit, axis) * offset + position;
-        res.rotation = UnityEngine.Quaternion.Euler(cameraP.rotation.eulerAngles.x - limit, cameraP.rotation.eulerAngles.y - horizon, 0f);
+        res.position = UnityEngine.Quaternion.AngleAxis(-horizon, UnityEngine.Vector3.up) * UnityEngine.Quaternion.AngleAxis(-vertical, axis) * offset + position;
+        res.rotation = UnityEngine.Quaternion.Euler(cameraP.rotation.eulerAngles.x - vertical, cameraP.rotation.eulerAngles.y - horizon, 0f);
         res.fov = UnityEngine.Camera.main.fov;
         return res;
     }
@@ -176,14 +176,14 @@ public class LoadingTipConfig
         XmlNode rootNode = doc.GetElementsByTagName("root")[0];
         foreach (XmlNode node in rootNode)
         {
-            XmlElement parent = node as XmlElement;
-            if (parent == null)
+            XmlElement element = node as XmlElement;
+            if (element == null)
             {
                 continue;
             }
-            int tlevel = XmlLoad.convertInt(parent.GetAttribute("lv"));
-            string tip = parent.GetAttribute("tips");
-            string texture = parent.GetAttribute("picture");
+            int tlevel = XmlLoad.convertInt(element.GetAttribute("lv"));
+            string tip = element.GetAttribute("tips");
+            string texture = element.GetAttribute("picture");
             AddOneTipToDic(tlevel, tip, texture);
         }
     }

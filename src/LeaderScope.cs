@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class LeaderScope : MonoBehaviour
 {
-    Effect leaderScope;
+    Effect scopeEffect;
 
     ICharacter leader;
 
@@ -11,22 +11,22 @@ public class LeaderScope : MonoBehaviour
     public static LeaderScope create(ICharacter leader,float radius)
     {
         // The effect is not attached to the leader, so Update moves it to the leader every frame.
-        Effect markEffect = EffectUtil.createOnCharacter(leader, BodyPositionEnum.Self, EffectTable.prefab(EffectTable.Fight_LeaderScope), EffectAttachMode.None);
+        Effect scopeEffect = EffectUtil.createOnCharacter(leader, BodyPositionEnum.Self, EffectTable.prefab(EffectTable.Fight_LeaderScope), EffectAttachMode.None);
 
-		if(markEffect != null)
+		if(scopeEffect != null)
 		{
 			// 尺寸修正(没有办法只能硬编码造成理解困难)
 			float scale = radius / 0.1f;
-			markEffect.gameObject.transform.localScale = new Vector3(scale, 1f, scale);
+			scopeEffect.gameObject.transform.localScale = new Vector3(scale, 1f, scale);
 		}
 
-		if (markEffect == null)
+		if (scopeEffect == null)
 			return null;
-		LeaderScope leaderScope = markEffect.gameObject.AddComponent<LeaderScope>();
+		LeaderScope leaderScope = scopeEffect.gameObject.AddComponent<LeaderScope>();
 
         leaderScope.leader = leader;
 
-		leaderScope.leaderScope = markEffect;
+		leaderScope.scopeEffect = scopeEffect;
 
 		return leaderScope;
     }
@@ -48,10 +48,10 @@ public class LeaderScope : MonoBehaviour
 	
     public void destory()
     {
-        if (leaderScope != null)
+        if (scopeEffect != null)
         {
-        	leaderScope.destroy();
-            leaderScope = null;
+        	scopeEffect.destroy();
+            scopeEffect = null;
         }
     }
 }
