@@ -54,14 +54,14 @@ class EffectState
     /// <summary>
     /// True only when no sleep, freeze or transform-group flag is active.
     /// </summary>
-    public bool isMyGrilFree()
+    public bool isFreeToAct()
     {
         return !isSleepGroup() && !isFreezeGroup() && !isTransformGroup();
     }
 
     public bool hitRecoverAble()
     {
-        // Differs from isMyGrilFree only in leaving out beatBounce, so a unit can recover from a
+        // Differs from isFreeToAct only in leaving out beatBounce, so a unit can recover from a
         // hit while bouncing.
         return !isSleepGroup() && !isFreezeGroup() && !(charge.Valid || beatBack.Valid);
     }

@@ -193,7 +193,7 @@ public class LogicCharacter : LogicUnit, ICharacter, IBriefCharacter
 	/// </summary>
 	public bool isSkillCastable(SkillColumn sc)
 	{
-		if (!Alive || !isSkillValid(sc) || !effectState.isMyGrilFree() || !nextAttackTimeOK)
+		if (!Alive || !isSkillValid(sc) || !effectState.isFreeToAct() || !nextAttackTimeOK)
 			return false;
 		if (isMute() && sc != SkillColumn.NormalAttack)
 			return false;
@@ -225,7 +225,7 @@ public class LogicCharacter : LogicUnit, ICharacter, IBriefCharacter
 
 	public void move(Vector3 direction, float speed = 1f)
 	{
-		if (!effectState.isMyGrilFree())
+		if (!effectState.isFreeToAct())
 			return;
 		direction.y = 0;
 		transform.position += direction.normalized * speed * nav.speed * speedRatio * Time.deltaTime;
@@ -240,7 +240,7 @@ public class LogicCharacter : LogicUnit, ICharacter, IBriefCharacter
 	/// <summary>Walks to position at its speed unless held; reports through the NavCtrl.</summary>
 	public void navigationTo(Vector3 position)
 	{
-		if (!effectState.isMyGrilFree())
+		if (!effectState.isFreeToAct())
 			return;
 		nav.speed = 3f * speedRatio;
 		nav.navigationTo(position, true);

@@ -36,13 +36,13 @@ public class BattleTests
             EngineLoop.Frame();
             state.elapse();
         }
-        Assert.False(state.isMyGrilFree());
+        Assert.False(state.isFreeToAct());
         for (int f = 0; f < 2; f++)
         {
             EngineLoop.Frame();
             state.elapse();
         }
-        Assert.True(state.isMyGrilFree());
+        Assert.True(state.isFreeToAct());
         Assert.False(state.stun.Valid);
     }
 
