@@ -45,7 +45,7 @@ public interface IMoveAgent : IMovePrimitive
 	}
 
 	/// <summary>
-	/// AgentCollde keeps its name as spelled. It is a get/set collision switch.
+	/// A get/set collision switch.
 	/// </summary>
 	bool AgentCollde
 	{
