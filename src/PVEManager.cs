@@ -74,7 +74,7 @@ public class PVEManager
         // unchanged.
         NetworkMsg.getPVEData(delegate (object resp, int errCode)
         {
-            if (errCode != 0)
+            if (errCode != Errors.OK)
             {
                 Log.error("net", "tryGetBagData(), failed,errCode: " + errCode);
                 return;
@@ -246,13 +246,13 @@ public class PVEManager
         NetworkMsg.getSWeepLevelReq(levelId, sweepNum, delegate (object resp, int errCode)
         {
             // A lack of sweep tickets or stamina goes on to its own branch below.
-            if (errCode != 0 && errCode != 1203 && errCode != Errors.LackStamina)
+            if (errCode != Errors.OK && errCode != 1203 && errCode != Errors.LackStamina)
             {
                 Log.error("net", "tryGetSweepData(), failed,errCode: " + errCode);
                 return;
             }
             
-            if (errCode == 0)
+            if (errCode == Errors.OK)
             {
                 Protocol.SWeepLevelResp info = (Protocol.SWeepLevelResp)resp;
 
@@ -329,13 +329,13 @@ public class PVEManager
     {
         NetworkMsg.getGetLevelStarAwardReq(areaId, type, star, delegate (object resp, int errCode)
         {
-            if (errCode != 0)
+            if (errCode != Errors.OK)
             {
                 Log.error("net", "tryGetLevelStarAward(), failed,errCode: " + errCode);
                 return;
             }
             
-            if (errCode == 0)
+            if (errCode == Errors.OK)
             {
                 Protocol.GetLevelStarAwardResp info = (Protocol.GetLevelStarAwardResp)resp;
 
@@ -429,7 +429,7 @@ public class PVEManager
     {
         NetworkMsg.getPVEHelperReq(delegate (object resp, int errCode)
         {
-            if (errCode != 0)
+            if (errCode != Errors.OK)
             {
                 Log.error("net", "tryGetBagData(), failed,errCode: " + errCode);
                 return;

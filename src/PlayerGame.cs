@@ -178,9 +178,9 @@ public static class PlayerGame
         req.heroTrialKill.AddRange(heroTrialKill);
         NetworkMsg.getFightLootReq(req, delegate (object resp, int errCode)
         {
-            if (errCode == 0 && req.battleResult > 0)
+            if (errCode == Errors.OK && req.battleResult > 0)
                 levelWon(req.levelId, req.battleResult);
-            callback(errCode == 0 ? readBattleLoot(((FightLootResp)resp).battleLoot) : null, errCode == 0);
+            callback(errCode == Errors.OK ? readBattleLoot(((FightLootResp)resp).battleLoot) : null, errCode == Errors.OK);
         });
     }
 

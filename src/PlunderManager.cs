@@ -35,7 +35,7 @@ public class PlunderManager
     {
         NetworkMsg.getMyRobRecord(delegate (object resp, int errCode)
         {
-            if (errCode != 0)
+            if (errCode != Errors.OK)
             {
                 Log.error("net", "tryRecordInFo(), failed,errCode: " + errCode);
                 return;
