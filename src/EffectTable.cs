@@ -22,6 +22,6 @@ public static class EffectTable
 
     public static GameObject instantiatePrefab(string path)
     {
-        return Object.Instantiate(prefab(path)) as GameObject;
+        return Object.Instantiate(prefab(path));
     }
 }

@@ -10,7 +10,7 @@ public static class Spawner
 	{
 		if (prefab == null)
 			return new GameObject("unit");
-		return Object.Instantiate(prefab) as GameObject;
+		return Object.Instantiate(prefab);
 	}
 
 	public static GameObject Spawn(GameObject prefab, Vector3 position, Quaternion rotation)
